@@ -10,6 +10,10 @@ using System.IO.IsolatedStorage;
 
 namespace Radio_program_clock
 {
+	public enum DisplayYN { N, Y }
+
+	public enum ClockView { PagePreview, ActualSize }
+
 	public class csSegmentLoad
 	{
 		private int _ID;

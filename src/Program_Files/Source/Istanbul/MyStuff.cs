@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
 using System.Security.Cryptography;
-using BasicFrameWork;
 
 namespace Radio_program_clock
 {
@@ -72,6 +71,14 @@ namespace Radio_program_clock
                 return DisplayYN.N;
             else
                 return DisplayYN.Y;
+        }
+
+        //The image as PNG bytes, to be kept in an OLE column
+        public static byte[] ImageToArray(Image img)
+        {
+            MemoryStream ms = new MemoryStream();
+            img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            return ms.ToArray();
         }
 
         public static void DrawBigClock(this Graphics g)

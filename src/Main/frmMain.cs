@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Drawing;
+using System.IO;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace Radio_program_clock
+{
+    public partial class frmMain : Form
+    {
+        public OleDbConnection cs_Connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" +
+            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BroadcastClockCreator.mdb"));
+
+        public List<csSegmentLoad> segmentsSaved = new List<csSegmentLoad>();
+        public List<csSegmentWork> segmentsWork = new List<csSegmentWork>();
+        public List<csComments> comments = new List<csComments>();
+        public List<csImages> images = new List<csImages>();
+        public List<csText> text = new List<csText>();
+        public csPointer pointer = new csPointer();
+        public csLayout layout = new csLayout();
+        public csDefaultFont defaultSegmentFont = new csDefaultFont();
+        public csPreviewLook PreviewLook = new csPreviewLook { clockView = ClockView.PagePreview };
+        public csLiveClock LiveClock;
+        public int imageSizeDefault = 4;
+        public int textSizeDefault = 4;
+        public bool withPreview = true;
+        public bool paintReady = true;
+        ResourceManager languageLocal = null;
+        utilities util = new utilities();
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
+        private void updateUI()
+        {
+            languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.SetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
+            closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+        }
+
+        //Loads the current clock from the database; it is run again after other screens rewrite the tables
+        public void frmMain_Load(object sender, EventArgs e)
+        {
+            LoadSegmentsSaved();
+            LoadComments();
+            LoadPointerAndFonts();
+            LoadLayout();
+            LoadImages();
+            LoadTexts();
+            segmentsWork.Clear();
+            segmentsWork.Add(new csSegmentWork());
+            segmentsWork.Add(new csSegmentWork());
+            if (LiveClock == null)
+                LiveClock = new csLiveClock(this);
+            updateUI();
+        }
+
+        //Runs a query and hands each row to read
+        private void Read(string sql, Action<OleDbDataReader> read)
+        {
+            OleDbCommand command = new OleDbCommand(sql, cs_Connection);
+            try
+            {
+                cs_Connection.Open();
+                using (OleDbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                        read(reader);
+                }
+            }
+            finally
+            {
+                cs_Connection.Close();
+            }
+        }
+
+        private void LoadSegmentsSaved()
+        {
+            segmentsSaved.Clear();
+            Read("SELECT ID, PartName, PartColor, PartFont, PartSize, Part_FontStyle, Part_DisplayName, TextColor FROM Parts ORDER BY ID", r =>
+                segmentsSaved.Add(new csSegmentLoad
+                {
+                    ID = r.GetInt32(0),
+                    Name = r.GetString(1),
+                    Color = new SolidBrush(Color.FromArgb(r.GetInt32(2))),
+                    Font = util.createFontStyle(r.GetString(3), r.GetInt32(4), r.GetString(5)),
+                    DisplaySegmentName = r.IsDBNull(6) ? DisplayYN.Y : csUtilities.IntToDisplayYN(r.GetInt32(6)),
+                    TextColor = new SolidBrush(r.IsDBNull(7) ? Color.Black : Color.FromArgb(r.GetInt32(7)))
+                }));
+        }
+
+        private void LoadComments()
+        {
+            comments.Clear();
+            Read("SELECT ID, CommentName, CommentMinute, CommentSecond, CommentColor, CommentFont, CommentSize, CommentTextColor, CommentLineLength, Comment_DisplayTime, Comment_FontStyle FROM Comments ORDER BY ID", r =>
+            {
+                csComments c = new csComments();
+                c.ID = r.GetInt32(0);
+                c.Name = r.GetString(1);
+                c.Minute = r.GetInt32(2);
+                c.Second = r.GetInt32(3);
+                c.Angle = 90f - c.Minute * 6f - c.Second * 0.1f;
+                c.ColorLine = Color.FromArgb(r.GetInt32(4));
+                c.Font = util.createFontStyle(r.GetString(5), r.GetInt32(6), r.GetString(10));
+                c.ColorText = Color.FromArgb(r.GetInt32(7));
+                c.LineLength = r.GetInt32(8);
+                c.DisplayTime = csUtilities.IntToDisplayYN(r.GetInt32(9));
+                comments.Add(c);
+            });
+        }
+
+        private void LoadPointerAndFonts()
+        {
+            Read("SELECT PointerFont, PointerColor, PointerSize, Pointer_FontStyle FROM Pointer", r =>
+            {
+                pointer.Font = util.createFontStyle(r.GetString(0), r.GetInt32(2), r.GetString(3));
+                pointer.Color = new SolidBrush(Color.FromArgb(r.GetInt32(1)));
+            });
+            defaultSegmentFont.font = new Font("Microsoft Sans Serif", 8);
+            defaultSegmentFont.color = Color.Black;
+            Read("SELECT DefaultFont_Name, DefaultFont_Size, Default_FontStyle, TextColor FROM DefaultFont", r =>
+            {
+                defaultSegmentFont.font = util.createFontStyle(r.GetString(0), r.GetInt32(1), r.GetString(2));
+                defaultSegmentFont.color = r.IsDBNull(3) ? Color.Black : Color.FromArgb(r.GetInt32(3));
+            });
+        }
+
+        private void LoadLayout()
+        {
+            Read("SELECT Layout_Minutes, Layout_InnerLine, Layout_TwelveLine, Layout_SegmentSeparators, Layout_OuterLine, Layout_WhiteSeparators, Layout_Linear1, Layout_Linear2, Layout_Ring, Layout_RingSize, Layout_RingLine, RingColor, RingLineColor, MinutesAndHoursColor, OuterLineColor, InnerLineColor, TwelveLineColor, SegmentSeparatorColor FROM Layout WHERE Layout_ID = 1", r =>
+                layout = new csLayout
+                {
+                    MinutesAndHours = r.GetInt32(0),
+                    InnerLine = r.GetInt32(1),
+                    TwelveLine = r.GetInt32(2),
+                    SegmentSeparatorBlack = r.GetInt32(3),
+                    OuterLine = r.GetInt32(4),
+                    SegmentSeparatorWhite = r.GetInt32(5),
+                    LinearGradient1 = r.GetInt32(6),
+                    LinearGradient2 = r.GetInt32(7),
+                    RingStyle = r.GetInt32(8),
+                    RingSize = r.GetInt32(9),
+                    RingLine = r.GetInt32(10),
+                    RingColor = Color.FromArgb(r.GetInt32(11)),
+                    RingLineColor = Color.FromArgb(r.GetInt32(12)),
+                    MinutesAndHoursColor = Color.FromArgb(r.GetInt32(13)),
+                    OuterLineColor = Color.FromArgb(r.GetInt32(14)),
+                    InnerLineColor = Color.FromArgb(r.GetInt32(15)),
+                    TwelveLineColor = Color.FromArgb(r.GetInt32(16)),
+                    SegmentSeparatorColor = Color.FromArgb(r.GetInt32(17))
+                });
+        }
+
+        private void LoadImages()
+        {
+            images.Clear();
+            for (int i = 0; i < 13; i++)
+                images.Add(new csImages { ImageSize = 4 });
+            Read("SELECT Img_Center, Img_TopSmallLeft, Img_TopSmallCenter, Img_TopSmallRight, Img_BottomSmallLeft, Img_BottomSmallCenter, Img_BottomSmallRight, Img_TopOne, Img_BottomOne, Img_TopBigLeft, Img_BottomBigLeft, Img_TopBigRight, Img_BottomBigRight FROM Images", r =>
+            {
+                for (int i = 0; i < 13; i++)
+                    if (!r.IsDBNull(i))
+                        images[i].Image = new Bitmap(Image.FromStream(new MemoryStream((byte[])r.GetValue(i))));
+            });
+            Read("SELECT ImageSize_Size, ImageSize_ID FROM ImageSize", r =>
+            {
+                if (r.IsDBNull(1))
+                    imageSizeDefault = r.GetInt32(0);
+                else
+                    images[r.GetInt32(1) - 1].ImageSize = r.GetInt32(0);
+            });
+        }
+
+        private void LoadTexts()
+        {
+            text.Clear();
+            for (int i = 0; i < 14; i++)
+                text.Add(new csText { Size = 4, Aligning = 1, Font = defaultSegmentFont.font, Color = new SolidBrush(Color.Black), stringFormat = new StringFormat() });
+            Read("SELECT Texts_Center, Texts_SmallTopLeft, Texts_SmallTopCenter, Texts_SmallTopRight, Texts_SmallBottomLeft, Texts_SmallBottomCenter, Texts_SmallBottomRight, Texts_BigTopOne, Texts_BigBottomOne, Texts_BigTopLeft, Texts_BigBottomLeft, Texts_BigTopRight, Texts_BigBottomRight, Texts_Title FROM Texts", r =>
+            {
+                for (int i = 0; i < 14; i++)
+                    text[i].Text = r.IsDBNull(i) ? null : r.GetString(i);
+            });
+            Read("SELECT TextSize_Size, TextSize_ID FROM TextSize", r =>
+            {
+                if (r.IsDBNull(1))
+                    textSizeDefault = r.GetInt32(0);
+                else
+                    text[r.GetInt32(1) - 1].Size = r.GetInt32(0);
+            });
+            Read("SELECT TextFont_ID, TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style FROM TextFont", r =>
+            {
+                if (r.IsDBNull(1))
+                    return;
+                csText t = text[r.GetInt32(0) - 1];
+                t.Font = util.createFontStyle(r.GetString(1), r.GetInt32(2), r.GetString(5));
+                t.Color = new SolidBrush(Color.FromArgb(r.GetInt32(3)));
+                t.Aligning = r.GetInt32(4);
+                t.stringFormat = new StringFormat { Alignment = csUtilities.GetAlignment(t.Aligning) };
+            });
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
