@@ -17,20 +17,46 @@ namespace Radio_program_clock
 
         private void InitializeComponent()
         {
-            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.customMenuStrip1 = new Radio_program_clock.CustomMenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuStrip1.SuspendLayout();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.colSegment = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colStartTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDisplayTime = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colDisplayPointer = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.btnPlus = new System.Windows.Forms.Button();
+            this.btnMinus = new System.Windows.Forms.Button();
+            this.btnShowClockPreview = new System.Windows.Forms.Button();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.customMenuStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
-            // menuStrip1
+            // customMenuStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.customMenuStrip1.ForeColor = System.Drawing.Color.Black;
+            this.customMenuStrip1.ImageMarginGradientBegin = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.ImageMarginGradientEnd = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.ImageMarginGradientMiddle = System.Drawing.Color.CornflowerBlue;
+            this.customMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem});
-            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(984, 24);
-            this.menuStrip1.TabIndex = 0;
+            this.customMenuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.customMenuStrip1.MenuBorder = System.Drawing.Color.CornflowerBlue;
+            this.customMenuStrip1.MenuItemBorder = System.Drawing.Color.CornflowerBlue;
+            this.customMenuStrip1.MenuItemPressedGradientBegin = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.MenuItemPressedGradientEnd = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.MenuItemPressedGradientMiddle = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.MenuItemSelected = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.MenuItemSelectedGradientBegin = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.MenuItemSelectedGradientEnd = System.Drawing.Color.GhostWhite;
+            this.customMenuStrip1.MenuStripForeColor = System.Drawing.Color.Black;
+            this.customMenuStrip1.MenuStripGradientBegin = System.Drawing.Color.LightBlue;
+            this.customMenuStrip1.MenuStripGradientEnd = System.Drawing.Color.CadetBlue;
+            this.customMenuStrip1.Name = "customMenuStrip1";
+            this.customMenuStrip1.Size = new System.Drawing.Size(1114, 24);
+            this.customMenuStrip1.TabIndex = 0;
             // 
             // fileToolStripMenuItem
             // 
@@ -45,26 +71,129 @@ namespace Radio_program_clock
             this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AllowUserToDeleteRows = false;
+            this.dataGridView1.BackgroundColor = System.Drawing.Color.GhostWhite;
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colSegment,
+            this.colStartTime,
+            this.colDisplayTime,
+            this.colDisplayPointer});
+            this.dataGridView1.Location = new System.Drawing.Point(12, 36);
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.RowHeadersWidth = 30;
+            this.dataGridView1.Size = new System.Drawing.Size(480, 560);
+            this.dataGridView1.TabIndex = 1;
+            this.dataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
+            this.dataGridView1.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView1_CurrentCellDirtyStateChanged);
+            this.dataGridView1.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridView1_DataError);
+            // 
+            // colSegment
+            // 
+            this.colSegment.HeaderText = "Segment";
+            this.colSegment.Name = "colSegment";
+            this.colSegment.Width = 200;
+            // 
+            // colStartTime
+            // 
+            this.colStartTime.HeaderText = "End time (mm:ss)";
+            this.colStartTime.Name = "colStartTime";
+            this.colStartTime.Width = 90;
+            // 
+            // colDisplayTime
+            // 
+            this.colDisplayTime.HeaderText = "Display time";
+            this.colDisplayTime.Items.AddRange(new object[] {
+            "N",
+            "Y"});
+            this.colDisplayTime.Name = "colDisplayTime";
+            this.colDisplayTime.Width = 70;
+            // 
+            // colDisplayPointer
+            // 
+            this.colDisplayPointer.HeaderText = "Display pointer";
+            this.colDisplayPointer.Items.AddRange(new object[] {
+            "N",
+            "Y"});
+            this.colDisplayPointer.Name = "colDisplayPointer";
+            this.colDisplayPointer.Width = 80;
+            // 
+            // btnPlus
+            // 
+            this.btnPlus.Location = new System.Drawing.Point(12, 606);
+            this.btnPlus.Name = "btnPlus";
+            this.btnPlus.Size = new System.Drawing.Size(40, 30);
+            this.btnPlus.TabIndex = 2;
+            this.btnPlus.Text = "+";
+            this.btnPlus.Click += new System.EventHandler(this.btnPlus_Click);
+            // 
+            // btnMinus
+            // 
+            this.btnMinus.Location = new System.Drawing.Point(58, 606);
+            this.btnMinus.Name = "btnMinus";
+            this.btnMinus.Size = new System.Drawing.Size(40, 30);
+            this.btnMinus.TabIndex = 3;
+            this.btnMinus.Text = "-";
+            this.btnMinus.Click += new System.EventHandler(this.btnMinus_Click);
+            // 
+            // btnShowClockPreview
+            // 
+            this.btnShowClockPreview.Location = new System.Drawing.Point(342, 606);
+            this.btnShowClockPreview.Name = "btnShowClockPreview";
+            this.btnShowClockPreview.Size = new System.Drawing.Size(150, 30);
+            this.btnShowClockPreview.TabIndex = 4;
+            this.btnShowClockPreview.Text = "Show clock preview";
+            this.btnShowClockPreview.Click += new System.EventHandler(this.btnShowClockPreview_Click);
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.BackColor = System.Drawing.Color.White;
+            this.pictureBox1.Location = new System.Drawing.Point(502, 36);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(600, 600);
+            this.pictureBox1.TabIndex = 5;
+            this.pictureBox1.TabStop = false;
+            this.pictureBox1.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(984, 661);
-            this.Controls.Add(this.menuStrip1);
-            this.MainMenuStrip = this.menuStrip1;
+            this.ClientSize = new System.Drawing.Size(1114, 648);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.btnShowClockPreview);
+            this.Controls.Add(this.btnMinus);
+            this.Controls.Add(this.btnPlus);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.customMenuStrip1);
+            this.MainMenuStrip = this.customMenuStrip1;
             this.Name = "frmMain";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "The Broadcast Clock Creator";
             this.Load += new System.EventHandler(this.frmMain_Load);
-            this.menuStrip1.ResumeLayout(false);
-            this.menuStrip1.PerformLayout();
+            this.customMenuStrip1.ResumeLayout(false);
+            this.customMenuStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         #endregion
 
-        private System.Windows.Forms.MenuStrip menuStrip1;
+        private Radio_program_clock.CustomMenuStrip customMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colSegment;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colStartTime;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colDisplayTime;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colDisplayPointer;
+        private System.Windows.Forms.Button btnPlus;
+        private System.Windows.Forms.Button btnMinus;
+        private System.Windows.Forms.Button btnShowClockPreview;
+        public System.Windows.Forms.PictureBox pictureBox1;
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 
@@ -27,6 +28,8 @@ namespace Radio_program_clock
         public int textSizeDefault = 4;
         public bool withPreview = true;
         public bool paintReady = true;
+        public frmPreview preview;
+        bool showingRow = false;
         ResourceManager languageLocal = null;
         utilities util = new utilities();
 
@@ -40,6 +43,13 @@ namespace Radio_program_clock
             languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.SetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+            btnPlus.Text = languageLocal.GetString("btnPlus");
+            btnMinus.Text = languageLocal.GetString("btnMinus");
+            btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");
+            colSegment.HeaderText = languageLocal.GetString("colSegment");
+            colStartTime.HeaderText = languageLocal.GetString("colStartTime");
+            colDisplayTime.HeaderText = languageLocal.GetString("colDisplayTime");
+            colDisplayPointer.HeaderText = languageLocal.GetString("colDisplayPointer");
         }
 
         //Loads the current clock from the database; it is run again after other screens rewrite the tables
@@ -51,12 +61,149 @@ namespace Radio_program_clock
             LoadLayout();
             LoadImages();
             LoadTexts();
+            dataGridView1.Rows.Clear();
             segmentsWork.Clear();
             segmentsWork.Add(new csSegmentWork());
-            segmentsWork.Add(new csSegmentWork());
+            colSegment.Items.Clear();
+            colSegment.Items.AddRange(segmentsSaved.Select(a => a.Name).Distinct().ToArray());
+            btnPlus_Click(sender, e);
             if (LiveClock == null)
                 LiveClock = new csLiveClock(this);
+            if (withPreview && preview == null)
+                preview = new frmPreview { main = this };
+            CountSizeOfForms();
             updateUI();
+            RefreshPictures();
+        }
+
+        //Appends one segment: a grid row and its entry in segmentsWork
+        public void btnPlus_Click(object sender, EventArgs e)
+        {
+            segmentsWork.Add(new csSegmentWork { DisplayTime = DisplayYN.Y, DisplayPointer = DisplayYN.Y });
+            openSavedSegments(segmentsWork[segmentsWork.Count - 1], dataGridView1.Rows.Add());
+            RefreshPictures();
+        }
+
+        //Removes the last segment; the start at 00:00 always stays
+        public void btnMinus_Click(object sender, EventArgs e)
+        {
+            if (segmentsWork.Count < 2)
+                return;
+            segmentsWork.RemoveAt(segmentsWork.Count - 1);
+            dataGridView1.Rows.RemoveAt(dataGridView1.Rows.Count - 1);
+            RefreshPictures();
+        }
+
+        //Shows a segment in the grid row index
+        public void openSavedSegments(csSegmentWork segment, int index)
+        {
+            showingRow = true;
+            if (!string.IsNullOrEmpty(segment.Name) && !colSegment.Items.Contains(segment.Name))
+                colSegment.Items.Add(segment.Name);
+            DataGridViewRow row = dataGridView1.Rows[index];
+            row.Cells[colSegment.Index].Value = segment.Name;
+            row.Cells[colStartTime.Index].Value = csUtilities.TimeToString(segment.EndMinute, segment.EndSecond);
+            row.Cells[colDisplayTime.Index].Value = segment.DisplayTime.ToString();
+            row.Cells[colDisplayPointer.Index].Value = segment.DisplayPointer.ToString();
+            showingRow = false;
+        }
+
+        private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (dataGridView1.IsCurrentCellDirty && dataGridView1.CurrentCell is DataGridViewComboBoxCell)
+                dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        //A change in the grid goes into the row's segment and the clock is redrawn
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (showingRow || e.RowIndex < 0 || e.RowIndex + 1 >= segmentsWork.Count)
+                return;
+            csSegmentWork segment = segmentsWork[e.RowIndex + 1];
+            string value = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value as string;
+            if (e.ColumnIndex == colSegment.Index)
+            {
+                csSegmentLoad type = segmentsSaved.FirstOrDefault(a => a.Name == value);
+                if (type != null)
+                {
+                    segment.ID = type.ID;
+                    segment.Name = type.Name;
+                    segment.Color = type.Color;
+                    segment.Font = type.Font;
+                    segment.TextColor = type.TextColor;
+                    segment.DisplaySegmentName = type.DisplaySegmentName;
+                }
+            }
+            else if (e.ColumnIndex == colStartTime.Index)
+            {
+                string[] parts = (value ?? "").Split(':');
+                int minute, second = 0;
+                if (int.TryParse(parts[0], out minute) && (parts.Length == 1 || int.TryParse(parts[1], out second)))
+                {
+                    segment.EndMinute = minute;
+                    segment.EndSecond = second;
+                    segment.Angle = minute * 6f + second * 0.1f;
+                }
+                openSavedSegments(segment, e.RowIndex);
+            }
+            else if (e.ColumnIndex == colDisplayTime.Index)
+                segment.DisplayTime = value == "Y" ? DisplayYN.Y : DisplayYN.N;
+            else if (e.ColumnIndex == colDisplayPointer.Index)
+                segment.DisplayPointer = value == "Y" ? DisplayYN.Y : DisplayYN.N;
+            RefreshPictures();
+        }
+
+        private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        //Empties the clock in memory before a new one
+        public void ClearEverything()
+        {
+            while (segmentsWork.Count > 1)
+                btnMinus_Click(this, EventArgs.Empty);
+            comments.Clear();
+            foreach (csImages image in images)
+                image.Image = null;
+            foreach (csText t in text)
+                t.Text = null;
+            RefreshPictures();
+        }
+
+        //The size of the preview's picture box, and the places of the images and texts on it
+        public void CountSizeOfForms()
+        {
+            if (preview != null)
+                PreviewLook.pictureBoxSize = preview.PictureBoxSize;
+            Rectangle box = new Rectangle(new Point(0, 0), PreviewLook.pictureBoxSize);
+            for (int i = 0; i < images.Count; i++)
+            {
+                if (images[i].Image != null)
+                    images[i].ResizedImageSize = csUtilities.ResizeImage(images[i].Image.Size, images[i].ImageSize, i, box);
+            }
+            for (int i = 0; i < text.Count; i++)
+            {
+                if (!string.IsNullOrEmpty(text[i].Text))
+                    text[i].ResizedTextSize = csUtilities.ResizeText(text[i].Size, i, box, this);
+            }
+        }
+
+        public void RefreshPictures()
+        {
+            pictureBox1.Invalidate();
+            if (preview != null)
+                preview.RefreshPreview();
+        }
+
+        private void btnShowClockPreview_Click(object sender, EventArgs e)
+        {
+            if (preview == null)
+                preview = new frmPreview { main = this };
+            preview.Location = new Point(Right, Top);
+            preview.Show();
+            CountSizeOfForms();
+            RefreshPictures();
         }
 
         //Runs a query and hands each row to read
