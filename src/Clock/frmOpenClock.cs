@@ -95,7 +95,7 @@ namespace Radio_program_clock
             label1.Text = languageLocal.GetString("label1");
             message1 = languageLocal.GetString("message1");
             message2 = languageLocal.GetString("message2");
-            message3 = languageLocal.GetString("message2");
+            message3 = languageLocal.GetString("message3");
         }
 
         /// <summary>
@@ -404,8 +404,8 @@ namespace Radio_program_clock
             try
             {
                 csSetDefaultClock.DeleteDefaultFont(main.cs_Connection);
-                String sql = "INSERT INTO DefaultFont(DefaultFont_Name, DefaultFont_Size, DefaultFont_ID, Default_FontStyle) ";
-                sql += "SELECT DefaultFont_Name, DefaultFont_Size, DefaultFont_ID, Default_FontStyle FROM SavedDefaultFont WHERE ClockID = ?";
+                String sql = "INSERT INTO DefaultFont(DefaultFont_Name, DefaultFont_Size, DefaultFont_ID, Default_FontStyle, TextColor) ";
+                sql += "SELECT DefaultFont_Name, DefaultFont_Size, DefaultFont_ID, Default_FontStyle, TextColor FROM SavedDefaultFont WHERE ClockID = ?";
                 System.Data.OleDb.OleDbCommand com = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
                 com.Parameters.AddWithValue("@ClockID", clockID);
                 main.cs_Connection.Open();

@@ -20,6 +20,10 @@ namespace Radio_program_clock
             this.customMenuStrip1 = new Radio_program_clock.CustomMenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.colSegment = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colStartTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -61,9 +65,37 @@ namespace Radio_program_clock
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.newClockToolStripMenuItem,
+            this.openClockToolStripMenuItem,
+            this.saveClockToolStripMenuItem,
+            this.deleteClockToolStripMenuItem,
             this.closeToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "File";
+            // 
+            // newClockToolStripMenuItem
+            // 
+            this.newClockToolStripMenuItem.Name = "newClockToolStripMenuItem";
+            this.newClockToolStripMenuItem.Text = "New Clock";
+            this.newClockToolStripMenuItem.Click += new System.EventHandler(this.newClockToolStripMenuItem_Click);
+            // 
+            // openClockToolStripMenuItem
+            // 
+            this.openClockToolStripMenuItem.Name = "openClockToolStripMenuItem";
+            this.openClockToolStripMenuItem.Text = "Open Clock";
+            this.openClockToolStripMenuItem.Click += new System.EventHandler(this.openClockToolStripMenuItem_Click);
+            // 
+            // saveClockToolStripMenuItem
+            // 
+            this.saveClockToolStripMenuItem.Name = "saveClockToolStripMenuItem";
+            this.saveClockToolStripMenuItem.Text = "Save Clock";
+            this.saveClockToolStripMenuItem.Click += new System.EventHandler(this.saveClockToolStripMenuItem_Click);
+            // 
+            // deleteClockToolStripMenuItem
+            // 
+            this.deleteClockToolStripMenuItem.Name = "deleteClockToolStripMenuItem";
+            this.deleteClockToolStripMenuItem.Text = "Delete Clock";
+            this.deleteClockToolStripMenuItem.Click += new System.EventHandler(this.deleteClockToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
@@ -186,6 +218,10 @@ namespace Radio_program_clock
         private Radio_program_clock.CustomMenuStrip customMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem newClockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openClockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveClockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteClockToolStripMenuItem;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewComboBoxColumn colSegment;
         private System.Windows.Forms.DataGridViewTextBoxColumn colStartTime;

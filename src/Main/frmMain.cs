@@ -43,6 +43,10 @@ namespace Radio_program_clock
             languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.SetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+            newClockToolStripMenuItem.Text = languageLocal.GetString("newClockToolStripMenuItem");
+            openClockToolStripMenuItem.Text = languageLocal.GetString("openClockToolStripMenuItem");
+            saveClockToolStripMenuItem.Text = languageLocal.GetString("saveClockToolStripMenuItem");
+            deleteClockToolStripMenuItem.Text = languageLocal.GetString("deleteClockToolStripMenuItem");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");

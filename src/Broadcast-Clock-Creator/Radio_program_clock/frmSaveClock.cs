@@ -238,7 +238,7 @@ namespace Radio_program_clock
             else                //save a clock with a new name or save over existing clock
             {
                 String name;
-                if (chboxSaveOver.Checked)
+                if (chboxSaveOver.Checked && comboBox1.SelectedValue != null)
                 {
                     name = "";
                     name = txtName.Text;
@@ -623,6 +623,8 @@ namespace Radio_program_clock
             comboBox1.Visible = chboxSaveOver.Checked;
             if (!chboxSaveOver.Checked)
                 txtName.Text = "";
+            else
+                txtName.Text = comboBox1.Text;
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
