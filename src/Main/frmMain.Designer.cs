@@ -24,6 +24,7 @@ namespace Radio_program_clock
             this.openClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.colSegment = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colStartTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -69,6 +70,7 @@ namespace Radio_program_clock
             this.openClockToolStripMenuItem,
             this.saveClockToolStripMenuItem,
             this.deleteClockToolStripMenuItem,
+            this.exportClockToolStripMenuItem,
             this.closeToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Text = "File";
@@ -96,6 +98,12 @@ namespace Radio_program_clock
             this.deleteClockToolStripMenuItem.Name = "deleteClockToolStripMenuItem";
             this.deleteClockToolStripMenuItem.Text = "Delete Clock";
             this.deleteClockToolStripMenuItem.Click += new System.EventHandler(this.deleteClockToolStripMenuItem_Click);
+            // 
+            // exportClockToolStripMenuItem
+            // 
+            this.exportClockToolStripMenuItem.Name = "exportClockToolStripMenuItem";
+            this.exportClockToolStripMenuItem.Text = "Export Clock";
+            this.exportClockToolStripMenuItem.Click += new System.EventHandler(this.exportClockToolStripMenuItem_Click);
             // 
             // closeToolStripMenuItem
             // 
@@ -222,6 +230,7 @@ namespace Radio_program_clock
         private System.Windows.Forms.ToolStripMenuItem openClockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveClockToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deleteClockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportClockToolStripMenuItem;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewComboBoxColumn colSegment;
         private System.Windows.Forms.DataGridViewTextBoxColumn colStartTime;

@@ -47,6 +47,7 @@ namespace Radio_program_clock
             openClockToolStripMenuItem.Text = languageLocal.GetString("openClockToolStripMenuItem");
             saveClockToolStripMenuItem.Text = languageLocal.GetString("saveClockToolStripMenuItem");
             deleteClockToolStripMenuItem.Text = languageLocal.GetString("deleteClockToolStripMenuItem");
+            exportClockToolStripMenuItem.Text = languageLocal.GetString("exportClockToolStripMenuItem");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");

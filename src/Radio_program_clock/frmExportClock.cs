@@ -373,7 +373,7 @@ namespace Radio_program_clock
                                     if (exists)
                                         i++;
                                 }
-                                ExportClock(selectedPath + "//" + name + "_" + i+ ".bcc");
+                                ExportClock(selectedPath + "//" + name + (System.IO.File.Exists(selectedPath + "//" + name + ".bcc") ? "_" + i : "") + ".bcc");
                             }
                             catch { }
 
@@ -416,7 +416,7 @@ namespace Radio_program_clock
             try
             {
                 string path = name;
-                int i = path.LastIndexOf("\\");
+                int i = path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 string folder = path.Remove(i);
                 string fileName = path.Remove(0, i + 1);
                 int j = fileName.LastIndexOf(".");

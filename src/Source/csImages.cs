@@ -2,6 +2,7 @@ using System.Drawing;
 
 namespace Radio_program_clock
 {
+    [System.Serializable]
     public class csImages
     {
         private int imageSize;

@@ -172,7 +172,7 @@ namespace BroadcastClockCreator.Tests
         }
 
         //A clock with two segments, a comment, an image, a text and its own pointer, layout, fonts and sizes
-        static frmMain FilledClock()
+        internal static frmMain FilledClock()
         {
             frmMain main = TestDatabase.NewMain();
             OleDbConnection c = main.cs_Connection;
@@ -213,7 +213,7 @@ namespace BroadcastClockCreator.Tests
         }
 
         //Save under a new name, or over the first saved clock (name null) or with no clock to save over
-        static List<string> Save(frmMain main, string name, bool over)
+        internal static List<string> Save(frmMain main, string name, bool over)
         {
             frmSaveClock form = new frmSaveClock(false) { main = main };
             Call(form, "frmSaveClock_Load", form, EventArgs.Empty);
@@ -227,7 +227,7 @@ namespace BroadcastClockCreator.Tests
             }
         }
 
-        static void NewClock(frmMain main, bool keepImages = false)
+        internal static void NewClock(frmMain main, bool keepImages = false)
         {
             frmSaveClock form = new frmSaveClock(true) { main = main };
             Call(form, "frmSaveClock_Load", form, EventArgs.Empty);
@@ -239,7 +239,7 @@ namespace BroadcastClockCreator.Tests
             }
         }
 
-        static void Open(frmMain main, string name, bool delete)
+        internal static void Open(frmMain main, string name, bool delete)
         {
             Assert.Empty(Choose(OpenForm(main, delete), name, DialogResult.Yes));
         }
@@ -301,7 +301,7 @@ namespace BroadcastClockCreator.Tests
         }
     }
 
-    //Answers every message box shown while it lives (Mono's MessageBoxForm) and keeps their texts
+    //Answers every message box and common dialog shown while it lives (Mono's MessageBoxForm, CommonDialog.DialogForm) and keeps their texts
     internal sealed class Dialogs : IDisposable
     {
         public readonly List<string> Shown = new List<string>();
@@ -312,10 +312,10 @@ namespace BroadcastClockCreator.Tests
         {
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm").ToList())
                 {
                     if (answered.Add(box))
-                        Shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        Shown.Add(box.GetType().Name == "DialogForm" ? box.Text : (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                     box.DialogResult = answer;
                 }
             };
