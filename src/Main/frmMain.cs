@@ -84,7 +84,7 @@ namespace Radio_program_clock
         //Appends one segment: a grid row and its entry in segmentsWork
         public void btnPlus_Click(object sender, EventArgs e)
         {
-            segmentsWork.Add(new csSegmentWork { DisplayTime = DisplayYN.Y, DisplayPointer = DisplayYN.Y });
+            segmentsWork.Add(new csSegmentWork { Name = "", Font = defaultSegmentFont.font, TextColor = new SolidBrush(defaultSegmentFont.color), DisplayTime = DisplayYN.Y, DisplayPointer = DisplayYN.Y });
             openSavedSegments(segmentsWork[segmentsWork.Count - 1], dataGridView1.Rows.Add());
             RefreshPictures();
         }

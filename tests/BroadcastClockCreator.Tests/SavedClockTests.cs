@@ -171,6 +171,19 @@ namespace BroadcastClockCreator.Tests
             }
         }
 
+        [Fact]
+        public void ASegmentWithNoTypeChosenIsSavedAndOpened()
+        {
+            frmMain main = TestDatabase.NewMain();
+            Get<DataGridView>(main, "dataGridView1").Rows[0].Cells["colStartTime"].Value = "20:00";
+
+            Assert.Equal(new[] { "Plain has been saved." }, Save(main, "Plain", false));
+            NewClock(main);
+            Open(main, "Plain", false);
+
+            Assert.Equal(20, main.segmentsWork[1].EndMinute);
+        }
+
         //A clock with two segments, a comment, an image, a text and its own pointer, layout, fonts and sizes
         internal static frmMain FilledClock()
         {
