@@ -67,14 +67,13 @@ namespace Radio_program_clock
                 String filename = "";
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "PDF Files (*.pdf)|*.pdf";
-                String sf = (string)Registry.CurrentUser.OpenSubKey(@"Software").OpenSubKey(@"Microsoft").OpenSubKey(@"Windows").
-                   OpenSubKey(@"CurrentVersion").OpenSubKey(@"Explorer").OpenSubKey(@"Shell Folders").GetValue("Fonts");
-                String[] txt = Directory.GetFiles(sf, "*.ttf");
+                String sf = Directory.Exists("/usr/share/fonts") ? "/usr/share/fonts" : Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
+                String[] txt = Directory.GetFiles(sf, "*.?tf", SearchOption.AllDirectories);
                 for (int i = 0; i < txt.Length; i++)
                 {
                     int pos = txt[i].LastIndexOf(@"\");
                     string sFileName = txt[i].Remove(0, pos + 1);
-                    FontFactory.Register(sf + @"\" + sFileName);
+                    FontFactory.Register(txt[i]);
                 }
                 Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
 
@@ -89,12 +88,12 @@ namespace Radio_program_clock
                         float centerY = h / 2;
                         int outerRadius = 200;
                         filename = dlg.FileName.ToString();
-                        int pos = filename.LastIndexOf(@"\");
+                        int pos = filename.LastIndexOf(Path.DirectorySeparatorChar);
                         string sFolder = filename.Remove(pos);
                         string sFileName = filename.Remove(0, pos + 1);
                         int extdot = sFileName.LastIndexOf(".");
                         string sFileWithoutExt = sFileName.Remove(extdot);
-                        PdfWriter writer = PdfWriter.GetInstance(doc, File.Create(sFolder + @"\" + sFileWithoutExt + ".pdf"));
+                        PdfWriter writer = PdfWriter.GetInstance(doc, File.Create(sFolder + Path.DirectorySeparatorChar + sFileWithoutExt + ".pdf"));
                         doc.AddTitle(sFileWithoutExt);
                         doc.AddCreator("TorreFen.com");
                         doc.Open();
@@ -385,9 +384,7 @@ namespace Radio_program_clock
                                             cb.EndText();
                                         }
                                     }
-                                    cb.EndText();
                                 }
-                                cb.EndText();
                             }
                             CurrentRegion--;
                         }
@@ -817,91 +814,91 @@ namespace Radio_program_clock
            
             if (image == 0)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition(centerX - imageICC.ScaledWidth / 2, centerY - imageICC.ScaledHeight / 2);
                 cb.AddImage(imageICC);
             }
             if (image == 1)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition(10, hP - 10 - imageICC.ScaledHeight);
                 cb.AddImage(imageICC);
             }
             if (image == 2)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition(centerX - imageICC.ScaledWidth / 2, hP - 10 - imageICC.ScaledHeight);
                 cb.AddImage(imageICC);
             }
             if (image == 3)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition(wP - 10 - imageICC.ScaledWidth, hP - 10 - imageICC.ScaledHeight);
                 cb.AddImage(imageICC);
             }
             if (image == 4)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition(10, 10 + 30);
                 cb.AddImage(imageICC);
             }
             if (image == 5)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition(centerX - imageICC.ScaledWidth / 2, 10 + 30);
                 cb.AddImage(imageICC);
             }
             if (image == 6)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX, imgCalcX);
                 imageICC.SetAbsolutePosition((wP - 10) - imageICC.ScaledWidth, 10 + 30);
                 cb.AddImage(imageICC);
             }
             if (image == 7)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit((wP - 20), imgCalcX);
                 imageICC.SetAbsolutePosition(centerX - imageICC.ScaledWidth / 2, hP - 10 - imageICC.ScaledHeight);
                 cb.AddImage(imageICC);
             }
             if (image == 8)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit((wP - 20), imgCalcX);
                 imageICC.SetAbsolutePosition(centerX - imageICC.ScaledWidth / 2, 10 + 30);
                 cb.AddImage(imageICC);
             }
             if (image == 9)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX * 3, imgCalcX);
                 imageICC.SetAbsolutePosition(10, hP - 10 - imageICC.ScaledHeight);
                 cb.AddImage(imageICC);
             }
             if (image == 10)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX * 3, imgCalcX);
                 imageICC.SetAbsolutePosition(10, 10 + 30);
                 cb.AddImage(imageICC);
             }
             if (image == 11)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX * 3, imgCalcX);
                 imageICC.SetAbsolutePosition(wP - 10 - imageICC.ScaledWidth, hP - 10 - imageICC.ScaledHeight);
                 cb.AddImage(imageICC);
             }
             if (image == 12)
             {
-                imageICC = iTextSharp.text.Image.GetInstance(img, new iTextSharp.text.Color(0, 0, 0));
+                imageICC = iTextSharp.text.Image.GetInstance(csUtilities.ImageToArray(img));
                 imageICC.ScaleToFit(imgCalcX * 3, imgCalcX);
                 imageICC.SetAbsolutePosition(wP - 10 - imageICC.ScaledWidth, 10 + 30);
                 cb.AddImage(imageICC);

@@ -100,7 +100,7 @@ namespace Radio_program_clock
                 if (SFD.ShowDialog() == DialogResult.OK)
                 {
                     String FullPath = SFD.FileName;
-                    String FileName = SFD.FileName.Remove(0, SFD.FileName.LastIndexOf('\\') + 1);
+                    String FileName = SFD.FileName.Remove(0, SFD.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                     String Extension = FullPath.Remove(0, FullPath.LastIndexOf('.') + 1);
                     this.Cursor = Cursors.WaitCursor;
 

@@ -43,6 +43,11 @@ namespace Radio_program_clock
             languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.SetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+            exportToolStripMenuItem.Text = languageLocal.GetString("exportToolStripMenuItem");
+            exportAsImageToolStripMenuItem.Text = languageLocal.GetString("exportAsImageToolStripMenuItem");
+            exportToPDFToolStripMenuItem1.Text = languageLocal.GetString("exportToPDFToolStripMenuItem1");
+            helpToolStripMenuItem.Text = languageLocal.GetString("helpToolStripMenuItem");
+            aboutToolStripMenuItem1.Text = languageLocal.GetString("aboutToolStripMenuItem1");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");
