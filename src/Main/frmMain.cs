@@ -48,6 +48,11 @@ namespace Radio_program_clock
             saveClockToolStripMenuItem.Text = languageLocal.GetString("saveClockToolStripMenuItem");
             deleteClockToolStripMenuItem.Text = languageLocal.GetString("deleteClockToolStripMenuItem");
             exportClockToolStripMenuItem.Text = languageLocal.GetString("exportClockToolStripMenuItem");
+            exportToolStripMenuItem.Text = languageLocal.GetString("exportToolStripMenuItem");
+            exportAsImageToolStripMenuItem.Text = languageLocal.GetString("exportAsImageToolStripMenuItem");
+            exportToPDFToolStripMenuItem1.Text = languageLocal.GetString("exportToPDFToolStripMenuItem1");
+            helpToolStripMenuItem.Text = languageLocal.GetString("helpToolStripMenuItem");
+            aboutToolStripMenuItem1.Text = languageLocal.GetString("aboutToolStripMenuItem1");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");
