@@ -104,7 +104,7 @@ namespace Radio_program_clock
                     String Extension = FullPath.Remove(0, FullPath.LastIndexOf('.') + 1);
                     this.Cursor = Cursors.WaitCursor;
 
-                    Bitmap image = new Bitmap(@originalSize.Width * (resolutionAfter / resolutionDefault), @originalSize.Height * (resolutionAfter / resolutionDefault), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                    Bitmap image = new Bitmap((int)(@originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(@originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
                     newSize.Width = image.Size.Width;
                     newSize.Height = image.Size.Height;
@@ -162,10 +162,10 @@ namespace Radio_program_clock
             exportToImage = true;
             preview.exportToImage = exportToImage;
 
-            dpiRatio = resolutionAfter / resolutionDefault;
+            dpiRatio = resolutionAfter / (float)resolutionDefault;
 
-            realWidthFrom = @originalSize.Width * (int)dpiRatio;
-            realHeightFrom = @originalSize.Height * (int)dpiRatio;
+            realWidthFrom = (int)(@originalSize.Width * dpiRatio);
+            realHeightFrom = (int)(@originalSize.Height * dpiRatio);
 
             Graphics g = e;
 
@@ -180,8 +180,8 @@ namespace Radio_program_clock
 
             Pen clockBorder = new Pen(Color.Black, 1 * dpiRatio);
 
-            int innerWidth = 500 * (int)dpiRatio;
-            int outerWidth = 470 * (int)dpiRatio;
+            int innerWidth = (int)(500 * dpiRatio);
+            int outerWidth = (int)(470 * dpiRatio);
 
             float textDistanceFromMiddle = 230 * dpiRatio;
             float pointerDistanceFromMiddle = 265 * dpiRatio;

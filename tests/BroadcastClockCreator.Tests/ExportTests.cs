@@ -152,7 +152,7 @@ namespace BroadcastClockCreator.Tests
         public void ExportAsImageWritesAPngOfTheWholeClockAtTheChosenDpi()
         {
             frmMain main = ClockWithEverything();
-            frmExportPicture form = PictureForm(main, 192);
+            frmExportPicture form = PictureForm(main, 144);
             string path = Path.Combine(folder, "clock.png");
 
             List<string> seen = Answering(path, () => Click(form, "button2_Click"));
@@ -161,7 +161,7 @@ namespace BroadcastClockCreator.Tests
             using (Bitmap image = new Bitmap(path))
             {
                 Assert.Equal(ImageFormat.Png, image.RawFormat);
-                Assert.Equal(new Size(827 * 2, 1169 * 2), image.Size);
+                Assert.Equal(new Size(1240, 1753), image.Size);
                 Color[] pixels = Pixels(image);
                 Assert.Contains(pixels, Red);
                 Assert.Contains(pixels, Green);
