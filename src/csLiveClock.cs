@@ -555,7 +555,11 @@ namespace Radio_program_clock
             get { return _AlwaysOnTop; }
             set
             {
+                bool old = _AlwaysOnTop;
                 _AlwaysOnTop = value;
+                if (old != _AlwaysOnTop)
+                    if (HourFormatChange != null)
+                        HourFormatChange.Invoke();
 
                 if (!firstRun)
                     SaveAlwaysOnTop();

@@ -10,7 +10,8 @@ namespace Radio_program_clock
     //The drawing of the clock, as frmExportPicture.drawWholeClockGraphic draws it on the page
     public partial class frmMain
     {
-        public float liveRatio = 1f;
+        //The live clock's size: 1, or when frameless 1 / its zoom (-3..3: 8%, 4%, 2% smaller .. 2%, 4%, 8% larger)
+        public float liveRatio => LiveClock != null && LiveClock.FramelessClock ? 1f / (1f + Math.Sign(LiveClock.Zoom) * (1 << Math.Abs(LiveClock.Zoom)) / 100f) : 1f;
 
         //The whole clock as a picture: for the live clock at its size, else at the size of pictureBox1
         public Bitmap DrawBigPicture(bool liveClock)
@@ -20,9 +21,22 @@ namespace Radio_program_clock
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
+                if (liveClock && LiveClock != null && LiveClock.FramelessClock)
+                    DrawFramelessRing(g, 300 * scale, scale);
                 DrawClock(g, new PointF(300 * scale, 300 * scale), scale, liveClock, bitmap.Size);
             }
             return bitmap;
+        }
+
+        //The ring of the frameless live clock in its colour, as frmLiveClock_Settings.PaintFrame draws it
+        private void DrawFramelessRing(Graphics g, float middle, float scale)
+        {
+            Color light = ControlPaint.Light(LiveClock.FramelessClockColor, 100f);
+            foreach (float width in new float[] { 20, 10, 0 })
+            {
+                RectangleF rect = new RectangleF(middle - (250 + width) * scale, middle - (250 + width) * scale, (500 + 2 * width) * scale, (500 + 2 * width) * scale);
+                g.FillEllipse(width == 0 ? Brushes.White : new LinearGradientBrush(rect, LiveClock.FramelessClockColor, light, width == 20 ? 225f : 45f), rect);
+            }
         }
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
@@ -151,7 +165,7 @@ namespace Radio_program_clock
         //wrapped into the area as the PDF export wraps it (frmExportPDF.drawCommentTextPDF)
         public void PaintCommentsBigPicture(Graphics g, PointF middle, float ringSizeMultiplier, float dpiRatio, bool liveClock, bool withText, Size area)
         {
-            if (liveClock && LiveClock != null && !LiveClock.ShowComments)
+            if (liveClock && LiveClock != null && (!LiveClock.ShowComments || LiveClock.FramelessClock))
                 return;
             foreach (csComments comment in comments)
             {

@@ -20,6 +20,13 @@ namespace Radio_program_clock
             this.customMenuStrip1 = new Radio_program_clock.CustomMenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.activeClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.showToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveCurrentSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSavedSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteSavedSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.showTipsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.colSegment = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colStartTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -41,7 +48,8 @@ namespace Radio_program_clock
             this.customMenuStrip1.ImageMarginGradientEnd = System.Drawing.Color.GhostWhite;
             this.customMenuStrip1.ImageMarginGradientMiddle = System.Drawing.Color.CornflowerBlue;
             this.customMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem});
+            this.fileToolStripMenuItem,
+            this.activeClockToolStripMenuItem});
             this.customMenuStrip1.Location = new System.Drawing.Point(0, 0);
             this.customMenuStrip1.MenuBorder = System.Drawing.Color.CornflowerBlue;
             this.customMenuStrip1.MenuItemBorder = System.Drawing.Color.CornflowerBlue;
@@ -70,6 +78,54 @@ namespace Radio_program_clock
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Text = "Close";
             this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
+            // 
+            // activeClockToolStripMenuItem
+            // 
+            this.activeClockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.showToolStripMenuItem,
+            this.settingsToolStripMenuItem,
+            this.saveCurrentSettingsToolStripMenuItem,
+            this.openSavedSettingsToolStripMenuItem,
+            this.deleteSavedSettingsToolStripMenuItem,
+            this.showTipsToolStripMenuItem});
+            this.activeClockToolStripMenuItem.Name = "activeClockToolStripMenuItem";
+            this.activeClockToolStripMenuItem.Text = "Active Clock";
+            // 
+            // showToolStripMenuItem
+            // 
+            this.showToolStripMenuItem.Name = "showToolStripMenuItem";
+            this.showToolStripMenuItem.Text = "Show";
+            this.showToolStripMenuItem.Click += new System.EventHandler(this.showToolStripMenuItem_Click);
+            // 
+            // settingsToolStripMenuItem
+            // 
+            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+            this.settingsToolStripMenuItem.Text = "Settings";
+            this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
+            // 
+            // saveCurrentSettingsToolStripMenuItem
+            // 
+            this.saveCurrentSettingsToolStripMenuItem.Name = "saveCurrentSettingsToolStripMenuItem";
+            this.saveCurrentSettingsToolStripMenuItem.Text = "Save current settings";
+            this.saveCurrentSettingsToolStripMenuItem.Click += new System.EventHandler(this.saveCurrentSettingsToolStripMenuItem_Click);
+            // 
+            // openSavedSettingsToolStripMenuItem
+            // 
+            this.openSavedSettingsToolStripMenuItem.Name = "openSavedSettingsToolStripMenuItem";
+            this.openSavedSettingsToolStripMenuItem.Text = "Open saved settings";
+            this.openSavedSettingsToolStripMenuItem.Click += new System.EventHandler(this.openSavedSettingsToolStripMenuItem_Click);
+            // 
+            // deleteSavedSettingsToolStripMenuItem
+            // 
+            this.deleteSavedSettingsToolStripMenuItem.Name = "deleteSavedSettingsToolStripMenuItem";
+            this.deleteSavedSettingsToolStripMenuItem.Text = "Delete saved settings";
+            this.deleteSavedSettingsToolStripMenuItem.Click += new System.EventHandler(this.deleteSavedSettingsToolStripMenuItem_Click);
+            // 
+            // showTipsToolStripMenuItem
+            // 
+            this.showTipsToolStripMenuItem.Name = "showTipsToolStripMenuItem";
+            this.showTipsToolStripMenuItem.Text = "Show tips";
+            this.showTipsToolStripMenuItem.Click += new System.EventHandler(this.showTipsToolStripMenuItem_Click);
             // 
             // dataGridView1
             // 
@@ -186,6 +242,13 @@ namespace Radio_program_clock
         private Radio_program_clock.CustomMenuStrip customMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem closeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem activeClockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveCurrentSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSavedSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteSavedSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showTipsToolStripMenuItem;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewComboBoxColumn colSegment;
         private System.Windows.Forms.DataGridViewTextBoxColumn colStartTime;

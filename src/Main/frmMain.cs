@@ -43,6 +43,12 @@ namespace Radio_program_clock
             languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.SetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+            showToolStripMenuItem.Text = languageLocal.GetString("showToolStripMenuItem");
+            settingsToolStripMenuItem.Text = languageLocal.GetString("settingsToolStripMenuItem");
+            saveCurrentSettingsToolStripMenuItem.Text = languageLocal.GetString("saveCurrentSettingsToolStripMenuItem");
+            openSavedSettingsToolStripMenuItem.Text = languageLocal.GetString("openSavedSettingsToolStripMenuItem");
+            deleteSavedSettingsToolStripMenuItem.Text = languageLocal.GetString("deleteSavedSettingsToolStripMenuItem");
+            showTipsToolStripMenuItem.Text = languageLocal.GetString("showTipsToolStripMenuItem");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");

@@ -313,6 +313,7 @@ namespace Radio_program_clock
 
         void LiveClock_HourFormatChange()
         {
+            TopMost = main.LiveClock.AlwaysOnTop;
             SetTime();
             SetTimeOther();
             lblNextSegmentName.ForeColor = main.LiveClock.NextSegmentFlashingColor;
@@ -325,7 +326,7 @@ namespace Radio_program_clock
         void GetNewClock()
         {
             Bitmap tmp = new Bitmap((int)(500f / main.liveRatio),(int)(500f / main.liveRatio));
-            float ratio = 500f / main.liveRatio;
+            minuteHandLength = 500f / main.liveRatio;
             tmp = main.DrawBigPicture(true);
             this.BackgroundImage = tmp;
         }
@@ -429,7 +430,7 @@ namespace Radio_program_clock
                     try
                     {
                         DateTime currTime = new DateTime(1, 1, 1, hours, minute, second);
-                        DateTime currSegm = new DateTime(1, 1, 1, hours, Convert.ToInt32(main.segmentsWork[i].EndMinute), Convert.ToInt32(main.segmentsWork[i].EndSecond));
+                        DateTime currSegm = new DateTime(1, 1, 1, hours, 0, 0).AddMinutes(main.segmentsWork[i].EndMinute).AddSeconds(main.segmentsWork[i].EndSecond);
                         DateTime currSegmPrev = new DateTime(1, 1, 1, hours, Convert.ToInt32(main.segmentsWork[i - 1].EndMinute), Convert.ToInt32(main.segmentsWork[i - 1].EndSecond));
 
                         if ((currTime <= currSegm && currTime >= currSegmPrev))
@@ -555,6 +556,8 @@ namespace Radio_program_clock
 
         private void frmLiveClock_FormClosing(object sender, FormClosingEventArgs e)
         {
+            main.LiveClock.HourFormatChange -= LiveClock_HourFormatChange;
+            main.LiveClock.FrameChange -= LiveClock_FrameChange;
             if (!fromSettings)
                 main.ShowForms(true);
         }
