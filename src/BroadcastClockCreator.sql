@@ -394,7 +394,8 @@ INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Ali
 -- csSetDefaultClock.SetDefaultLiveClock (csSetDefaultClock.cs:280-312). OPTIONAL: csLiveClock also works
 -- with no config rows (null checks csLiveClock.cs:1022-1055, UPDATE-then-INSERT in every Save*),
 -- but then it keeps its constructor defaults (Zoom 1, flashing colours Black) instead of these.
--- Types 15/21/22 (fonts, OLEValue via missing csFont) and 16 (tips flag) are deliberately not seeded.
+-- Types 15/21/22 (fonts), 16 (tips flag) and 19/20 (flashing colours: 0 would draw the names
+-- transparent) are not seeded, so the constructor defaults hold.
 INSERT INTO config (Type, intvalue)  VALUES (3, -65536);      -- MinuteHandColor = Red
 INSERT INTO config (Type, intvalue)  VALUES (4, 10);          -- MinuteHandThickness
 INSERT INTO config (Type, boolvalue) VALUES (5, 0);           -- NextSegmentFlashing = false
@@ -409,8 +410,6 @@ INSERT INTO config (Type, boolvalue) VALUES (13, 1);          -- HourFormat24 = 
 INSERT INTO config (Type, intvalue)  VALUES (14, -65536);     -- CurrentTimeColor = Red
 INSERT INTO config (Type, intvalue)  VALUES (17, 0);          -- NextSegmentFlashingMinutes
 INSERT INTO config (Type, intvalue)  VALUES (18, 0);          -- CurrentSegmentFlashingMinutes
-INSERT INTO config (Type, intvalue)  VALUES (19, 0);          -- NextSegmentFlashingColor (ARGB 0 = "unset")
-INSERT INTO config (Type, intvalue)  VALUES (20, 0);          -- CurrentSegmentFlashingColor (ARGB 0 = "unset")
 INSERT INTO config (Type, boolvalue) VALUES (23, 1);          -- ShowComments = true
 
 -- Deliberately empty at first run (the app's own reset state; first write INSERTs a row):

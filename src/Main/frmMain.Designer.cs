@@ -30,6 +30,13 @@ namespace Radio_program_clock
             this.exportToPDFToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.activeClockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.showToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveCurrentSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openSavedSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteSavedSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.showTipsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.colSegment = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.colStartTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -52,6 +59,7 @@ namespace Radio_program_clock
             this.customMenuStrip1.ImageMarginGradientMiddle = System.Drawing.Color.CornflowerBlue;
             this.customMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
+            this.activeClockToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.customMenuStrip1.Location = new System.Drawing.Point(0, 0);
             this.customMenuStrip1.MenuBorder = System.Drawing.Color.CornflowerBlue;
@@ -150,6 +158,53 @@ namespace Radio_program_clock
             this.aboutToolStripMenuItem1.Name = "aboutToolStripMenuItem1";
             this.aboutToolStripMenuItem1.Text = "About";
             this.aboutToolStripMenuItem1.Click += new System.EventHandler(this.aboutToolStripMenuItem1_Click);
+            // activeClockToolStripMenuItem
+            // 
+            this.activeClockToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.showToolStripMenuItem,
+            this.settingsToolStripMenuItem,
+            this.saveCurrentSettingsToolStripMenuItem,
+            this.openSavedSettingsToolStripMenuItem,
+            this.deleteSavedSettingsToolStripMenuItem,
+            this.showTipsToolStripMenuItem});
+            this.activeClockToolStripMenuItem.Name = "activeClockToolStripMenuItem";
+            this.activeClockToolStripMenuItem.Text = "Active Clock";
+            // 
+            // showToolStripMenuItem
+            // 
+            this.showToolStripMenuItem.Name = "showToolStripMenuItem";
+            this.showToolStripMenuItem.Text = "Show";
+            this.showToolStripMenuItem.Click += new System.EventHandler(this.showToolStripMenuItem_Click);
+            // 
+            // settingsToolStripMenuItem
+            // 
+            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+            this.settingsToolStripMenuItem.Text = "Settings";
+            this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
+            // 
+            // saveCurrentSettingsToolStripMenuItem
+            // 
+            this.saveCurrentSettingsToolStripMenuItem.Name = "saveCurrentSettingsToolStripMenuItem";
+            this.saveCurrentSettingsToolStripMenuItem.Text = "Save current settings";
+            this.saveCurrentSettingsToolStripMenuItem.Click += new System.EventHandler(this.saveCurrentSettingsToolStripMenuItem_Click);
+            // 
+            // openSavedSettingsToolStripMenuItem
+            // 
+            this.openSavedSettingsToolStripMenuItem.Name = "openSavedSettingsToolStripMenuItem";
+            this.openSavedSettingsToolStripMenuItem.Text = "Open saved settings";
+            this.openSavedSettingsToolStripMenuItem.Click += new System.EventHandler(this.openSavedSettingsToolStripMenuItem_Click);
+            // 
+            // deleteSavedSettingsToolStripMenuItem
+            // 
+            this.deleteSavedSettingsToolStripMenuItem.Name = "deleteSavedSettingsToolStripMenuItem";
+            this.deleteSavedSettingsToolStripMenuItem.Text = "Delete saved settings";
+            this.deleteSavedSettingsToolStripMenuItem.Click += new System.EventHandler(this.deleteSavedSettingsToolStripMenuItem_Click);
+            // 
+            // showTipsToolStripMenuItem
+            // 
+            this.showTipsToolStripMenuItem.Name = "showTipsToolStripMenuItem";
+            this.showTipsToolStripMenuItem.Text = "Show tips";
+            this.showTipsToolStripMenuItem.Click += new System.EventHandler(this.showTipsToolStripMenuItem_Click);
             // 
             // dataGridView1
             // 
@@ -276,6 +331,13 @@ namespace Radio_program_clock
         private System.Windows.Forms.ToolStripMenuItem exportToPDFToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem activeClockToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveCurrentSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openSavedSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteSavedSettingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showTipsToolStripMenuItem;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.DataGridViewComboBoxColumn colSegment;
         private System.Windows.Forms.DataGridViewTextBoxColumn colStartTime;

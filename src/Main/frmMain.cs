@@ -53,6 +53,12 @@ namespace Radio_program_clock
             exportToPDFToolStripMenuItem1.Text = languageLocal.GetString("exportToPDFToolStripMenuItem1");
             helpToolStripMenuItem.Text = languageLocal.GetString("helpToolStripMenuItem");
             aboutToolStripMenuItem1.Text = languageLocal.GetString("aboutToolStripMenuItem1");
+            showToolStripMenuItem.Text = languageLocal.GetString("showToolStripMenuItem");
+            settingsToolStripMenuItem.Text = languageLocal.GetString("settingsToolStripMenuItem");
+            saveCurrentSettingsToolStripMenuItem.Text = languageLocal.GetString("saveCurrentSettingsToolStripMenuItem");
+            openSavedSettingsToolStripMenuItem.Text = languageLocal.GetString("openSavedSettingsToolStripMenuItem");
+            deleteSavedSettingsToolStripMenuItem.Text = languageLocal.GetString("deleteSavedSettingsToolStripMenuItem");
+            showTipsToolStripMenuItem.Text = languageLocal.GetString("showTipsToolStripMenuItem");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");
