@@ -467,6 +467,7 @@ namespace Radio_program_clock
             if (isText)
             {
                 loadText(panel);
+                savingOK = true;
             }
         }
 

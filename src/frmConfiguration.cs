@@ -91,6 +91,7 @@ namespace Radio_program_clock
                     main.cs_Connection.Open();
                     command.ExecuteNonQuery();
                     main.cs_Connection.Close();
+                    firstSegment.Name = nSegmentName;
                     fillComboBox();
                 }
                 catch (Exception ex)
@@ -199,7 +200,8 @@ namespace Radio_program_clock
                     commentFont = util.createFontStyle(r3.GetString(0), r3.GetInt32(1), r3.GetString(2));
                 }
                 lblCurrentFontComment.Text = commentFont.Name.ToString() + ", " + commentFont.Size.ToString() + ", " + commentFont.Style.ToString();
-                lblCurrentFontComment.ForeColor = btnCommentDefaultFont.ForeColor;
+                btnCommentDefaultFont.Font = commentFont;
+                lblCurrentFontComment.ForeColor = btnCommentDefaultFont.BackColor;
             }
             catch (Exception e200)
             {
@@ -239,7 +241,7 @@ namespace Radio_program_clock
                         ID = newCommentId,
                         LineLength = 30,
                         Minute = nMinute,
-                        Name = nComment,
+                        Name = txtComment.Text,
                         Second = nSecond,
                         Angle = 90 - (nMinute * 6) - (nSecond * 0.1f)
                     });
@@ -347,7 +349,7 @@ namespace Radio_program_clock
             FontDialog fDialog = new FontDialog();
             fDialog.Font = btnCommentDefaultFont.Font;
             fDialog.ShowColor = true;
-            fDialog.Color = btnCommentDefaultFont.ForeColor;
+            fDialog.Color = btnCommentDefaultFont.BackColor;
 
             if (fDialog.ShowDialog() == DialogResult.OK)
             {
@@ -628,6 +630,7 @@ namespace Radio_program_clock
                     main.cs_Connection.Open();
                     command.ExecuteNonQuery();
                     main.cs_Connection.Close();
+                    firstComment.Name = nComment;
                     refreshCommentCbox();
                     SetTimeOfComment(commentID);
                 }

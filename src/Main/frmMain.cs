@@ -43,6 +43,13 @@ namespace Radio_program_clock
             languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.SetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+            optionsToolStripMenuItem.Text = languageLocal.GetString("optionsToolStripMenuItem");
+            segmentsToolStripMenuItem.Text = languageLocal.GetString("segmentsToolStripMenuItem");
+            commentsToolStripMenuItem.Text = languageLocal.GetString("commentsToolStripMenuItem");
+            imagesToolStripMenuItem.Text = languageLocal.GetString("imagesToolStripMenuItem");
+            textToolStripMenuItem.Text = languageLocal.GetString("textToolStripMenuItem");
+            pointerToolStripMenuItem.Text = languageLocal.GetString("pointerToolStripMenuItem");
+            layoutToolStripMenuItem.Text = languageLocal.GetString("layoutToolStripMenuItem");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");

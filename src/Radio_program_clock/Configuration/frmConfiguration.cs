@@ -576,7 +576,7 @@ namespace Radio_program_clock
                     id = csQueries.SaveNewSegment(main.cs_Connection, name, main.defaultSegmentFont.font, btnNewPartColor.BackColor.ToArgb(), main.defaultSegmentFont.color.ToArgb());
                     csQueries.SaveDefaultSegmentFont(main.cs_Connection, main.defaultSegmentFont.font, main.defaultSegmentFont.color.ToArgb());
                     main.segmentsSaved.Add(new csSegmentLoad{ Color = new SolidBrush( btnNewPartColor.BackColor), 
-                    DisplaySegmentName = DisplayYN.Y, Font = main.defaultSegmentFont.font, Name = name, ID = id });
+                    DisplaySegmentName = DisplayYN.Y, Font = main.defaultSegmentFont.font, Name = name, ID = id, TextColor = new SolidBrush(main.defaultSegmentFont.color) });
 
                     txtNewPart.Text = "";
                     btnNewPartColor.BackColor = Color.White;
@@ -630,6 +630,7 @@ namespace Radio_program_clock
                 main.defaultSegmentFont.color = font.Color;
                 this.lblCurrentFont.Text = main.defaultSegmentFont.font.Name + ", " + main.defaultSegmentFont.font.Size + ", " + main.defaultSegmentFont.font.Style;
                 this.lblCurrentFont.ForeColor = font.Color;
+                csQueries.SaveDefaultSegmentFont(main.cs_Connection, main.defaultSegmentFont.font, main.defaultSegmentFont.color.ToArgb());
             }
             font.Color = Color.Black;
             font.ShowColor = false;
