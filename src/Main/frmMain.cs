@@ -59,6 +59,13 @@ namespace Radio_program_clock
             openSavedSettingsToolStripMenuItem.Text = languageLocal.GetString("openSavedSettingsToolStripMenuItem");
             deleteSavedSettingsToolStripMenuItem.Text = languageLocal.GetString("deleteSavedSettingsToolStripMenuItem");
             showTipsToolStripMenuItem.Text = languageLocal.GetString("showTipsToolStripMenuItem");
+            optionsToolStripMenuItem.Text = languageLocal.GetString("optionsToolStripMenuItem");
+            segmentsToolStripMenuItem.Text = languageLocal.GetString("segmentsToolStripMenuItem");
+            commentsToolStripMenuItem.Text = languageLocal.GetString("commentsToolStripMenuItem");
+            imagesToolStripMenuItem.Text = languageLocal.GetString("imagesToolStripMenuItem");
+            textToolStripMenuItem.Text = languageLocal.GetString("textToolStripMenuItem");
+            pointerToolStripMenuItem.Text = languageLocal.GetString("pointerToolStripMenuItem");
+            layoutToolStripMenuItem.Text = languageLocal.GetString("layoutToolStripMenuItem");
             btnPlus.Text = languageLocal.GetString("btnPlus");
             btnMinus.Text = languageLocal.GetString("btnMinus");
             btnShowClockPreview.Text = languageLocal.GetString("btnShowClockPreview");

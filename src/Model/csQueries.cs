@@ -4,24 +4,55 @@ using System.Drawing;
 
 namespace Radio_program_clock
 {
-    //Writes of the configuration's tables that other screens share (issue 4 completes this class)
+    //Writes new segment types, the default segment font and new comments; the new rows' IDs come back
     public static class csQueries
     {
-        //A new segment type in Parts; returns its ID
         public static int SaveNewSegment(OleDbConnection connection, string name, Font font, int color, int textColor)
+        {
+            string query = "INSERT INTO Parts (PartName, PartColor, PartFont, PartSize, Part_FontStyle, Part_DisplayName, TextColor) " +
+                "VALUES (?, " + color + ", ?, '" + font.Size + "', '" + font.Style + "', 1, " + textColor + ")";
+            OleDbCommand command = new OleDbCommand(query, connection);
+            command.Parameters.AddWithValue("?", name);
+            command.Parameters.AddWithValue("?", font.Name);
+            return Insert(connection, command);
+        }
+
+        public static void SaveDefaultSegmentFont(OleDbConnection connection, Font font, int textColor)
+        {
+            string query = "UPDATE DefaultFont SET DefaultFont_Name = ?, DefaultFont_Size = '" + font.Size + "', " +
+                "Default_FontStyle = '" + font.Style + "', TextColor = " + textColor;
+            OleDbCommand command = new OleDbCommand(query, connection);
+            command.Parameters.AddWithValue("?", font.Name);
+            try
+            {
+                if (connection.State == ConnectionState.Closed)
+                    connection.Open();
+                command.ExecuteNonQuery();
+            }
+            finally
+            {
+                connection.Close();
+            }
+        }
+
+        //name comes with its single quotes already doubled (frmConfiguration.btnAddComment_Click)
+        public static int SaveNewComments(OleDbConnection connection, string name, int minute, int second, Color lineColor, Font font, Color textColor)
+        {
+            string query = "INSERT INTO Comments (CommentName, CommentMinute, CommentSecond, CommentColor, CommentFont, CommentSize, " +
+                "CommentTextColor, CommentLineLength, Comment_DisplayTime, Comment_FontStyle) VALUES ('" + name + "', " + minute + ", " +
+                second + ", " + lineColor.ToArgb() + ", ?, '" + font.Size + "', " + textColor.ToArgb() + ", 30, 1, '" + font.Style + "')";
+            OleDbCommand command = new OleDbCommand(query, connection);
+            command.Parameters.AddWithValue("?", font.Name);
+            return Insert(connection, command);
+        }
+
+        private static int Insert(OleDbConnection connection, OleDbCommand command)
         {
             try
             {
                 if (connection.State == ConnectionState.Closed)
                     connection.Open();
-                OleDbCommand insert = new OleDbCommand("INSERT INTO Parts (PartName, PartColor, PartFont, PartSize, Part_FontStyle, TextColor) VALUES (?, ?, ?, ?, ?, ?)", connection);
-                insert.Parameters.AddWithValue("?", name);
-                insert.Parameters.AddWithValue("?", color);
-                insert.Parameters.AddWithValue("?", font.Name);
-                insert.Parameters.AddWithValue("?", font.Size);
-                insert.Parameters.AddWithValue("?", font.Style.ToString());
-                insert.Parameters.AddWithValue("?", textColor);
-                insert.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return (int)new OleDbCommand("SELECT @@IDENTITY", connection).ExecuteScalar();
             }
             finally
