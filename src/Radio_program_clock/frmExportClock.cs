@@ -499,7 +499,7 @@ namespace Radio_program_clock
                 while (traffic.Read())
                 {
                     if (exp.texts.Count > 0)
-                        if (traffic[0] != DBNull.Value)
+                        if (traffic[0] != DBNull.Value && traffic[1] != DBNull.Value)
                         {
                             exp.texts[traffic.GetInt32(0) - 1].Color = System.Drawing.Color.FromArgb(traffic.GetInt32(3));
                             exp.texts[traffic.GetInt32(0) - 1].Aligning = traffic.GetInt32(4);

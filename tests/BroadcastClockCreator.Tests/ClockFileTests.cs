@@ -56,6 +56,25 @@ namespace BroadcastClockCreator.Tests
         }
 
         [Fact]
+        public void ASavedClockWithADeletedTextIsExported()
+        {
+            frmMain main = FilledClock();
+            TestDatabase.Execute(main.cs_Connection, "UPDATE TextFont SET TextFont_Name = NULL, TextFont_Size = NULL, TextFont_Color = NULL WHERE TextFont_ID = 2");
+            Save(main, "Morning", false);
+            frmExportClock form = ExportForm(main);
+            string file = Path.Combine(Folder(), "Morning.bcc");
+            typeof(frmExportClock).GetField("clockID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, 1);
+
+            Call(form, "ExportClock", file);
+
+            Assert.Equal("Morning show", Read(file).texts[13].text);
+            frmMain other = TestDatabase.NewMain();
+            csImportClock.ImportClock(Read(file), "Morning", other);
+            Open(other, "Morning", false);
+            Assert.Equal("Morning show", other.text[13].Text);
+        }
+
+        [Fact]
         public void SeveralSavedClocksAreExportedIntoAFolderOneFileEachByName()
         {
             frmMain main = FilledClock();
