@@ -124,6 +124,85 @@ namespace BroadcastClockCreator.Tests
             Assert.Equal(Color.Yellow.ToArgb(), sport.TextColor.Color.ToArgb());
         }
 
+        //Clicks a button whose handler asks Yes/No first (and may then tell what it did): the test answers Yes
+        static void ClickAnsweringYes(object form, string control)
+        {
+            using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+                Click(form, control);
+        }
+
+        [Fact]
+        public void DeletesOneSegmentTypeThenAll()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 1);
+            AddSegment(form, "News", Color.Red);
+            AddSegment(form, "Music", Color.Green);
+            AddSegment(form, "Sport", Color.Blue);
+
+            ClickAnsweringYes(form, "btnOldPartDelete");
+            Assert.Equal(2, main.segmentsSaved.Count);
+            Assert.Equal(2, Db(main, "SELECT COUNT(*) FROM Parts"));
+
+            ClickAnsweringYes(form, "btnDeleteAllSegments");
+            Assert.Empty(main.segmentsSaved);
+            Assert.Equal(0, Db(main, "SELECT COUNT(*) FROM Parts"));
+        }
+
+        [Fact]
+        public void DeletesOneCommentThenAll()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 2);
+            AddComment(form, "Jingle", 5, 30);
+            AddComment(form, "News", 10, 0);
+            AddComment(form, "Weather", 20, 0);
+
+            ClickAnsweringYes(form, "btnDeleteComment");
+            Assert.Equal(2, main.comments.Count);
+            Assert.Equal(2, Db(main, "SELECT COUNT(*) FROM Comments"));
+
+            ClickAnsweringYes(form, "btnDeleteAllComments");
+            Assert.Empty(main.comments);
+            Assert.Equal(0, Db(main, "SELECT COUNT(*) FROM Comments"));
+        }
+
+        [Fact]
+        public void ChangesTheSizeOfAllImagesAndAllTexts()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 3);
+            Set<NumericUpDown>(form, "nudImageSize", n => n.Value = 6);
+            Set<NumericUpDown>(form, "nudTextSize", n => n.Value = 3);
+
+            ClickAnsweringYes(form, "btnChangeImageSize");
+            ClickAnsweringYes(form, "btnChangeTextSize");
+
+            Assert.All(main.images, i => Assert.Equal(6, i.ImageSize));
+            Assert.All(main.text, t => Assert.Equal(3, t.Size));
+            Restart(main);
+            Assert.Equal(6, main.imageSizeDefault);
+            Assert.All(main.images, i => Assert.Equal(6, i.ImageSize));
+            Assert.All(main.text, t => Assert.Equal(3, t.Size));
+        }
+
+        [Fact]
+        public void ThePointerFontAndColourChosenInTheDialogAreKept()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 5);
+            main.pointer.Font = new Font("Arial", 12, FontStyle.Bold);
+            main.pointer.Color = new SolidBrush(Color.Blue);
+
+            using (new Dialogs(DialogResult.OK))
+                Click(form, "btnPointerFont");
+
+            Restart(main);
+            Assert.Equal(12, main.pointer.Font.Size);
+            Assert.Equal(FontStyle.Bold, main.pointer.Font.Style);
+            Assert.Equal(Color.Blue.ToArgb(), main.pointer.Color.Color.ToArgb());
+        }
+
         [Fact]
         public void AddsACommentAtMinuteAndSecond()
         {
