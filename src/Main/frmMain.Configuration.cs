@@ -47,26 +47,13 @@ namespace Radio_program_clock
         //segments on the clock take their type's new look, and the grid, clock and preview are redrawn
         public void ConfigurationChanged()
         {
-            LoadSegmentsSaved();
-            LoadComments();
-            LoadPointerAndFonts();
-            LoadLayout();
-            LoadImages();
-            LoadTexts();
-            colSegment.Items.Clear();
-            colSegment.Items.AddRange(segmentsSaved.Select(a => a.Name).Distinct().ToArray());
+            LoadTables();
             for (int i = 1; i < segmentsWork.Count; i++)
             {
                 csSegmentWork segment = segmentsWork[i];
                 csSegmentLoad type = segmentsSaved.FirstOrDefault(a => a.ID == segment.ID);
                 if (type != null)
-                {
-                    segment.Name = type.Name;
-                    segment.Color = type.Color;
-                    segment.Font = type.Font;
-                    segment.TextColor = type.TextColor;
-                    segment.DisplaySegmentName = type.DisplaySegmentName;
-                }
+                    ApplyType(segment, type);
                 openSavedSegments(segment, i - 1);
             }
             CountSizeOfForms();

@@ -78,17 +78,10 @@ namespace Radio_program_clock
         //Loads the current clock from the database; it is run again after other screens rewrite the tables
         public void frmMain_Load(object sender, EventArgs e)
         {
-            LoadSegmentsSaved();
-            LoadComments();
-            LoadPointerAndFonts();
-            LoadLayout();
-            LoadImages();
-            LoadTexts();
             dataGridView1.Rows.Clear();
             segmentsWork.Clear();
             segmentsWork.Add(new csSegmentWork());
-            colSegment.Items.Clear();
-            colSegment.Items.AddRange(segmentsSaved.Select(a => a.Name).Distinct().ToArray());
+            LoadTables();
             btnPlus_Click(sender, e);
             if (LiveClock == null)
                 LiveClock = new csLiveClock(this);
@@ -148,14 +141,7 @@ namespace Radio_program_clock
             {
                 csSegmentLoad type = segmentsSaved.FirstOrDefault(a => a.Name == value);
                 if (type != null)
-                {
-                    segment.ID = type.ID;
-                    segment.Name = type.Name;
-                    segment.Color = type.Color;
-                    segment.Font = type.Font;
-                    segment.TextColor = type.TextColor;
-                    segment.DisplaySegmentName = type.DisplaySegmentName;
-                }
+                    ApplyType(segment, type);
             }
             else if (e.ColumnIndex == colStartTime.Index)
             {
@@ -174,6 +160,17 @@ namespace Radio_program_clock
             else if (e.ColumnIndex == colDisplayPointer.Index)
                 segment.DisplayPointer = value == "Y" ? DisplayYN.Y : DisplayYN.N;
             RefreshPictures();
+        }
+
+        //A segment takes the look of its segment type
+        private static void ApplyType(csSegmentWork segment, csSegmentLoad type)
+        {
+            segment.ID = type.ID;
+            segment.Name = type.Name;
+            segment.Color = type.Color;
+            segment.Font = type.Font;
+            segment.TextColor = type.TextColor;
+            segment.DisplaySegmentName = type.DisplaySegmentName;
         }
 
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -246,6 +243,19 @@ namespace Radio_program_clock
             {
                 cs_Connection.Close();
             }
+        }
+
+        //The segment types, comments, pointer, fonts, layout, images and texts, and the grid's segment choices
+        private void LoadTables()
+        {
+            LoadSegmentsSaved();
+            LoadComments();
+            LoadPointerAndFonts();
+            LoadLayout();
+            LoadImages();
+            LoadTexts();
+            colSegment.Items.Clear();
+            colSegment.Items.AddRange(segmentsSaved.Select(a => a.Name).Distinct().ToArray());
         }
 
         private void LoadSegmentsSaved()
