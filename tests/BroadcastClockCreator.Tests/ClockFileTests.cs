@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Radio_program_clock;
 using Xunit;
 using static BroadcastClockCreator.Tests.SavedClockTests;
+using static BroadcastClockCreator.Tests.TestDatabase;
 
 namespace BroadcastClockCreator.Tests
 {

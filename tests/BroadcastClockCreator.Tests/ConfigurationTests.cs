@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Radio_program_clock;
 using Xunit;
+using static BroadcastClockCreator.Tests.TestDatabase;
 
 namespace BroadcastClockCreator.Tests
 {
@@ -15,8 +16,6 @@ namespace BroadcastClockCreator.Tests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, All).GetValue(o);
-        static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, All).Invoke(o, args);
         //raises the control's Click event, so the handler the designer wired to it runs
         static void Click(object form, string control) => typeof(Control).GetMethod("OnClick", All).Invoke(Get<Control>(form, control), new object[] { EventArgs.Empty });
         static void Set<T>(object form, string control, Action<T> set) => set(Get<T>(form, control));

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using Radio_program_clock;
 using Xunit;
+using static BroadcastClockCreator.Tests.TestDatabase;
 
 namespace BroadcastClockCreator.Tests
 {
@@ -67,21 +68,13 @@ namespace BroadcastClockCreator.Tests
             return b;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, Private) == null)
-                type = type.BaseType;
-            return (T)type.GetField(name, Private).GetValue(owner);
-        }
-
         static void Click(object form, string handler) => form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
 
         static frmExportPicture PictureForm(frmMain main, int dpi)
         {
             frmExportPicture form = new frmExportPicture { main = main, preview = main.preview };
             Click(form, "frmExportPicture_Load");
-            Field<TrackBar>(form, "tbarQuality").Value = dpi;
+            Get<TrackBar>(form, "tbarQuality").Value = dpi;
             Click(form, "tbarQuality_Scroll");
             return form;
         }
@@ -96,7 +89,7 @@ namespace BroadcastClockCreator.Tests
         static void Uncheck(Form form, params string[] boxes)
         {
             foreach (string box in boxes)
-                Field<CheckBox>(form, box).Checked = false;
+                Get<CheckBox>(form, box).Checked = false;
         }
 
         //Runs action; the Save dialog it opens is answered with path, every other modal window
@@ -113,9 +106,9 @@ namespace BroadcastClockCreator.Tests
                         if (f.GetType().GetField("owner", Private)?.GetValue(f) is FileDialog dialog && path != null)
                         {
                             seen.Add("Save: " + dialog.Filter);
-                            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                             path = null;
-                            Field<Button>(dialog, "openSaveButton").PerformClick();
+                            Get<Button>(dialog, "openSaveButton").PerformClick();
                             continue;
                         }
                         seen.Add(f.GetType().Name + ": " + (f.GetType().GetField("msgbox_text", Private)?.GetValue(f) ?? f.Text));
@@ -213,7 +206,7 @@ namespace BroadcastClockCreator.Tests
         public void GreyscaleImageHasNoColourLeft()
         {
             frmExportPicture form = PictureForm(ClockWithEverything(), 96);
-            Field<CheckBox>(form, "cboxGrayScale").Checked = true;
+            Get<CheckBox>(form, "cboxGrayScale").Checked = true;
             string path = Path.Combine(folder, "grey.png");
 
             Answering(path, () => Click(form, "button2_Click"));
@@ -292,7 +285,7 @@ namespace BroadcastClockCreator.Tests
         public void GreyscalePdfSetsOnlyGreys()
         {
             frmExportPDF form = PdfForm(ClockWithEverything());
-            Field<CheckBox>(form, "cboxGrayScale").Checked = true;
+            Get<CheckBox>(form, "cboxGrayScale").Checked = true;
             string path = Path.Combine(folder, "grey.pdf");
 
             Answering(path, () => Click(form, "button2_Click"));

@@ -1,20 +1,15 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Radio_program_clock;
 using Xunit;
+using static BroadcastClockCreator.Tests.TestDatabase;
 
 namespace BroadcastClockCreator.Tests
 {
     //The live clock, its settings window, saved settings and tips (issue 8), through the forms' own handlers
     public class LiveClockTests
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, All).Invoke(form, args);
-        static T Get<T>(object form, string field) => (T)form.GetType().GetField(field, All).GetValue(form);
-
         //A main window whose clock has the given segments (name, end minute); the tips are switched off
         static frmMain Main(params (string name, int end)[] segments)
         {

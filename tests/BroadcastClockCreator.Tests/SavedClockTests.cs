@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Radio_program_clock;
 using Xunit;
+using static BroadcastClockCreator.Tests.TestDatabase;
 
 namespace BroadcastClockCreator.Tests
 {
@@ -294,23 +295,6 @@ namespace BroadcastClockCreator.Tests
                 main.cs_Connection.Close();
             }
             return rows;
-        }
-
-        internal static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        internal static void Call(object form, string method, params object[] args)
-        {
-            try
-            {
-                form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
         }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.IO;
+using System.Reflection;
 using Radio_program_clock;
 
 namespace BroadcastClockCreator.Tests
@@ -34,6 +35,29 @@ namespace BroadcastClockCreator.Tests
             finally
             {
                 connection.Close();
+            }
+        }
+
+        //A field of a form or of the class it derives from, whatever its access
+        public static T Get<T>(object form, string field)
+        {
+            const BindingFlags all = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            Type type = form.GetType();
+            while (type.GetField(field, all) == null)
+                type = type.BaseType;
+            return (T)type.GetField(field, all).GetValue(form);
+        }
+
+        //Calls a method of a form whatever its access; what it throws comes out as itself
+        public static object Call(object form, string method, params object[] args)
+        {
+            try
+            {
+                return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(form, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
             }
         }
 
