@@ -128,7 +128,8 @@ namespace Radio_program_clock
             }
         }
 
-        private static Font Scaled(Font font, float scale)
+        //A font at the scale of the drawing, never below one point
+        internal static Font Scaled(Font font, float scale)
         {
             return new Font(font.FontFamily, Math.Max(1f, font.Size * scale), font.Style);
         }

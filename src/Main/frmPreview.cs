@@ -40,7 +40,7 @@ namespace Radio_program_clock
             foreach (csText text in main.text)
             {
                 if (!String.IsNullOrEmpty(text.Text))
-                    g.DrawString(text.Text, new Font(text.Font.FontFamily, Math.Max(1f, text.Font.Size * scale), text.Font.Style), text.Color, text.ResizedTextSize, text.stringFormat);
+                    g.DrawString(text.Text, frmMain.Scaled(text.Font, scale), text.Color, text.ResizedTextSize, text.stringFormat);
             }
         }
 
