@@ -66,6 +66,7 @@ namespace Radio_program_clock
             this.dataGridView1.Size = new System.Drawing.Size(622, 287);
             this.dataGridView1.TabIndex = 1;
             this.dataGridView1.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_RowHeaderMouseClick);
+            this.dataGridView1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dataGridView1_MouseClick);
             // 
             // Clock_ID
             // 

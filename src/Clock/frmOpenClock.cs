@@ -161,6 +161,16 @@ namespace Radio_program_clock
         }
 
         /// <summary>
+        /// Mono's grid raises no RowHeaderMouseClick: a click on a row header is handed on to it
+        /// </summary>
+        private void dataGridView1_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = dataGridView1.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                dataGridView1_RowHeaderMouseClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+        }
+
+        /// <summary>
         /// Open the selected clock
         /// </summary>
         public void btnOpen_Click(object sender, EventArgs e)

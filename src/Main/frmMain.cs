@@ -254,6 +254,7 @@ namespace Radio_program_clock
             LoadLayout();
             LoadImages();
             LoadTexts();
+            dataGridView1.EndEdit();
             colSegment.Items.Clear();
             colSegment.Items.AddRange(segmentsSaved.Select(a => a.Name).Distinct().ToArray());
         }

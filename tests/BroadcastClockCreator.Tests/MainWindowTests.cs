@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Radio_program_clock;
 using Xunit;
@@ -76,6 +77,22 @@ namespace BroadcastClockCreator.Tests
 
             Assert.Equal(10, main.segmentsWork[1].EndMinute);
             Assert.Equal("10:00", Grid(main).Rows[0].Cells["colStartTime"].Value);
+        }
+
+        //What the configuration window runs when it closes, while the user has a Segment cell open
+        [Fact]
+        public void ClosingTheConfigurationWhileASegmentCellIsEditedKeepsTheTypes()
+        {
+            frmMain main = MainWithTypes();
+            DataGridView grid = Grid(main);
+            main.Show();
+            Rectangle cell = grid.GetCellDisplayRectangle(0, 0, false);
+            for (int i = 0; i < 2; i++)
+                TestDatabase.Press(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+
+            main.ConfigurationChanged();
+
+            Assert.Equal(new[] { "News", "Music" }, ((DataGridViewComboBoxColumn)grid.Columns["colSegment"]).Items.Cast<string>());
         }
 
         [Fact]

@@ -158,6 +158,8 @@ namespace BroadcastClockCreator.Tests
             Save(main, "Evening", false);
 
             frmOpenClock form = OpenForm(main, true);
+            Press(Get<DataGridView>(form, "dataGridView1"), 300, 250);
+            Assert.False(Get<Button>(form, "btnOpen").Enabled);
             List<string> shown = Choose(form, "Morning", DialogResult.Yes);
 
             Assert.Equal(new[] { "Do you really want to delete the selected clock?", "The clock has been deleted." }, shown);
@@ -270,7 +272,8 @@ namespace BroadcastClockCreator.Tests
         {
             DataGridView grid = Get<DataGridView>(form, "dataGridView1");
             int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[1].Value == name).Index;
-            Call(form, "dataGridView1_RowHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(-1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Rectangle header = grid.GetRowDisplayRectangle(row, false);
+            Press(grid, header.X + grid.RowHeadersWidth / 2, header.Y + header.Height / 2);
             using (Dialogs dialogs = new Dialogs(answer))
             {
                 form.btnOpen_Click(form, EventArgs.Empty);

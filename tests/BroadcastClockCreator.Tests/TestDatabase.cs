@@ -2,6 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Radio_program_clock;
 
 namespace BroadcastClockCreator.Tests
@@ -59,6 +60,13 @@ namespace BroadcastClockCreator.Tests
             {
                 throw e.InnerException;
             }
+        }
+
+        //A left click at x, y of a control, as the windowing system hands it to the control
+        public static void Press(Control control, int x, int y)
+        {
+            foreach (int message in new[] { 0x0201, 0x0202 }) //WM_LBUTTONDOWN, WM_LBUTTONUP
+                Call(control, "WndProc", Message.Create(control.Handle, message, (IntPtr)(message == 0x0201 ? 1 : 0), (IntPtr)((y << 16) | x)));
         }
 
         public static void Execute(OleDbConnection connection, string sql)
