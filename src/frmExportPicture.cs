@@ -265,14 +265,14 @@ namespace Radio_program_clock
                         if (main.segmentsWork[i].DisplayTime == DisplayYN.Y)
                         {
                             String timeText = csUtilities.TimeToString(@main.segmentsWork[i - 1].EndMinute, @main.segmentsWork[i - 1].EndSecond);
-                            main.drawTime(g, main.pointer.Font, middle, timeText, 90 - @main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
+                            main.drawTime(g, frmMain.Scaled(main.pointer.Font, dpiRatio), middle, timeText, 90 - @main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
                         }
 
                         if (main.segmentsWork[i].DisplaySegmentName == DisplayYN.Y)
                         {
                             float middleAngle = 90 - (main.segmentsWork[i].Angle - ((main.segmentsWork[i].Angle - main.segmentsWork[i - 1].Angle) / 2));
 
-                            main.drawSegText(g, middle, main.segmentsWork[i].Name, main.segmentsWork[i].Font, middleAngle, textDistanceFromMiddle, main.segmentsWork[i].TextColor);
+                            main.drawSegText(g, middle, main.segmentsWork[i].Name, frmMain.Scaled(main.segmentsWork[i].Font, dpiRatio), middleAngle, textDistanceFromMiddle, main.segmentsWork[i].TextColor);
                         }
                     }
                 }
@@ -345,7 +345,7 @@ namespace Radio_program_clock
                     {
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height), main);
 
-                        e.DrawString(main.text[j].Text, main.text[j].Font, main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
+                        e.DrawString(main.text[j].Text, frmMain.Scaled(main.text[j].Font, dpiRatio), main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
 
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, main.PreviewLook.pictureBoxSize.Width, main.PreviewLook.pictureBoxSize.Height), main);
                     }

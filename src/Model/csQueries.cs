@@ -19,8 +19,10 @@ namespace Radio_program_clock
 
         public static void SaveDefaultSegmentFont(OleDbConnection connection, Font font, int textColor)
         {
-            string query = "UPDATE DefaultFont SET DefaultFont_Name = ?, DefaultFont_Size = '" + font.Size + "', " +
-                "Default_FontStyle = '" + font.Style + "', TextColor = " + textColor;
+            //the one row is written anew, as csSetDefaultClock.UpdateDefaultFont writes it: an opened imported clock leaves the table empty
+            csSetDefaultClock.DeleteDefaultFont(connection);
+            string query = "INSERT INTO DefaultFont (DefaultFont_Name, DefaultFont_Size, DefaultFont_ID, Default_FontStyle, TextColor) VALUES (?, '" +
+                font.Size + "', '1', '" + font.Style + "', " + textColor + ")";
             OleDbCommand command = new OleDbCommand(query, connection);
             command.Parameters.AddWithValue("?", font.Name);
             try

@@ -57,7 +57,7 @@ namespace BroadcastClockCreator.Tests
         }
 
         [Fact]
-        public void ASavedClockWithADeletedTextIsExported()
+        public void ASavedClockWithADeletedTextIsExportedAndImportedWithEveryTextFont()
         {
             frmMain main = FilledClock();
             TestDatabase.Execute(main.cs_Connection, "UPDATE TextFont SET TextFont_Name = NULL, TextFont_Size = NULL, TextFont_Color = NULL WHERE TextFont_ID = 2");
@@ -73,6 +73,30 @@ namespace BroadcastClockCreator.Tests
             csImportClock.ImportClock(Read(file), "Morning", other);
             Open(other, "Morning", false);
             Assert.Equal("Morning show", other.text[13].Text);
+            Assert.Equal(14, TestDatabase.Scalar(other.cs_Connection, "SELECT COUNT(*) FROM SavedTextFont"));
+            Assert.Equal(new[] { "2|||" }, Rows(other, "SELECT TextFont_ID, TextFont_Name, TextFont_Size, TextFont_Color FROM TextFont WHERE TextFont_Name IS NULL"));
+            Func<csText, string> font = t => t.Font.Name + " " + t.Font.Size + " " + t.Font.Style + " " + t.Color.Color.ToArgb();
+            Assert.Equal(font(main.text[13]), font(other.text[13]));
+        }
+
+        //A clock file carries no default segment font: the one chosen after the imported clock is opened is kept
+        [Fact]
+        public void TheDefaultSegmentFontChosenAfterOpeningAnImportedClockIsKept()
+        {
+            frmMain main = FilledClock();
+            string file = Path.Combine(Folder(), "Current.bcc");
+            Call(ExportForm(main), "ExportCurrent", file);
+            csImportClock.ImportClock(Read(file), "Imported", main);
+            Open(main, "Imported", false);
+            frmConfiguration form = new frmConfiguration(1) { main = main };
+            Call(form, "frmConfiguration_Load", form, EventArgs.Empty);
+            main.defaultSegmentFont.font = new Font("Arial", 14, FontStyle.Italic);
+
+            using (new Dialogs(DialogResult.OK))
+                Call(form, "btnFont_Click", form, EventArgs.Empty);
+            main.frmMain_Load(main, EventArgs.Empty);
+
+            Assert.Equal(new object[] { 14f, FontStyle.Italic }, new object[] { main.defaultSegmentFont.font.Size, main.defaultSegmentFont.font.Style });
         }
 
         [Fact]

@@ -164,6 +164,26 @@ namespace BroadcastClockCreator.Tests
             Assert.False(main.preview.exportToImage);
         }
 
+        //Mono draws a font in points at 96 dpi whatever the bitmap's resolution: the page texts must grow with the dpi as the clock does
+        [Fact]
+        public void ExportAsImageGrowsThePageTextsWithTheDpi()
+        {
+            int[] widths = new[] { 96, 192 }.Select(dpi =>
+            {
+                frmExportPicture form = PictureForm(ClockWithEverything(), dpi);
+                Uncheck(form, "cboxExportWithImages", "cboxExportWithComments");
+                string path = Path.Combine(folder, dpi + ".png");
+                Answering(path, () => Click(form, "button2_Click"));
+                using (Bitmap image = new Bitmap(path))
+                {
+                    int[] columns = Pixels(image).Select((c, i) => Blue(c) ? i % image.Width : -1).Where(x => x >= 0).ToArray();
+                    return columns.Max() - columns.Min();
+                }
+            }).ToArray();
+
+            Assert.InRange(widths[1], widths[0] * 1.9, widths[0] * 2.1);
+        }
+
         [Theory]
         [InlineData("jpg")]
         [InlineData("bmp")]

@@ -198,12 +198,14 @@ namespace Radio_program_clock
             {
                 for (int i = 0; i < exp.texts.Count; ++i)
                 {
+                    //a deleted text has no font: its row is written with no name, size or colour, as deleting a text leaves it
+                    System.Drawing.Font font = exp.texts[i].Font;
                     string q1 = "INSERT INTO SavedTextFont ";
                     q1 += "(TextFont_ID, TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style, ClockID) ";
-                    q1 += "values ( '" + (i + 1) + "', @fontName, '" + exp.texts[i].Font.Size + "', '" + exp.texts[i].Color.ToArgb() + "', '" + exp.texts[i].Aligning + "', ";
-                    q1 += "'" + exp.texts[i].Font.Style + "', " + clockID + ")";
+                    q1 += "values ( '" + (i + 1) + "', @fontName, " + (font == null ? "NULL, NULL" : "'" + font.Size + "', '" + exp.texts[i].Color.ToArgb() + "'") + ", '" + exp.texts[i].Aligning + "', ";
+                    q1 += (font == null ? "NULL" : "'" + font.Style + "'") + ", " + clockID + ")";
                     OleDbCommand q = new OleDbCommand(q1, main.cs_Connection);
-                    q.Parameters.AddWithValue("@fontName", (object)exp.texts[i].Font.Name ?? "");
+                    q.Parameters.AddWithValue("@fontName", font == null ? (object)DBNull.Value : font.Name);
                     main.cs_Connection.Open();
                     q.ExecuteNonQuery();
                     main.cs_Connection.Close();
