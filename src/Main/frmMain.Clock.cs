@@ -43,7 +43,7 @@ namespace Radio_program_clock
         {
             if (!paintReady)
                 return;
-            //room around the clock (800 units for its 600) for the comments' texts, as the exported page leaves it
+            //800 units across, not 600: room around the clock for the comments' texts, as the exported page leaves it
             float scale = Math.Min(pictureBox1.Width, pictureBox1.Height) / 800f;
             e.Graphics.Clear(Color.White);
             DrawClock(e.Graphics, new PointF(pictureBox1.Width / 2f, pictureBox1.Height / 2f), scale, false, pictureBox1.Size);
