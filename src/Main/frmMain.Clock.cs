@@ -129,10 +129,11 @@ namespace Radio_program_clock
             }
         }
 
-        //A font at the scale of the drawing, never below one point
+        //A font at the scale of the drawing, never below one point, in pixels (96 to the inch), which
+        //GDI+ draws at that size whatever the resolution of the bitmap
         internal static Font Scaled(Font font, float scale)
         {
-            return new Font(font.FontFamily, Math.Max(1f, font.Size * scale), font.Style);
+            return new Font(font.FontFamily, Math.Max(1f, font.Size * scale) * 96f / 72f, font.Style, GraphicsUnit.Pixel);
         }
 
         //A time label at a segment's start: it reads outwards from distance
