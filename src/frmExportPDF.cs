@@ -228,7 +228,7 @@ namespace Radio_program_clock
                                         g = gray;
                                         b = gray;
                                     }
-                                    if (main.layout.LinearGradient1 != 1 && main.layout.LinearGradient2 != 2)
+                                    if (main.layout.LinearGradient1 != 1 && main.layout.LinearGradient2 != 1)
                                     {
                                         cb.SetRGBColorFill(r, g, b);
                                         cb.MoveTo(centerX, centerY);
@@ -326,6 +326,7 @@ namespace Radio_program_clock
 
                                         Graphics g1 = this.CreateGraphics();
                                         SizeF segSize = g1.MeasureString(txtC, main.pointer.Font);
+                                        g1.Dispose();
                                         float angleR = getTextAnglePDF(new PointF(centerX, centerY), segSize);
 
                                         float angleT = 90 - (float)(main.segmentsWork[i - 1].Angle);
@@ -357,6 +358,7 @@ namespace Radio_program_clock
 
                                             Graphics g1 = this.CreateGraphics();
                                             SizeF segSize = g1.MeasureString(main.segmentsWork[i].Name, main.segmentsWork[i].Font);
+                                            g1.Dispose();
                                             float segHeight = segSize.Height;
                                             float angleR = getTextAnglePDF(new PointF(centerX, centerY), segSize);
 
@@ -582,6 +584,7 @@ namespace Radio_program_clock
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
+                    g1.Dispose();
                     newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
                 }
                 if (align1 == 2)
@@ -589,6 +592,7 @@ namespace Radio_program_clock
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
+                    g1.Dispose();
                     newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
                 }
                 if (align1 == 3)
@@ -596,6 +600,7 @@ namespace Radio_program_clock
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
+                    g1.Dispose();
                     newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
                 }
 
@@ -606,6 +611,7 @@ namespace Radio_program_clock
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[j], main.text[text].Font);
+                    g1.Dispose();
                     arrWidth[j] = txtSize.Width;
                     if (txtSize.Width > maxWidth)
                     {
@@ -617,6 +623,7 @@ namespace Radio_program_clock
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[j], main.text[text].Font);
+                    g1.Dispose();
 
                     cb.BeginText();
                     cb.SetFontAndSize(baseFont, (float)main.text[text].Size);
@@ -766,6 +773,7 @@ namespace Radio_program_clock
             {
                 Graphics g1 = this.CreateGraphics();
                 SizeF txtSize = g1.MeasureString(main.text[text].Text, main.text[text].Font);
+                g1.Dispose();
                 LLx = 10;
                 LLy = hP - 10 - imgCalcX - txtSize.Height * 2;
                 URx = wP - 10;
@@ -806,7 +814,7 @@ namespace Radio_program_clock
             Bitmap bmp = new Bitmap(main.images[image].Image);
             if (cboxGrayScale.Checked )
             {
-                bmp = csUtilities.convertToGrayscale(bmp);
+                using (Bitmap colourBmp = bmp) bmp = csUtilities.convertToGrayscale(colourBmp);
             }
             System.Drawing.Image img = bmp;
 
@@ -903,6 +911,7 @@ namespace Radio_program_clock
                 imageICC.SetAbsolutePosition(wP - 10 - imageICC.ScaledWidth, 10 + 30);
                 cb.AddImage(imageICC);
             }
+            img.Dispose();
         }
         public void drawCommentTextPDF(PdfContentByte cb, PointF commentPoint, int minute, int second, int comm, System.Drawing.Font commentFont, RectangleF drawingArea)
         {
@@ -960,6 +969,7 @@ namespace Radio_program_clock
 
             commentPoint = new PointF((float)commentPoint.X, (float)commentPoint.Y + txtSize.Height / 3);
             SizeF txtSize1 = g1.MeasureString(comment2, commentFont);
+            g1.Dispose();
             int bold = 0;
             int italic = 0;
             int strikethrough = 0;
@@ -1041,8 +1051,9 @@ namespace Radio_program_clock
                 String filename = "";
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "PDF Files (*.pdf)|*.pdf";
-                String                      sf = (string)Registry.CurrentUser.OpenSubKey(@"Software").OpenSubKey(@"Microsoft").OpenSubKey(@"Windows").
-                   OpenSubKey(@"CurrentVersion").OpenSubKey(@"Explorer").OpenSubKey(@"Shell Folders").GetValue("Fonts");
+                String                      sf;
+                using (RegistryKey shellFolders = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders"))
+                   sf = (string)shellFolders.GetValue("Fonts");
                 String[] txt = Directory.GetFiles(sf, "*.ttf");
                 for (int i = 0; i < txt.Length; i++)
                 {

@@ -33,6 +33,7 @@ namespace Radio_program_clock
 
         String message1 = "";
         String message2 = "";
+        String message3 = "";
 
         float dpiRatio = 0;
 
@@ -60,6 +61,7 @@ namespace Radio_program_clock
 
             message1 = languageLocal.GetString("message1");
             message2 = languageLocal.GetString("message2");
+            message3 = languageLocal.GetString("message3");
         }
 
         private void setDpiLabel()
@@ -102,6 +104,11 @@ namespace Radio_program_clock
                     String FullPath = SFD.FileName;
                     String FileName = SFD.FileName.Remove(0, SFD.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                     String Extension = FullPath.Remove(0, FullPath.LastIndexOf('.') + 1);
+                    if (Array.IndexOf(new[] { "jpg", "bmp", "gif", "png" }, Extension.ToLower()) < 0)
+                    {
+                        MessageBox.Show(FileName + message3, message2);
+                        return;
+                    }
                     this.Cursor = Cursors.WaitCursor;
 
                     Bitmap image = new Bitmap((int)(@originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(@originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
@@ -116,10 +123,11 @@ namespace Radio_program_clock
                     e1.Clear(Color.White);
 
                     this.drawToImage(e1);
+                    e1.Dispose();
 
                     if (cboxGrayScale.Checked)
                     {
-                        image = csUtilities.convertToGrayscale(image);
+                        using (Bitmap colourImage = image) image = csUtilities.convertToGrayscale(colourImage);
                     }
 
                     if (Extension.ToLower() == "jpg")
@@ -141,6 +149,7 @@ namespace Radio_program_clock
                     {
                         image.Save(FullPath, System.Drawing.Imaging.ImageFormat.Png);
                     }
+                    image.Dispose();
 
                     
                     this.Cursor = Cursors.Default;
@@ -225,6 +234,7 @@ namespace Radio_program_clock
                         {
                             System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(middle, new Point((int)circleP.X, (int)circleP.Y), main.segmentsWork[i].Color.Color, Color.White);
                             g.FillPie(linearGradientBrush, innerWH.X, innerWH.Y, innerWidth, innerWidth, 270, main.segmentsWork[i].Angle);
+                            linearGradientBrush.Dispose();
                         }
                     }
 
@@ -238,6 +248,7 @@ namespace Radio_program_clock
                         {
                             System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(middle, new Point((int)circleP.X, (int)circleP.Y), Color.White, main.segmentsWork[i].Color.Color);
                             g.FillPie(linearGradientBrush, innerWH.X, innerWH.Y, innerWidth, innerWidth, 270, main.segmentsWork[i].Angle);
+                            linearGradientBrush.Dispose();
                         }
                     }
 
@@ -245,8 +256,8 @@ namespace Radio_program_clock
                     {
                         PointF cs = csUtilities.GetPoint(middle, gradientRadius, 90 - main.segmentsWork[i].Angle);
 
-                        g.DrawLine(new Pen(main.layout.SegmentSeparatorColor, 1 * dpiRatio), middle.X, middle.Y, middle.X, innerWH.Y);
-                        g.DrawLine(new Pen(main.layout.SegmentSeparatorColor, 1 * dpiRatio), middle.X, middle.Y, cs.X, cs.Y);
+                        using (Pen separator = new Pen(main.layout.SegmentSeparatorColor, 1 * dpiRatio)) g.DrawLine(separator, middle.X, middle.Y, middle.X, innerWH.Y);
+                        using (Pen separator = new Pen(main.layout.SegmentSeparatorColor, 1 * dpiRatio)) g.DrawLine(separator, middle.X, middle.Y, cs.X, cs.Y);
                     }
 
                     if ((main.segmentsWork[i].EndMinute != 0 || main.segmentsWork[i].EndSecond != 0) && (main.segmentsWork[i].EndMinute != main.segmentsWork[i - 1].EndMinute || main.segmentsWork[i].EndSecond != main.segmentsWork[i - 1].EndSecond))
@@ -265,14 +276,14 @@ namespace Radio_program_clock
                         if (main.segmentsWork[i].DisplayTime == DisplayYN.Y)
                         {
                             String timeText = csUtilities.TimeToString(@main.segmentsWork[i - 1].EndMinute, @main.segmentsWork[i - 1].EndSecond);
-                            main.drawTime(g, frmMain.Scaled(main.pointer.Font, dpiRatio), middle, timeText, 90 - @main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
+                            using (Font font = frmMain.Scaled(main.pointer.Font, dpiRatio)) main.drawTime(g, font, middle, timeText, 90 - @main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
                         }
 
                         if (main.segmentsWork[i].DisplaySegmentName == DisplayYN.Y)
                         {
                             float middleAngle = 90 - (main.segmentsWork[i].Angle - ((main.segmentsWork[i].Angle - main.segmentsWork[i - 1].Angle) / 2));
 
-                            main.drawSegText(g, middle, main.segmentsWork[i].Name, frmMain.Scaled(main.segmentsWork[i].Font, dpiRatio), middleAngle, textDistanceFromMiddle, main.segmentsWork[i].TextColor);
+                            using (Font font = frmMain.Scaled(main.segmentsWork[i].Font, dpiRatio)) main.drawSegText(g, middle, main.segmentsWork[i].Name, font, middleAngle, textDistanceFromMiddle, main.segmentsWork[i].TextColor);
                         }
                     }
                 }
@@ -284,7 +295,7 @@ namespace Radio_program_clock
                 {
                     PointF pointDashedInner = csUtilities.GetPoint(middle, innerWidth / 2, j);
                     PointF pointDashedOuter = csUtilities.GetPoint(middle, outerWidth / 2, j);
-                    g.DrawLine(new Pen(main.layout.MinutesAndHoursColor, 1), pointDashedOuter.X, pointDashedOuter.Y, pointDashedInner.X, pointDashedInner.Y);
+                    using (Pen minute = new Pen(main.layout.MinutesAndHoursColor, 1 * dpiRatio)) g.DrawLine(minute, pointDashedOuter.X, pointDashedOuter.Y, pointDashedInner.X, pointDashedInner.Y);
                 }
 
                 for (int j = 0; j < 360; j += 6)
@@ -318,8 +329,8 @@ namespace Radio_program_clock
 
             if (main.layout.RingStyle == 1)
             {
-                g.FillEllipse(new SolidBrush(main.layout.RingColor), middle.X - main.layout.RingSize * 2.5f / ringSizeMultiplier, middle.Y - main.layout.RingSize * 2.5f / ringSizeMultiplier, main.layout.RingSize * 2.5f * 2 / ringSizeMultiplier, main.layout.RingSize * 2.5f * 2 / ringSizeMultiplier);
-                if (main.layout.RingLine == 1) g.DrawEllipse(new Pen(main.layout.RingLineColor, 1), middle.X - main.layout.RingSize * 2.5f / ringSizeMultiplier, middle.Y - main.layout.RingSize * 2.5f / ringSizeMultiplier, main.layout.RingSize * 2.5f * 2 / ringSizeMultiplier, main.layout.RingSize * 2.5f * 2 / ringSizeMultiplier);
+                using (SolidBrush ring = new SolidBrush(main.layout.RingColor)) g.FillEllipse(ring, middle.X - main.layout.RingSize * 2.5f * dpiRatio / ringSizeMultiplier, middle.Y - main.layout.RingSize * 2.5f * dpiRatio / ringSizeMultiplier, main.layout.RingSize * 2.5f * dpiRatio * 2 / ringSizeMultiplier, main.layout.RingSize * 2.5f * dpiRatio * 2 / ringSizeMultiplier);
+                if (main.layout.RingLine == 1) using (Pen ringLine = new Pen(main.layout.RingLineColor, 1 * dpiRatio)) g.DrawEllipse(ringLine, middle.X - main.layout.RingSize * 2.5f * dpiRatio / ringSizeMultiplier, middle.Y - main.layout.RingSize * 2.5f * dpiRatio / ringSizeMultiplier, main.layout.RingSize * 2.5f * dpiRatio * 2 / ringSizeMultiplier, main.layout.RingSize * 2.5f * dpiRatio * 2 / ringSizeMultiplier);
             }
 
             if(cboxExportWithImages.Checked)
@@ -345,7 +356,7 @@ namespace Radio_program_clock
                     {
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height), main);
 
-                        e.DrawString(main.text[j].Text, frmMain.Scaled(main.text[j].Font, dpiRatio), main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
+                        using (Font font = frmMain.Scaled(main.text[j].Font, dpiRatio)) e.DrawString(main.text[j].Text, font, main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
 
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, main.PreviewLook.pictureBoxSize.Width, main.PreviewLook.pictureBoxSize.Height), main);
                     }
@@ -355,6 +366,7 @@ namespace Radio_program_clock
             
 
             this.Cursor = Cursors.Default;
+            foreach (Pen pen in new[] { inner, outer, color12, colorOl, colorIl, colorMh, clockBorder }) pen.Dispose();
 
             exportToImage = false;
             preview.exportToImage = exportToImage;

@@ -35,7 +35,8 @@ namespace Radio_program_clock
             foreach (float width in new float[] { 20, 10, 0 })
             {
                 RectangleF rect = new RectangleF(middle - (250 + width) * scale, middle - (250 + width) * scale, (500 + 2 * width) * scale, (500 + 2 * width) * scale);
-                g.FillEllipse(width == 0 ? Brushes.White : new LinearGradientBrush(rect, LiveClock.FramelessClockColor, light, width == 20 ? 225f : 45f), rect);
+                using (Brush brush = width == 0 ? new SolidBrush(Color.White) : (Brush)new LinearGradientBrush(rect, LiveClock.FramelessClockColor, light, width == 20 ? 225f : 45f))
+                    g.FillEllipse(brush, rect);
             }
         }
 
@@ -75,6 +76,8 @@ namespace Radio_program_clock
                     if (layout.LinearGradient2 == 1)
                         brush = new LinearGradientBrush(middle, circleP, Color.White, segment.Color.Color);
                     g.FillPie(brush, innerWH.X, innerWH.Y, innerWidth, innerWidth, 270, segment.Angle);
+                    if (brush != segment.Color)
+                        brush.Dispose();
                 }
 
                 if (layout.SegmentSeparatorBlack == 1 || layout.SegmentSeparatorWhite == 1)
@@ -83,6 +86,7 @@ namespace Radio_program_clock
                     PointF cs = csUtilities.GetPoint(middle, gradientRadius, 90 - segment.Angle);
                     g.DrawLine(separator, middle.X, middle.Y, middle.X, innerWH.Y);
                     g.DrawLine(separator, middle.X, middle.Y, cs.X, cs.Y);
+                    separator.Dispose();
                 }
 
                 if ((segment.EndMinute != 0 || segment.EndSecond != 0) && (segment.EndMinute != before.EndMinute || segment.EndSecond != before.EndSecond))
@@ -95,9 +99,11 @@ namespace Radio_program_clock
                         g.FillPolygon(pointer.Color, new PointF[] { point0, point1, point2 });
                     }
                     if (segment.DisplayTime == DisplayYN.Y)
-                        drawTime(g, Scaled(pointer.Font, scale), middle, csUtilities.TimeToString(before.EndMinute, before.EndSecond), 90 - before.Angle, timeIndicatorPosition);
+                        using (Font font = Scaled(pointer.Font, scale))
+                            drawTime(g, font, middle, csUtilities.TimeToString(before.EndMinute, before.EndSecond), 90 - before.Angle, timeIndicatorPosition);
                     if (segment.DisplaySegmentName == DisplayYN.Y && segment.Font != null && !string.IsNullOrEmpty(segment.Name))
-                        drawSegText(g, middle, segment.Name, Scaled(segment.Font, scale), 90 - (segment.Angle - ((segment.Angle - before.Angle) / 2)), textDistanceFromMiddle, segment.TextColor);
+                        using (Font font = Scaled(segment.Font, scale))
+                            drawSegText(g, middle, segment.Name, font, 90 - (segment.Angle - ((segment.Angle - before.Angle) / 2)), textDistanceFromMiddle, segment.TextColor);
                 }
             }
 
@@ -107,15 +113,19 @@ namespace Radio_program_clock
                 {
                     PointF pointDashedInner = csUtilities.GetPoint(middle, innerWidth / 2, j);
                     PointF pointDashedOuter = csUtilities.GetPoint(middle, outerWidth / 2, j);
-                    g.DrawLine(new Pen(layout.MinutesAndHoursColor, (j % 6 == 0 ? 2 : 1) * scale), pointDashedOuter, pointDashedInner);
+                    using (Pen tick = new Pen(layout.MinutesAndHoursColor, (j % 6 == 0 ? 2 : 1) * scale))
+                        g.DrawLine(tick, pointDashedOuter, pointDashedInner);
                 }
             }
             if (layout.TwelveLine == 1)
-                g.DrawLine(new Pen(layout.TwelveLineColor, 2 * scale), middle.X, middle.Y, middle.X, innerWH.Y);
+                using (Pen line = new Pen(layout.TwelveLineColor, 2 * scale))
+                    g.DrawLine(line, middle.X, middle.Y, middle.X, innerWH.Y);
             if (layout.OuterLine == 1)
-                g.DrawEllipse(new Pen(layout.OuterLineColor, 2 * scale), innerWH.X, innerWH.Y, innerWidth, innerWidth);
+                using (Pen line = new Pen(layout.OuterLineColor, 2 * scale))
+                    g.DrawEllipse(line, innerWH.X, innerWH.Y, innerWidth, innerWidth);
             if (layout.InnerLine == 1)
-                g.DrawEllipse(new Pen(layout.InnerLineColor, 2 * scale), outerWH.X, outerWH.Y, outerWidth, outerWidth);
+                using (Pen line = new Pen(layout.InnerLineColor, 2 * scale))
+                    g.DrawEllipse(line, outerWH.X, outerWH.Y, outerWidth, outerWidth);
 
             if (comments.Count > 0)
                 PaintCommentsBigPicture(g, middle, 1f, scale, liveClock, true, area);
@@ -123,9 +133,11 @@ namespace Radio_program_clock
             if (layout.RingStyle == 1)
             {
                 float ring = layout.RingSize * 2.5f * scale;
-                g.FillEllipse(new SolidBrush(layout.RingColor), middle.X - ring, middle.Y - ring, ring * 2, ring * 2);
+                using (SolidBrush brush = new SolidBrush(layout.RingColor))
+                    g.FillEllipse(brush, middle.X - ring, middle.Y - ring, ring * 2, ring * 2);
                 if (layout.RingLine == 1)
-                    g.DrawEllipse(new Pen(layout.RingLineColor, 1), middle.X - ring, middle.Y - ring, ring * 2, ring * 2);
+                    using (Pen line = new Pen(layout.RingLineColor, 1))
+                        g.DrawEllipse(line, middle.X - ring, middle.Y - ring, ring * 2, ring * 2);
             }
         }
 
@@ -162,6 +174,7 @@ namespace Radio_program_clock
             g.RotateTransform(rightHalf ? -angle : 180 - angle);
             g.DrawString(text, font, brush, 0, 0, format);
             g.Restore(state);
+            format.Dispose();
         }
 
         //The comments: a line from the centre and, at its end, the text (with the time when shown),
@@ -174,7 +187,8 @@ namespace Radio_program_clock
             {
                 float angle = comment.Minute * 6 + comment.Second * 0.1f;
                 PointF commentPoint = csUtilities.GetPoint(middle, comment.LineLength * 10 * dpiRatio / ringSizeMultiplier, 90 - angle);
-                g.DrawLine(new Pen(comment.ColorLine, dpiRatio), middle, commentPoint);
+                using (Pen line = new Pen(comment.ColorLine, dpiRatio))
+                    g.DrawLine(line, middle, commentPoint);
                 if (!withText || comment.Font == null)
                     continue;
 
@@ -194,7 +208,9 @@ namespace Radio_program_clock
                 SizeF size = g.MeasureString(wrapped, font);
                 float lineHeight = g.MeasureString("X", font).Height;
                 PointF topLeft = new PointF(toTheLeft ? commentPoint.X - size.Width - 1 : commentPoint.X + 1, commentPoint.Y - lineHeight / 3);
-                g.DrawString(wrapped, font, new SolidBrush(comment.ColorText), topLeft);
+                using (SolidBrush brush = new SolidBrush(comment.ColorText))
+                    g.DrawString(wrapped, font, brush, topLeft);
+                font.Dispose();
             }
         }
     }

@@ -345,7 +345,9 @@ namespace Radio_program_clock
             {
                 for (int i = 0; i < 13; i++)
                     if (!r.IsDBNull(i))
-                        images[i].Image = new Bitmap(Image.FromStream(new MemoryStream((byte[])r.GetValue(i))));
+                        using (MemoryStream stream = new MemoryStream((byte[])r.GetValue(i)))
+                        using (Image decoded = Image.FromStream(stream))
+                            images[i].Image = new Bitmap(decoded);
             });
             Read("SELECT ImageSize_Size, ImageSize_ID FROM ImageSize", r =>
             {

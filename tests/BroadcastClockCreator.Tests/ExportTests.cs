@@ -164,24 +164,42 @@ namespace BroadcastClockCreator.Tests
             Assert.False(main.preview.exportToImage);
         }
 
-        //Mono draws a font in points at 96 dpi whatever the bitmap's resolution: the page texts must grow with the dpi as the clock does
+        //Mono draws a font in points at 96 dpi whatever the bitmap's resolution: the page texts and the (yellow) ring must grow with the dpi as the clock does
         [Fact]
-        public void ExportAsImageGrowsThePageTextsWithTheDpi()
+        public void ExportAsImageGrowsThePageTextsAndTheRingWithTheDpi()
         {
-            int[] widths = new[] { 96, 192 }.Select(dpi =>
+            int[][] widths = new[] { 96, 192 }.Select(dpi =>
             {
-                frmExportPicture form = PictureForm(ClockWithEverything(), dpi);
+                frmMain main = ClockWithEverything();
+                main.layout.RingStyle = 1;
+                main.layout.RingColor = Color.Yellow;
+                frmExportPicture form = PictureForm(main, dpi);
                 Uncheck(form, "cboxExportWithImages", "cboxExportWithComments");
                 string path = Path.Combine(folder, dpi + ".png");
                 Answering(path, () => Click(form, "button2_Click"));
                 using (Bitmap image = new Bitmap(path))
-                {
-                    int[] columns = Pixels(image).Select((c, i) => Blue(c) ? i % image.Width : -1).Where(x => x >= 0).ToArray();
-                    return columns.Max() - columns.Min();
-                }
+                    return new Func<Color, bool>[] { Blue, c => c.R > 200 && c.G > 200 && c.B < 50 }.Select(colour =>
+                    {
+                        int[] columns = Pixels(image).Select((c, i) => colour(c) ? i % image.Width : -1).Where(x => x >= 0).ToArray();
+                        return columns.Max() - columns.Min();
+                    }).ToArray();
             }).ToArray();
 
-            Assert.InRange(widths[1], widths[0] * 1.9, widths[0] * 2.1);
+            Assert.InRange(widths[1][0], widths[0][0] * 1.9, widths[0][0] * 2.1);
+            Assert.InRange(widths[1][1], widths[0][1] * 1.9, widths[0][1] * 2.1);
+        }
+
+        //A name whose extension is none of the four types writes nothing, and says so
+        [Fact]
+        public void ExportAsImageToAnUnknownTypeSaysItIsNotSaved()
+        {
+            frmExportPicture form = PictureForm(ClockWithEverything(), 96);
+            string path = Path.Combine(folder, "clock.jpeg");
+
+            List<string> seen = Answering(path, () => Click(form, "button2_Click"));
+
+            Assert.Equal("MessageBoxForm: clock.jpeg has not been saved: the name must end in .png, .jpg, .bmp or .gif.", seen.Last());
+            Assert.Empty(Directory.GetFiles(folder));
         }
 
         [Theory]

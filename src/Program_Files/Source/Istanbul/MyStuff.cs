@@ -114,14 +114,13 @@ namespace Radio_program_clock
             attributes.SetColorMatrix(colorMatrix);
 
             //draw the original image on the new image
-            //using the grayscale color matrix
+            //using the grayscale color matrix; the Graphics object and the attributes are disposed, also on an error
+            using (g)
+            using (attributes)
             g.DrawImage(original,
                new Rectangle(0, 0, original.Width, original.Height),
                0, 0, original.Width, original.Height,
                GraphicsUnit.Pixel, attributes);
-
-            //dispose the Graphics object
-            g.Dispose();
 
             return newBitmap;
         }
