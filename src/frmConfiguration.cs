@@ -357,15 +357,25 @@ namespace Radio_program_clock
                 {
                     string query1 = @"UPDATE Comments SET CommentFont = ?, " +
                                                         "CommentSize= '" + fDialog.Font.Size + "', " +
-                                                        "Comment_FontStyle= '" + fDialog.Font.Style + "'";
+                                                        "Comment_FontStyle= '" + fDialog.Font.Style + "' " +
+                                                        "WHERE CommentFont = ? AND CommentSize = ? AND Comment_FontStyle = ?";
                     string query2 = "UPDATE DefaultCommentColors SET DefaultCommTextColor = " + fDialog.Color.ToArgb();
                     OleDbCommand command1 = new OleDbCommand(query1, main.cs_Connection);
                     command1.Parameters.AddWithValue("?", fDialog.Font.Name);
+                    //only the comments that still have the old default font get the new one; a comment given its own font keeps it
+                    command1.Parameters.AddWithValue("?", btnCommentDefaultFont.Font.Name);
+                    command1.Parameters.AddWithValue("?", btnCommentDefaultFont.Font.Size);
+                    command1.Parameters.AddWithValue("?", btnCommentDefaultFont.Font.Style.ToString());
                     OleDbCommand command2 = new OleDbCommand(query2, main.cs_Connection);
                     main.cs_Connection.Open();
                     command1.ExecuteNonQuery();
                     command2.ExecuteNonQuery();
                     main.cs_Connection.Close();
+                    main.comments.Where(a => a.Font.Name == btnCommentDefaultFont.Font.Name && a.Font.Size == btnCommentDefaultFont.Font.Size && a.Font.Style == btnCommentDefaultFont.Font.Style).Select(a =>
+                        {
+                            a.Font = fDialog.Font;
+                            return a;
+                        }).ToList();
 
                     btnCommentDefaultFont.Font = fDialog.Font;
                     btnCommentDefaultFont.BackColor = fDialog.Color;
@@ -450,6 +460,7 @@ namespace Radio_program_clock
                 cboxDisplayCommentTime.Text = selectedComment.DisplayTime.ToString();
                 btnEditCommentLineColor.BackColor = selectedComment.ColorLine;
                 btnEditCommentFont.BackColor = selectedComment.ColorText;
+                btnEditCommentFont.Font = selectedComment.Font;
                 ReverseBlackText(1);
                 nudEditMinute.Value = selectedComment.Minute;
                 nudEditSecond.Value = selectedComment.Second;
@@ -563,9 +574,11 @@ namespace Radio_program_clock
             FontDialog fDialog = new FontDialog();
             fDialog.Font = btnEditCommentFont.Font;
             fDialog.ShowColor = true;
+            fDialog.Color = btnEditCommentFont.BackColor;
             if (fDialog.ShowDialog() == DialogResult.OK)
             {
                 btnEditCommentFont.BackColor = fDialog.Color;
+                btnEditCommentFont.Font = fDialog.Font;
                 int index = Convert.ToInt32(cboxComment.SelectedValue);
                 main.comments.Where(a => a.ID == index).Select(a =>
                 {

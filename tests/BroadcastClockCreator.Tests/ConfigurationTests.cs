@@ -277,6 +277,61 @@ namespace BroadcastClockCreator.Tests
             Assert.Equal(FontStyle.Italic, comment.Font.Style);
         }
 
+        //the font dialogs start from the font on their button: the test puts there the font that the user picks
+        [Fact]
+        public void ANewDefaultCommentFontLeavesACommentsOwnFont()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 2);
+            AddComment(form, "News", 10, 0);
+            main.comments.Single().Font = new Font(FontFamily.GenericSerif, 14, FontStyle.Italic);
+            Click(form, "btnEditComment");
+            Click(form, "btnSaveEditedComment");
+
+            Set<Button>(form, "btnCommentDefaultFont", b => b.Font = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold));
+            using (new Dialogs(DialogResult.OK))
+                Click(form, "btnCommentDefaultFont");
+
+            csComments comment = Restart(main).comments.Single();
+            Assert.Equal(14, comment.Font.Size);
+            Assert.Equal(FontStyle.Italic, comment.Font.Style);
+        }
+
+        [Fact]
+        public void ACommentsFontDialogStartsFromItsOwnFontAndColour()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 2);
+            Set<Button>(form, "btnCommentDefaultFont", b => b.BackColor = Color.Blue);
+            AddComment(form, "News", 10, 0);
+            main.comments.Single().Font = new Font(FontFamily.GenericSerif, 14, FontStyle.Italic);
+
+            Click(form, "btnEditComment");
+            using (new Dialogs(DialogResult.OK))
+                Click(form, "btnEditCommentFont");
+            Click(form, "btnSaveEditedComment");
+
+            csComments comment = Restart(main).comments.Single();
+            Assert.Equal(Color.Blue.ToArgb(), comment.ColorText.ToArgb());
+            Assert.Equal(14, comment.Font.Size);
+            Assert.Equal(FontStyle.Italic, comment.Font.Style);
+        }
+
+        [Fact]
+        public void ThePointerColourButtonOpensAColourDialog()
+        {
+            frmMain main = TestDatabase.NewMain();
+            frmConfiguration form = Open(main, 5);
+            main.pointer.Color = new SolidBrush(Color.Blue);
+
+            using (Dialogs dialogs = new Dialogs(DialogResult.OK))
+            {
+                Click(form, "btnPointerColor");
+                Assert.Equal(new[] { "Color" }, dialogs.Shown);
+            }
+            Assert.Equal(Color.Blue.ToArgb(), Restart(main).pointer.Color.Color.ToArgb());
+        }
+
         [Fact]
         public void PutsAnImageInEachOfThe13SlotsAndRemovesOne()
         {

@@ -213,6 +213,35 @@ namespace Radio_program_clock
                 }
             }
         }
+
+        // Button for selecting color for pointerTime
+        private void btnColorTime_Click(object sender, EventArgs e)
+        {
+            ColorDialog color = new ColorDialog();
+            color.Color = main.pointer.Color.Color;
+
+            if (color.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("UPDATE Pointer SET PointerColor = ?", main.cs_Connection);
+                    cmd.Parameters.AddWithValue("@PointerColor", color.Color.ToArgb());
+                    main.cs_Connection.Open();
+                    cmd.ExecuteNonQuery();
+                    main.cs_Connection.Close();
+                    main.pointer.Color = new SolidBrush(color.Color);
+                    SetDefaultPointerFont();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                }
+                finally
+                {
+                    main.cs_Connection.Close();
+                }
+            }
+        }
         #endregion
 
         #region Layout Functions
