@@ -138,6 +138,7 @@ namespace Radio_program_clock
             if (fd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 richTextBox1.Font = fd.Font;
+                savingOK = false;
             }
         }
 
@@ -148,6 +149,7 @@ namespace Radio_program_clock
             if (cd.ShowDialog() == DialogResult.OK)
             {
                 richTextBox1.ForeColor = cd.Color;
+                savingOK = false;
             }
         }
 
@@ -443,6 +445,7 @@ namespace Radio_program_clock
             richTextBox1.SelectionAlignment = HorizontalAlignment.Left;
             align = 1;
             stringFormat.Alignment = StringAlignment.Near;
+            savingOK = false;
         }
 
         private void toolStripButton5_Click(object sender, EventArgs e)
@@ -451,6 +454,7 @@ namespace Radio_program_clock
             richTextBox1.SelectionAlignment = HorizontalAlignment.Center;
             align = 2;
             stringFormat.Alignment = StringAlignment.Center;
+            savingOK = false;
         }
 
         private void toolStripButton6_Click(object sender, EventArgs e)
@@ -459,6 +463,7 @@ namespace Radio_program_clock
             richTextBox1.SelectionAlignment = HorizontalAlignment.Right;
             align = 3;
             stringFormat.Alignment = StringAlignment.Far;
+            savingOK = false;
         }
 
         private void frmAddText_Load(object sender, EventArgs e)
@@ -483,6 +488,7 @@ namespace Radio_program_clock
                 if (MessageBox.Show(message2, message3, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     saveText(false);
+                    e.Cancel = !savingOK;
                 }
             }
         }

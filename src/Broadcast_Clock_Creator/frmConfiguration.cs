@@ -53,6 +53,7 @@ namespace Radio_program_clock
                 PointF point = new PointF(panel.Width - textSize.Width, panel.Height - textSize.Height);
                 graphic.FillRectangle(Brushes.White, new RectangleF(point, textSize));
                 graphic.DrawString(main.images[num].ImageSize.ToString(), font, Brushes.Black, point);                
+                font.Dispose();
             }
             else
             {
@@ -682,6 +683,7 @@ namespace Radio_program_clock
                 PointF point = new PointF(panel.Width - textSize.Width, panel.Height - textSize.Height);
                 graphic.FillRectangle(Brushes.White, new RectangleF(point, textSize));
                 graphic.DrawString(main.text[num].Size.ToString(), font, Brushes.Black, point);
+                font.Dispose();
             }
             else
             {

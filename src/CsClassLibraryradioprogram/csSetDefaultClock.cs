@@ -335,6 +335,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -355,6 +356,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

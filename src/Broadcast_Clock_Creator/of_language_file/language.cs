@@ -90,7 +90,7 @@ namespace Radio_program_clock
         public static string SetLanguageMainDb(OleDbConnection connString)
         {
             string oldLanguage = "1"; // Default is English
-            string language1 = "en-EN";
+            string language1 = "en-EN_";
 
             try
             {

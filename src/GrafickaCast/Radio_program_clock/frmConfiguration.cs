@@ -19,7 +19,7 @@ namespace Radio_program_clock
             int panelIndex = Convert.ToInt32(buttonToDelete.Tag);
             if (buttonToDelete.BackgroundImage != null)
             {
-                new frmChangeSize(panelIndex, main.text[panelIndex].Size, false) { configuration = this, main = main }.ShowDialog();
+                using (frmChangeSize changeSize = new frmChangeSize(panelIndex, main.text[panelIndex].Size, false) { configuration = this, main = main }) changeSize.ShowDialog();
                 buttonToDelete.Refresh();
             }
         }
@@ -345,7 +345,7 @@ namespace Radio_program_clock
                 for (int i = 0; i <= 360; i += 6)
                 {
                     PointF point = csUtilities.GetPoint(new PointF(115, 115), 100, i);
-                    g.DrawLine(new Pen(main.layout.MinutesAndHoursColor), 115, 115, (float)point.X, (float)point.Y);
+                    using (Pen pen = new Pen(main.layout.MinutesAndHoursColor)) g.DrawLine(pen, 115, 115, (float)point.X, (float)point.Y);
                 }
                 colors.Clear();
                 colors = new List<Brush> { Brushes.Tomato, Brushes.Violet, Brushes.SlateBlue, Brushes.SeaGreen, Brushes.PaleGreen, Brushes.LightSkyBlue };
@@ -366,18 +366,19 @@ namespace Radio_program_clock
 
             if (main.layout.OuterLine == 1)
             {
-                g.DrawEllipse(new Pen(main.layout.OuterLineColor), new Rectangle(15, 15, 200, 200));
+                using (Pen pen = new Pen(main.layout.OuterLineColor)) g.DrawEllipse(pen, new Rectangle(15, 15, 200, 200));
             }
 
             if (main.layout.InnerLine == 1)
             {
-                g.DrawEllipse(new Pen(main.layout.InnerLineColor), new Rectangle(25, 25, 180, 180));
+                using (Pen pen = new Pen(main.layout.InnerLineColor)) g.DrawEllipse(pen, new Rectangle(25, 25, 180, 180));
             }
 
             if (main.layout.TwelveLine == 1)
             {
                 Pen p = new Pen(main.layout.TwelveLineColor, 2);
                 g.DrawLine(p, 115, 115, 115, 15);
+                p.Dispose();
             }
 
             if (main.layout.SegmentSeparatorBlack == 1)
@@ -385,19 +386,22 @@ namespace Radio_program_clock
                 for (int i = 0; i <= 360; i += 60)
                 {
                     PointF point = csUtilities.GetPoint(new PointF(115, 115), 100, i - 90);
-                    g.DrawLine(new Pen(main.layout.SegmentSeparatorColor), 115, 115, (float)point.X, (float)point.Y);
+                    using (Pen pen = new Pen(main.layout.SegmentSeparatorColor)) g.DrawLine(pen, 115, 115, (float)point.X, (float)point.Y);
                 }
             }
 
             if (main.layout.RingStyle == 1)
             {
-                g.FillEllipse(new SolidBrush(main.layout.RingColor), panel34.Width / 2 - main.layout.RingSize,
+                using (SolidBrush ring = new SolidBrush(main.layout.RingColor)) g.FillEllipse(ring, panel34.Width / 2 - main.layout.RingSize,
                     panel34.Height / 2 - main.layout.RingSize, main.layout.RingSize * 2, main.layout.RingSize * 2);
 
                 if (chboxRingLine.Checked)
-                    g.DrawEllipse(new Pen(main.layout.RingLineColor), panel34.Width / 2 - main.layout.RingSize,
+                    using (Pen pen = new Pen(main.layout.RingLineColor)) g.DrawEllipse(pen, panel34.Width / 2 - main.layout.RingSize,
                     panel34.Height / 2 - main.layout.RingSize, main.layout.RingSize * 2, main.layout.RingSize * 2);
             }
+            g.Dispose();
+            foreach (Brush gradient in new[] { tomatoGradient, violetGradient, slateGradient, seaGradient, paleGradient, skyGradient, tomatoGradient2, violetGradient2, slateGradient2, seaGradient2, paleGradient2, skyGradient2 })
+                gradient.Dispose();
         }
 
         // paint layout clock image

@@ -434,10 +434,12 @@ namespace Radio_program_clock
                 cboxPart.DisplayMember = "Name";
                 cboxPart.ValueMember = "ID";
                 cboxPart.DataSource = segItemsDataSet;
-                cboxPart.SelectedIndex = 0;
+                if (segItemsDataSet.Count > 0)
+                    cboxPart.SelectedIndex = 0;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -471,10 +473,12 @@ namespace Radio_program_clock
                 cboxComment.DisplayMember = "Name";
                 cboxComment.ValueMember = "ID";
                 cboxComment.DataSource = commItemsDataSet;
-                cboxComment.SelectedIndex = 0;
+                if (commItemsDataSet.Count > 0)
+                    cboxComment.SelectedIndex = 0;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -703,6 +707,10 @@ namespace Radio_program_clock
             catch (Exception mi)
             {
                 MessageBox.Show(mi.ToString());
+            }
+            finally
+            {
+                main.cs_Connection.Close();
             }
         }
         #endregion
