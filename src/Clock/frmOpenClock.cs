@@ -132,8 +132,9 @@ namespace Radio_program_clock
                         dataGridView1.Rows.Add(reader.GetInt32(0), reader.GetString(1), reader.GetInt32(2), reader.GetInt32(3), reader.GetInt32(4), reader.GetInt32(5), reader.GetInt32(6));
                     }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -519,7 +520,7 @@ namespace Radio_program_clock
                     while (reader.Read())
                     {
                         SolidBrush textColor = new SolidBrush(Color.Black);
-                        if (!reader.IsDBNull(13)) textColor = new SolidBrush(Color.FromArgb(reader.GetInt32(13)));
+                        if (!reader.IsDBNull(13)) { textColor.Dispose(); textColor = new SolidBrush(Color.FromArgb(reader.GetInt32(13))); }
 
                         int displaySegment;
                         object DS = reader.GetValue(6);

@@ -187,6 +187,22 @@ namespace BroadcastClockCreator.Tests
             Assert.Equal(20, main.segmentsWork[1].EndMinute);
         }
 
+        //A save step (here the layout's) that fails: its error is shown, not the success, and no part of the clock is left
+        [Fact]
+        public void ASaveThatFailsShowsItsErrorAndLeavesNoClock()
+        {
+            frmMain main = FilledClock();
+            TestDatabase.Execute(main.cs_Connection, "CREATE TRIGGER nospace BEFORE INSERT ON SavedLayout BEGIN SELECT RAISE(ABORT, 'disk full'); END");
+
+            Assert.Contains("disk full", Assert.Single(Save(main, "Morning", false)));
+            Assert.Equal("The Broadcast Clock Creator", main.Text);
+            Assert.Equal(new object[] { 0, 0, 1 }, new[] { "COUNT(*) FROM ClockItems", "COUNT(*) FROM SavedParts", "Clock_ID FROM ClockIDcounter" }.Select(q => TestDatabase.Scalar(main.cs_Connection, "SELECT " + q)));
+
+            TestDatabase.Execute(main.cs_Connection, "DROP TRIGGER nospace");
+            Assert.Equal(new[] { "Morning has been saved." }, Save(main, "Morning", false));
+            Assert.Equal(2, TestDatabase.Scalar(main.cs_Connection, "SELECT COUNT(*) FROM SavedParts WHERE Clock_ID = 1"));
+        }
+
         //A clock with two segments, a comment, an image, a text and its own pointer, layout, fonts and sizes
         internal static frmMain FilledClock()
         {
@@ -316,7 +332,10 @@ namespace BroadcastClockCreator.Tests
                 {
                     if (answered.Add(box))
                         Shown.Add(box.GetType().Name == "DialogForm" ? box.Text : (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = answer;
+                    if (box.Text == "Save As")      //Mono's file dialog takes any close but its Save button for Cancel
+                        box.AcceptButton.PerformClick();
+                    else
+                        box.DialogResult = answer;
                 }
             };
             timer.Start();

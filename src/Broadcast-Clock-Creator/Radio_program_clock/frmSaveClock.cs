@@ -178,9 +178,11 @@ namespace Radio_program_clock
             }
         }
 
-        private void saveTheClock()
+        private bool saveTheClock()
         {
             this.Cursor = Cursors.WaitCursor;
+            try     //a step that fails has shown its error: the clock it leaves incomplete is taken out again
+            {
             saveClockItems();
             saveSegments();
             saveComments();
@@ -193,7 +195,15 @@ namespace Radio_program_clock
             saveTextFont();
             saveImages();
             saveLayout();
+            }
+            catch (Exception)
+            {
+                csUtilities.DeleteSavedClock(main.cs_Connection, clockID);
+                this.Cursor = Cursors.Default;
+                return false;
+            }
             this.Cursor = Cursors.Default;
+            return true;
         }
 
         private void updateClockID()
@@ -252,7 +262,7 @@ namespace Radio_program_clock
                         clockID = (int)comboBox1.SelectedValue;   //get the Saved_Clock ID
                         csUtilities.DeleteSavedClock(main.cs_Connection, clockID);    //clear all Saved_Clock with IDtoDelete
 
-                        saveTheClock();
+                        if (!saveTheClock()) return;
                         MessageBox.Show(name + message2);
                         main.Text = "The Broadcast Clock Creator - " + name;  //update Title
                         this.Close();
@@ -270,7 +280,7 @@ namespace Radio_program_clock
                     }
                     else
                     {
-                        saveTheClock();
+                        if (!saveTheClock()) return;
                         updateClockID();
                         MessageBox.Show(name + message2);
                         main.Text = "The Broadcast Clock Creator - " + name;    //update Title
@@ -328,6 +338,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -354,6 +365,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -377,6 +389,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -399,6 +412,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -425,6 +439,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -447,6 +462,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -469,6 +485,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -491,6 +508,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -516,6 +534,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -539,6 +558,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -580,6 +600,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
@@ -611,6 +632,7 @@ namespace Radio_program_clock
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                throw;
             }
             finally
             {
