@@ -7,7 +7,8 @@ namespace Radio_program_clock
     {
         private void exportClockToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new frmExportClock { main = this }.ShowDialog();
+            using (frmExportClock form = new frmExportClock { main = this })
+                form.ShowDialog();
         }
     }
 }

@@ -295,7 +295,7 @@ namespace Radio_program_clock
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally { main.cs_Connection.Close(); }
 
         }
@@ -314,7 +314,7 @@ namespace Radio_program_clock
             label1.Text = languageLocal.GetString("label1");
             message1 = languageLocal.GetString("message1");
             message2 = languageLocal.GetString("message2");
-            message3 = languageLocal.GetString("message2");
+            message3 = languageLocal.GetString("message3");
             message4 = languageLocal.GetString("message4");
             chbxExportCurrentClock.Text = languageLocal.GetString("chbxExportCurrentClock");
             btnExport.Text = languageLocal.GetString("btnExport");
@@ -336,7 +336,7 @@ namespace Radio_program_clock
                         ExportCurrent(saveFileDialog1.FileName);
                         MessageBox.Show(message4);
                     }
-                    catch { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
             }
             else
@@ -351,7 +351,7 @@ namespace Radio_program_clock
                             ExportClock(saveFileDialog1.FileName);
                             MessageBox.Show(message4);
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.Message); }
                     }
                 }
                 else if (clocksExport.Count > 1)
@@ -375,7 +375,7 @@ namespace Radio_program_clock
                                 }
                                 ExportClock(selectedPath + "//" + name + (System.IO.File.Exists(selectedPath + "//" + name + ".bcc") ? "_" + i : "") + ".bcc");
                             }
-                            catch { }
+                            catch (Exception ex) { MessageBox.Show(ex.Message); return; }   //the clocks after a failed one are not exported
 
                         }
                         MessageBox.Show(message4);
@@ -394,6 +394,8 @@ namespace Radio_program_clock
         {
             csExportClock exp = new csExportClock();
 
+            try     //a loader that fails before its Close must not leave the connection open
+            {
             LoadSegmentsCurrent(exp);
             LoadCommentsCurrent(exp);
             LoadCommentColorsCurrent(exp);
@@ -401,6 +403,8 @@ namespace Radio_program_clock
             LoadImagesCurrent(exp);
             LoadTextsCurrent(exp);
             LoadLayoutCurrent(exp);
+            }
+            finally { main.cs_Connection.Close(); }
 
             SerialiseClock(name, exp);
         }
@@ -426,12 +430,14 @@ namespace Radio_program_clock
                 binaryFormatter.Serialize(stream, exp);
                 stream.Close();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }   //the caller shows the failure
         }
         private void ExportClock(string name)
         {
             csExportClock exp = new csExportClock();
 
+            try     //a loader that fails before its Close must not leave the connection open
+            {
             LoadSegments(exp);
             LoadComments(exp);
             LoadCommentColors(exp);
@@ -442,6 +448,8 @@ namespace Radio_program_clock
             LoadTextSizes(exp);
             LoadTextFont(exp);
             LoadLayout(exp);
+            }
+            finally { main.cs_Connection.Close(); }
 
             SerialiseClock(name, exp);
         }
@@ -580,7 +588,7 @@ namespace Radio_program_clock
         private void LoadImagesCurrent(csExportClock exp)
         {
             exp.images = new List<csImages>();
-            exp.images = main.images;
+            exp.images = main.images.Select(a => new csImages { Image = a.Image, ImageSize = a.ImageSize, ResizedImageSize = a.ResizedImageSize, LocationOfImage = a.LocationOfImage }).ToList();   //copies: the sizes set below are the file's, not the main window's
             foreach (csImages img in exp.images)
             {
                 if (img.ImageSize == 0)
@@ -782,11 +790,12 @@ namespace Radio_program_clock
 
             System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader();
+            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            {
             while (traffic.Read())
             {
                 SolidBrush color = new SolidBrush(Color.Black);
-                if (traffic.GetValue(13) != null)
+                if (traffic.GetValue(13) != DBNull.Value)
                     color = new SolidBrush(Color.FromArgb(traffic.GetInt32(13)));
 
 
@@ -823,6 +832,7 @@ namespace Radio_program_clock
                 exp.segments.Add(tempSegments);
                 
 
+            }
             }
             main.cs_Connection.Close();
 

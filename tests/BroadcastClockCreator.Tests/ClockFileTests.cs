@@ -123,6 +123,87 @@ namespace BroadcastClockCreator.Tests
             Assert.Single(Read(Path.Combine(folder, "Evening_1.bcc")).segments);
         }
 
+        //A save step (here the layout's) that fails: the import throws, writes no clock and keeps the counter; so does a missing counter row
+        [Fact]
+        public void AnImportThatFailsThrowsAndLeavesNoClock()
+        {
+            string file = Path.Combine(Folder(), "Current.bcc");
+            Call(ExportForm(FilledClock()), "ExportCurrent", file);
+            frmMain other = TestDatabase.NewMain();
+            TestDatabase.Execute(other.cs_Connection, "CREATE TRIGGER nospace BEFORE INSERT ON SavedLayout BEGIN SELECT RAISE(ABORT, 'disk full'); END");
+
+            Assert.ThrowsAny<Exception>(() => csImportClock.ImportClock(Read(file), "Imported", other));
+            Assert.Equal(new object[] { 0, 0, 1 }, new[] { "COUNT(*) FROM ClockItems", "COUNT(*) FROM SavedParts", "Clock_ID FROM ClockIDcounter" }.Select(q => TestDatabase.Scalar(other.cs_Connection, "SELECT " + q)));
+
+            TestDatabase.Execute(other.cs_Connection, "DROP TRIGGER nospace");
+            TestDatabase.Execute(other.cs_Connection, "DELETE FROM ClockIDcounter");
+            Assert.ThrowsAny<Exception>(() => csImportClock.ImportClock(Read(file), "Imported", other));
+            Assert.Equal(0, TestDatabase.Scalar(other.cs_Connection, "SELECT COUNT(*) FROM ClockItems"));
+        }
+
+        [Fact]
+        public void AClockFileWithNoTextsAndNoImagesIsImportedWithEmptyPlaces()
+        {
+            string file = Path.Combine(Folder(), "Current.bcc");
+            Call(ExportForm(FilledClock()), "ExportCurrent", file);
+            csExportClock exp = Read(file);
+            exp.texts.Clear();
+            exp.images.Clear();
+            frmMain other = TestDatabase.NewMain();
+
+            csImportClock.ImportClock(exp, "Bare", other);
+            Open(other, "Bare", false);
+
+            Assert.Equal(new object[] { 1, 1 }, new[] { "SavedTexts", "SavedImages" }.Select(t => TestDatabase.Scalar(other.cs_Connection, "SELECT COUNT(*) FROM " + t + " WHERE ClockID = 1")));
+            Assert.All(other.text, t => Assert.True(string.IsNullOrEmpty(t.Text)));
+            Assert.All(other.images, i => Assert.Null(i.Image));
+        }
+
+        //A failed export, of the current clock to a missing folder or of saved clocks that cannot be read, shows its error and not the success message
+        [Fact]
+        public void AFailedExportShowsItsErrorAndNotThatTheClockWasExported()
+        {
+            frmMain main = FilledClock();
+            Save(main, "Morning", false);
+            Save(main, "Evening", false);
+            TestDatabase.Execute(main.cs_Connection, "UPDATE SavedPointer SET PointerColor = NULL WHERE ClockID = 1");
+            frmExportClock form = ExportForm(main);
+            Assert.ThrowsAny<IOException>(() => Call(form, "ExportCurrent", Path.Combine(Folder(), "missing", "Current.bcc")));
+            TestDatabase.Execute(main.cs_Connection, "UPDATE DefaultCommentColors SET DefaultCommLineColor = NULL");
+            Get<SaveFileDialog>(form, "saveFileDialog1").FileName = Path.Combine(Folder(), "Morning.bcc");
+
+            using (Dialogs dialogs = new Dialogs(DialogResult.OK))
+            {
+                Get<CheckBox>(form, "chbxExportCurrentClock").Checked = true;
+                Call(form, "btnExport_Click", form, EventArgs.Empty);
+                Get<DataGridView>(form, "dataGridView1").Rows[0].Cells["col_exportTick"].Value = true;
+                Call(form, "btnExport_Click", form, EventArgs.Empty);
+                Get<CheckBox>(form, "chbxAll").Checked = true;
+                Get<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = Folder();
+                Call(form, "btnExport_Click", form, EventArgs.Empty);
+                string error = new InvalidCastException("Object cannot be cast from DBNull to other types.").Message;
+                Assert.Equal(new[] { "Save As", error, error, "Browse For Folder", error }, dialogs.Shown);  //the file dialog's form is one, kept once
+            }
+        }
+
+        //A loader that fails leaves the connection closed for the next export; a segment with no text colour is exported black
+        [Fact]
+        public void AFailedLoadLeavesTheConnectionClosedAndANullTextColourIsExportedBlack()
+        {
+            frmMain main = FilledClock();
+            Save(main, "Morning", false);
+            frmExportClock form = ExportForm(main);
+            typeof(frmExportClock).GetField("clockID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, 1);
+            string file = Path.Combine(Folder(), "Morning.bcc");
+            TestDatabase.Execute(main.cs_Connection, "UPDATE SavedParts SET LastMinute = NULL");
+
+            Assert.ThrowsAny<InvalidCastException>(() => Call(form, "ExportClock", file));
+            TestDatabase.Execute(main.cs_Connection, "UPDATE SavedParts SET LastMinute = 15, TextColor = NULL");
+            Call(form, "ExportClock", file);
+
+            Assert.All(Read(file).segments, s => Assert.Equal(Color.Black.ToArgb(), s.TextColor.ToArgb()));
+        }
+
         static frmExportClock ExportForm(frmMain main)
         {
             frmExportClock form = new frmExportClock { main = main };

@@ -14,6 +14,8 @@ namespace Radio_program_clock
         {
             int newClockID = getClockID(main);
 
+            try     //a clock that is not written whole is taken out again, and the failure goes on to the caller
+            {
             saveClockItems(name, newClockID, main, exp);
             saveSegments(main, newClockID, exp);
             saveComments(main, newClockID, exp);
@@ -28,6 +30,12 @@ namespace Radio_program_clock
 
             //now that a new clock has been created, update that clock counter
             updateClockID(main, newClockID);
+            }
+            catch (Exception)
+            {
+                csUtilities.DeleteSavedClock(main.cs_Connection, newClockID);
+                throw;
+            }
 
             return newClockID;
         }
@@ -45,6 +53,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -71,6 +80,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -86,6 +96,8 @@ namespace Radio_program_clock
                 q1 += "Img_BottomBigLeft, Img_TopBigRight, Img_BottomBigRight, ClockID) ";
                 q1 += "values (@par0,@par1,@par2,@par3,@par4,@par5,@par6,@par7,@par8,@par9,@par10,@par11,@par12, " + clockID + ")";
                 OleDbCommand q = new OleDbCommand(q1, main.cs_Connection);
+                while (exp.images.Count < 13)       //a clock file with no images: each place is written empty
+                    exp.images.Add(new csImages());
 
                 if (exp.images[0].Image == null)
                     q.Parameters.AddWithValue("@par0", "NULL");
@@ -186,6 +198,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -213,6 +226,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -262,6 +276,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -280,13 +295,14 @@ namespace Radio_program_clock
                 q1 += "@txt9, @txt10, @txt11, @txt12, @txt13, " + clockID + ")";
                 OleDbCommand q = new OleDbCommand(q1, main.cs_Connection);
                 for (int i = 0; i < 14; ++i)
-                    q.Parameters.AddWithValue("@txt" + i, (object)exp.texts[i].text ?? "");
+                    q.Parameters.AddWithValue("@txt" + i, (object)(i < exp.texts.Count ? exp.texts[i].text : null) ?? "");   //a clock file with no texts: each place is written empty
                 main.cs_Connection.Open();
                 q.ExecuteNonQuery();
                 main.cs_Connection.Close();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -336,6 +352,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -356,6 +373,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -384,6 +402,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -418,6 +437,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -448,6 +468,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -463,11 +484,12 @@ namespace Radio_program_clock
                 string q0 = "SELECT Clock_ID FROM ClockIDcounter";
                 OleDbCommand q = new OleDbCommand(q0, main.cs_Connection);
                 main.cs_Connection.Open();
-                newClockID = Convert.ToInt32(q.ExecuteScalar());
+                newClockID = (int)q.ExecuteScalar();    //no counter row gives no ID: it fails as a failed query does
                 main.cs_Connection.Close();
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -488,6 +510,7 @@ namespace Radio_program_clock
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
