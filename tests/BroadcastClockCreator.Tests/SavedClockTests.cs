@@ -187,7 +187,7 @@ namespace BroadcastClockCreator.Tests
             Assert.Equal(20, main.segmentsWork[1].EndMinute);
         }
 
-        //A save step (here the layout's) that fails: its error is shown, not the success, and no part of the clock is left
+        //A save step (here the layout's) that fails, or a missing counter: its error is shown, not the success, and no part of the clock is left
         [Fact]
         public void ASaveThatFailsShowsItsErrorAndLeavesNoClock()
         {
@@ -201,6 +201,11 @@ namespace BroadcastClockCreator.Tests
             TestDatabase.Execute(main.cs_Connection, "DROP TRIGGER nospace");
             Assert.Equal(new[] { "Morning has been saved." }, Save(main, "Morning", false));
             Assert.Equal(2, TestDatabase.Scalar(main.cs_Connection, "SELECT COUNT(*) FROM SavedParts WHERE Clock_ID = 1"));
+
+            //without the counter row there is no new ID: the error is shown and nothing is saved
+            TestDatabase.Execute(main.cs_Connection, "DELETE FROM ClockIDcounter");
+            Assert.DoesNotContain("Evening has been saved.", Save(main, "Evening", false));
+            Assert.Equal(1, TestDatabase.Scalar(main.cs_Connection, "SELECT COUNT(*) FROM ClockItems"));
         }
 
         //A clock with two segments, a comment, an image, a text and its own pointer, layout, fonts and sizes

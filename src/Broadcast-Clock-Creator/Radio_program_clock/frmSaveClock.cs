@@ -158,24 +158,26 @@ namespace Radio_program_clock
             lblTexts.Text = NrOfText.ToString();
         }
 
-        private void getClockID()
+        private bool getClockID()
         {
             try
             {
                 string ExecSQL = "SELECT Clock_ID FROM ClockIDcounter";  //read the counter
                 OleDbCommand comm1 = new OleDbCommand(ExecSQL, main.cs_Connection);
                 main.cs_Connection.Open();
-                clockID = Convert.ToInt32(comm1.ExecuteScalar());
+                clockID = (int)comm1.ExecuteScalar();    //no counter row gives no ID: it fails as a failed query does
                 main.cs_Connection.Close();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                return false;
             }
             finally
             {
                 main.cs_Connection.Close(); //close access to database file
             }
+            return true;
         }
 
         private bool saveTheClock()
@@ -272,7 +274,7 @@ namespace Radio_program_clock
                 {
                     name = "";
                     name = txtName.Text;
-                    getClockID();
+                    if (!getClockID()) return;      //without the counter the clock would be saved under another clock's ID
                     if (name == "")
                     {
                         MessageBox.Show(message1);
