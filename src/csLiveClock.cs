@@ -61,7 +61,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -105,7 +105,7 @@ namespace Radio_program_clock
                 }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -156,7 +156,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -199,7 +199,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -245,7 +245,7 @@ namespace Radio_program_clock
                 }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -295,7 +295,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -373,7 +373,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -416,7 +416,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -461,7 +461,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -510,7 +510,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -587,7 +587,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -635,7 +635,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -682,7 +682,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -730,7 +730,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -778,7 +778,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -826,7 +826,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -872,7 +872,7 @@ namespace Radio_program_clock
             }
             catch (System.Exception ex)
             {
-                //empty catch
+                MessageBox.Show(ex.Message);
             }
             finally
             {
