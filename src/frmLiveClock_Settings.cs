@@ -60,6 +60,8 @@ namespace Radio_program_clock
             if (disposing && (components != null))
             {
                 components.Dispose();
+                clock1.Dispose();
+                clock2.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -780,9 +782,11 @@ namespace Radio_program_clock
 
             LinearGradientBrush gradientBrush1 = new LinearGradientBrush(rect1, main.LiveClock.FramelessClockColor, lightColor, 225.0f);
             a.FillEllipse(gradientBrush1, rect1);
+            gradientBrush1.Dispose();
 
             gradientBrush1 = new LinearGradientBrush(rect2, main.LiveClock.FramelessClockColor, lightColor, 45.0f);
             a.FillEllipse(gradientBrush1, rect2);
+            gradientBrush1.Dispose();
         }
 
         /// <summary>
@@ -816,7 +820,8 @@ namespace Radio_program_clock
             System.Drawing.SolidBrush headerBrush = new SolidBrush(System.Drawing.Color.MediumBlue);
             System.Drawing.Rectangle headerArea = new Rectangle(panelArea.Location.X + 4, panelArea.Location.Y + 4, panelArea.Size.Width - 8, 15);
             a.FillRectangle(headerBrush, headerArea);
-            a.DrawString(formatExample_string, new System.Drawing.Font("Arial", 8.0f), new System.Drawing.SolidBrush(Color.White), new PointF(headerArea.Location.X + 1, headerArea.Location.Y + 1));
+            using (System.Drawing.Font font = new System.Drawing.Font("Arial", 8.0f))
+                a.DrawString(formatExample_string, font, System.Drawing.Brushes.White, new PointF(headerArea.Location.X + 1, headerArea.Location.Y + 1));
 
             System.Drawing.Rectangle closeMaxMinArea = new Rectangle(headerArea.Size.Width - 39, panelArea.Location.Y + 6, 11, 11);
             a.FillRectangle(backBrush, closeMaxMinArea);
@@ -829,6 +834,9 @@ namespace Radio_program_clock
             System.Drawing.SolidBrush panelBrush = new SolidBrush(System.Drawing.Color.GhostWhite);
             System.Drawing.Rectangle bodyArea = new Rectangle(panelArea.Location.X + 4, panelArea.Location.Y + 8 + headerArea.Height, panelArea.Size.Width - 8, panelArea.Size.Height - (panelArea.Location.Y + 12 + headerArea.Height));
             a.FillRectangle(panelBrush, bodyArea);
+            backBrush.Dispose();
+            headerBrush.Dispose();
+            panelBrush.Dispose();
         }
 
         /// <summary>
@@ -870,8 +878,10 @@ namespace Radio_program_clock
             if (!main.LiveClock.FramelessClock && main.LiveClock.ShowComments)
             {
                 PointF p = csUtilities.GetPoint(new PointF(panelCenter.X, panelCenter.Y), diameter / 2 + 30, 45f);
-                a.DrawLine(new System.Drawing.Pen(System.Drawing.Brushes.Red, 2), panelCenter.X, panelCenter.Y, p.X, p.Y);
-                a.DrawString(break_string, new System.Drawing.Font("Arial", 8.0f), System.Drawing.Brushes.Black, new PointF(p.X, p.Y - 8));
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Brushes.Red, 2))
+                    a.DrawLine(pen, panelCenter.X, panelCenter.Y, p.X, p.Y);
+                using (System.Drawing.Font font = new System.Drawing.Font("Arial", 8.0f))
+                    a.DrawString(break_string, font, System.Drawing.Brushes.Black, new PointF(p.X, p.Y - 8));
             }
 
         }
@@ -887,7 +897,8 @@ namespace Radio_program_clock
             int length = 100;
             int thickness = main.LiveClock.MinuteHandThickness;
 
-            a.FillEllipse(new System.Drawing.SolidBrush(main.LiveClock.MinuteHandColor), new System.Drawing.Rectangle(new Point(panelCenter.X - thickness / 2, panelCenter.Y - thickness / 2), new Size(thickness, thickness)));
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(main.LiveClock.MinuteHandColor))
+                a.FillEllipse(brush, new System.Drawing.Rectangle(new Point(panelCenter.X - thickness / 2, panelCenter.Y - thickness / 2), new Size(thickness, thickness)));
             int seconds = System.DateTime.Now.Second;
             int minutes = System.DateTime.Now.Minute;
             float angle = 90 - (minutes * 6) - (seconds * 0.1f);
@@ -897,7 +908,8 @@ namespace Radio_program_clock
             PointF pointOpposite = csUtilities.GetPoint(panelCenter, thickness / 2, angle - 90);
             PointF[] points = new PointF[] { pointCircle, pointEnd, pointOpposite };
 
-            a.FillPolygon(new System.Drawing.SolidBrush(main.LiveClock.MinuteHandColor), points);
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(main.LiveClock.MinuteHandColor))
+                a.FillPolygon(brush, points);
         }
         #endregion
 
@@ -1080,6 +1092,7 @@ namespace Radio_program_clock
         {
             Graphics g = this.CreateGraphics();
             SizeF strSize = g.MeasureString(lblCurrentTime.Text, lblCurrentTime.Font);
+            g.Dispose();
 
             lblCurrentTime.Location = new Point(pnlClock.Width / 2 - (int)strSize.Width / 2, lblCurrentTime.Location.Y);
         }

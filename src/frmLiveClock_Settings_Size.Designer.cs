@@ -66,6 +66,7 @@ namespace Radio_program_clock
 
                 Graphics g = e.Graphics;
                 g.DrawEllipse(p, 100, 100, 100, 100);
+                p.Dispose();
             }
         }
     }

@@ -79,7 +79,8 @@ namespace Radio_program_clock
 
         private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new frmLiveClock_Settings { main = this }.ShowDialog();
+            using (frmLiveClock_Settings settings = new frmLiveClock_Settings { main = this })
+                settings.ShowDialog();
         }
 
         private void saveCurrentSettingsToolStripMenuItem_Click(object sender, EventArgs e)

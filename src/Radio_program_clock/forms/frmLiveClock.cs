@@ -327,7 +327,9 @@ namespace Radio_program_clock
         {
             Bitmap tmp = new Bitmap((int)(500f / main.liveRatio),(int)(500f / main.liveRatio));
             minuteHandLength = 500f / main.liveRatio;
+            tmp.Dispose();
             tmp = main.DrawBigPicture(true);
+            BackgroundImage.Dispose();
             this.BackgroundImage = tmp;
         }
 
@@ -387,6 +389,7 @@ namespace Radio_program_clock
             lblCurrentTime.Font = main.LiveClock.CurrentTimeFont;
 
             SizeF size = g.MeasureString(lblCurrentTime.Text, lblCurrentTime.Font);
+            g.Dispose();
             lblCurrentTime.Location = new Point(((this.ClientRectangle.Width / 2) - ((int)size.Width / 2)), lblCurrentTime.Location.Y);
 
             lblCurrentTime.ForeColor = main.LiveClock.CurrentTimeColor;
@@ -403,7 +406,8 @@ namespace Radio_program_clock
             g.SmoothingMode = ((System.Drawing.Drawing2D.SmoothingMode.AntiAlias));
 
             int minuteHandCircleWidth = main.LiveClock.MinuteHandThickness;
-            g.FillEllipse(new SolidBrush(main.LiveClock.MinuteHandColor), (new Rectangle(new Point(centerClock.X - minuteHandCircleWidth / 2, centerClock.Y - minuteHandCircleWidth / 2), new Size(minuteHandCircleWidth, minuteHandCircleWidth))));
+            using (SolidBrush brush = new SolidBrush(main.LiveClock.MinuteHandColor))
+                g.FillEllipse(brush, (new Rectangle(new Point(centerClock.X - minuteHandCircleWidth / 2, centerClock.Y - minuteHandCircleWidth / 2), new Size(minuteHandCircleWidth, minuteHandCircleWidth))));
 
             int second = DateTime.Now.Second;
             int minute = DateTime.Now.Minute;
@@ -413,7 +417,8 @@ namespace Radio_program_clock
             PointF currentPoint = csUtilities.GetPoint(centerClock, minuteHandLength / 2, angleMinute);
             PointF nextPoint = csUtilities.GetPoint(centerClock, minuteHandCircleWidth / 2, angleMinute - 90);
             PointF[] points = new PointF[] { previousPoint, currentPoint, nextPoint };
-            g.FillPolygon(new SolidBrush(main.LiveClock.MinuteHandColor), points);
+            using (SolidBrush brush = new SolidBrush(main.LiveClock.MinuteHandColor))
+                g.FillPolygon(brush, points);
         }
 
         private void GetCurrentSegment()
@@ -591,6 +596,7 @@ namespace Radio_program_clock
             frmSet.fromActiveClock = true;
             frmSet.TopMost = true;
             frmSet.ShowDialog();
+            frmSet.Dispose();
             if (frmSet.shouldClose)
             {
                 main.openactiveClock = 1;
