@@ -284,7 +284,7 @@ namespace Radio_program_clock
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "frmLiveClock";
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.StartPosition = FormStartPosition.Manual;
             this.Text = "Active Clock";
             this.Load += new EventHandler(this.frmLiveClock_Load);
             this.MouseUp += new MouseEventHandler(this.frmLiveClock_MouseUp);
