@@ -511,7 +511,7 @@ namespace Radio_program_clock
             }
         }
         
-        private void toolStripMenuItem28_Click(object sender, EventArgs e)
+        private void DeleteImage(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             ContextMenuStrip menuStrip = (ContextMenuStrip)item.Owner;
@@ -519,7 +519,7 @@ namespace Radio_program_clock
             deleteImages(panel);
         }
 
-        private void toolStripMenuItem27_Click(object sender, EventArgs e)
+        private void ChangeSizeOfImage(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             ContextMenuStrip menuStrip = (ContextMenuStrip)item.Owner;

@@ -449,7 +449,7 @@ namespace Radio_program_clock
             nudComSecond.Enabled = !disable;
         }
 
-        private void btnEdit_Click(object sender, EventArgs e)
+        private void btnEditComment_Click(object sender, EventArgs e)
         {
             try
             {
@@ -609,7 +609,7 @@ namespace Radio_program_clock
             }
         }
 
-        private void btnEditComment_Click(object sender, EventArgs e)
+        private void btnSaveEditedComment_Click(object sender, EventArgs e)
         {
             if (txtEditComment.Text == "")
             {

@@ -13,29 +13,29 @@ namespace Radio_program_clock
         // text form changing label size
         void ChangeSizeOfText(object sender, EventArgs e)
         {
-            ToolStripMenuItem sendingButton = (ToolStripMenuItem)sender;
-            ContextMenuStrip owner = (ContextMenuStrip)sendingButton.Owner;
-            Panel buttonToDelete = (Panel)owner.SourceControl;
-            int panelIndex = Convert.ToInt32(buttonToDelete.Tag);
-            if (buttonToDelete.BackgroundImage != null)
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            ContextMenuStrip owner = (ContextMenuStrip)item.Owner;
+            Panel panel = (Panel)owner.SourceControl;
+            int panelIndex = Convert.ToInt32(panel.Tag);
+            if (panel.BackgroundImage != null)
             {
                 using (frmChangeSize changeSize = new frmChangeSize(panelIndex, main.text[panelIndex].Size, false) { configuration = this, main = main }) changeSize.ShowDialog();
-                buttonToDelete.Refresh();
+                panel.Refresh();
             }
         }
 
         // text form deleting label
         void DeleteText(object sender, EventArgs e)
         {
-            ToolStripMenuItem sendingButton = (ToolStripMenuItem)sender;
-            ContextMenuStrip owner = (ContextMenuStrip)sendingButton.Owner;
-            Panel buttonToDelete = (Panel)owner.SourceControl;
-            int panelIndex = Convert.ToInt32(buttonToDelete.Tag);
-            if (buttonToDelete.BackgroundImage != null)
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            ContextMenuStrip owner = (ContextMenuStrip)item.Owner;
+            Panel panel = (Panel)owner.SourceControl;
+            int panelIndex = Convert.ToInt32(panel.Tag);
+            if (panel.BackgroundImage != null)
             {
                 if (MessageBox.Show(message17, message3, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    buttonToDelete.BackgroundImage = null;
+                    panel.BackgroundImage = null;
                     deleteText(panelIndex);
                 }
             }
@@ -706,7 +706,7 @@ namespace Radio_program_clock
         }
 
         // layout color dialog
-        void ZmenaBarvyLayout(object sender, EventArgs e)
+        void ChangeLayoutColor(object sender, EventArgs e)
         {
             Button sendingButton = (Button)sender;
             ColorDialog MyDialog = new ColorDialog();
