@@ -429,9 +429,9 @@ namespace Radio_program_clock
                 }
 
             }
-            catch (Exception z)
+            catch (Exception ex)
             {
-                MessageBox.Show(z.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {

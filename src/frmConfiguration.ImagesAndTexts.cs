@@ -128,14 +128,14 @@ namespace Radio_program_clock
             }
         }
 
-        public void saveImageToDatabase(Panel panel, ImageFormat imageExtension)
+        public void saveImageToDatabase(Panel panel, ImageFormat imageFormat)
         {
             int num = Convert.ToInt32(panel.Tag);
             string query="";
             string queryGeneral = "";
             object dbVal;            
             MemoryStream imgStream = new MemoryStream();
-            main.images[num].Image.Save(imgStream, imageExtension);
+            main.images[num].Image.Save(imgStream, imageFormat);
             byte[] data = imgStream.ToArray();
             
             #region select

@@ -106,23 +106,23 @@ namespace Radio_program_clock
             }
         }
 
-        private void EnableDisableWhenEditSegment(bool disable)
+        private void EnableDisableWhenEditSegment(bool editing)
         {
-            lblDisplaySegmentName.Enabled = disable;
-            cboxDisplaySegmentName.Enabled = disable;
-            txtEditSegmentName.Enabled = disable;
-            btnOldPartColor.Enabled = disable;
-            btnOldPartFont.Enabled = disable;
-            btnSaveEditedSegment.Enabled = disable;
+            lblDisplaySegmentName.Enabled = editing;
+            cboxDisplaySegmentName.Enabled = editing;
+            txtEditSegmentName.Enabled = editing;
+            btnOldPartColor.Enabled = editing;
+            btnOldPartFont.Enabled = editing;
+            btnSaveEditedSegment.Enabled = editing;
 
-            txtNewPart.Enabled = !disable;
-            btnNewPartColor.Enabled = !disable;
-            btnFont.Enabled = !disable;
-            btnNewPartSave.Enabled = !disable;
-            cboxPart.Enabled = !disable;
-            btnEditSegments.Enabled = !disable;
-            btnOldPartDelete.Enabled = !disable;
-            btnDeleteAllSegments.Enabled = !disable;
+            txtNewPart.Enabled = !editing;
+            btnNewPartColor.Enabled = !editing;
+            btnFont.Enabled = !editing;
+            btnNewPartSave.Enabled = !editing;
+            cboxPart.Enabled = !editing;
+            btnEditSegments.Enabled = !editing;
+            btnOldPartDelete.Enabled = !editing;
+            btnDeleteAllSegments.Enabled = !editing;
         }
 
         /// <summary>
@@ -160,14 +160,14 @@ namespace Radio_program_clock
             int commentColor = 0, textOfCommentColor = 0;
             try
             {
-                string query1 = "SELECT DefaultCommLineColor, DefaultCommTextColor FROM DefaultCommentColors";
-                OleDbCommand command1 = new OleDbCommand(query1, main.cs_Connection);
+                string query = "SELECT DefaultCommLineColor, DefaultCommTextColor FROM DefaultCommentColors";
+                OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
                 main.cs_Connection.Open();
-                OleDbDataReader r1 = command1.ExecuteReader();
-                while (r1.Read())
+                OleDbDataReader reader = command.ExecuteReader();
+                while (reader.Read())
                 {
-                    commentColor = r1.GetInt32(0);
-                    textOfCommentColor = r1.GetInt32(1);
+                    commentColor = reader.GetInt32(0);
+                    textOfCommentColor = reader.GetInt32(1);
                     break;
                 }
                 main.cs_Connection.Close();
@@ -175,9 +175,9 @@ namespace Radio_program_clock
                 btnCommentDefaultColorLine.BackColor = Color.FromArgb(commentColor);
                 btnCommentDefaultFont.BackColor = Color.FromArgb(textOfCommentColor);
             }
-            catch (Exception e100)
+            catch (Exception ex)
             {
-                MessageBox.Show(e100.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -190,22 +190,22 @@ namespace Radio_program_clock
             try
             {
                 btnCommentDefaultFont.Font = new Font("Sans Serif", 8);
-                string query3 = "SELECT CommentFont, CommentSize, Comment_FontStyle FROM Comments";
-                OleDbCommand command3 = new OleDbCommand(query3, main.cs_Connection);
+                string query = "SELECT CommentFont, CommentSize, Comment_FontStyle FROM Comments";
+                OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
                 main.cs_Connection.Open();
-                OleDbDataReader r3 = command3.ExecuteReader();
+                OleDbDataReader reader = command.ExecuteReader();
                 Font commentFont = main.defaultSegmentFont.font;
-                while (r3.Read())
+                while (reader.Read())
                 {
-                    commentFont = util.createFontStyle(r3.GetString(0), r3.GetInt32(1), r3.GetString(2));
+                    commentFont = util.createFontStyle(reader.GetString(0), reader.GetInt32(1), reader.GetString(2));
                 }
                 lblCurrentFontComment.Text = commentFont.Name.ToString() + ", " + commentFont.Size.ToString() + ", " + commentFont.Style.ToString();
                 btnCommentDefaultFont.Font = commentFont;
                 lblCurrentFontComment.ForeColor = btnCommentDefaultFont.BackColor;
             }
-            catch (Exception e200)
+            catch (Exception ex)
             {
-                MessageBox.Show(e200.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -423,30 +423,30 @@ namespace Radio_program_clock
             EnableDisableEditDelete();
         }
 
-        private void EnableDisableWhenEditComment(bool disable)
+        private void EnableDisableWhenEditComment(bool editing)
         {
-            btnSaveEditedComment.Visible = disable;
-            txtEditComment.Visible = disable;
-            btnAddComment.Enabled = !disable;
-            cboxComment.Enabled = !disable;
-            btnEditComment.Enabled = !disable;
-            btnDeleteComment.Enabled = !disable;
-            btnDeleteAllComments.Enabled = !disable;
-            nudEditMinute.Visible = disable;
-            nudEditSecond.Visible = disable;
-            label8.Visible = disable;
-            nudLineLength.Visible = disable;
-            label27.Visible = disable;
-            cboxDisplayCommentTime.Visible = disable;
-            btnEditCommentFont.Visible = disable;
-            btnCommentDefaultFont.Enabled = !disable;
-            btnCommentDefaultColorLine.Enabled = !disable;
-            label33.Visible = disable;
-            label31.Visible = disable;
-            btnEditCommentLineColor.Visible = disable;
-            txtComment.Enabled = !disable;
-            nudComMinute.Enabled = !disable;
-            nudComSecond.Enabled = !disable;
+            btnSaveEditedComment.Visible = editing;
+            txtEditComment.Visible = editing;
+            btnAddComment.Enabled = !editing;
+            cboxComment.Enabled = !editing;
+            btnEditComment.Enabled = !editing;
+            btnDeleteComment.Enabled = !editing;
+            btnDeleteAllComments.Enabled = !editing;
+            nudEditMinute.Visible = editing;
+            nudEditSecond.Visible = editing;
+            label8.Visible = editing;
+            nudLineLength.Visible = editing;
+            label27.Visible = editing;
+            cboxDisplayCommentTime.Visible = editing;
+            btnEditCommentFont.Visible = editing;
+            btnCommentDefaultFont.Enabled = !editing;
+            btnCommentDefaultColorLine.Enabled = !editing;
+            label33.Visible = editing;
+            label31.Visible = editing;
+            btnEditCommentLineColor.Visible = editing;
+            txtComment.Enabled = !editing;
+            nudComMinute.Enabled = !editing;
+            nudComSecond.Enabled = !editing;
         }
 
         private void btnEditComment_Click(object sender, EventArgs e)

@@ -595,9 +595,9 @@ namespace Radio_program_clock
                     }
                 }
             }
-            catch (Exception mi)
+            catch (Exception ex)
             {
-                MessageBox.Show(mi.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -660,8 +660,8 @@ namespace Radio_program_clock
                 if (MessageBox.Show(message2, message3, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     int index = Convert.ToInt32(cboxPart.SelectedValue);
-                    string comando = "DELETE FROM Parts WHERE ID = " + index;
-                    OleDbCommand command = new OleDbCommand(comando, main.cs_Connection);
+                    string query = "DELETE FROM Parts WHERE ID = " + index;
+                    OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
                     main.cs_Connection.Open();
                     command.ExecuteNonQuery();
                     main.cs_Connection.Close();
@@ -671,9 +671,9 @@ namespace Radio_program_clock
                     this.Segments.Refresh();
                 }
             }
-            catch (Exception mi)
+            catch (Exception ex)
             {
-                MessageBox.Show(mi.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -693,8 +693,8 @@ namespace Radio_program_clock
                 if (MessageBox.Show(message5, message3, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
 
-                    string comando = "DELETE FROM Parts";
-                    OleDbCommand cmd = new OleDbCommand(comando, main.cs_Connection);
+                    string query = "DELETE FROM Parts";
+                    OleDbCommand cmd = new OleDbCommand(query, main.cs_Connection);
                     main.cs_Connection.Open();
                     cmd.ExecuteNonQuery();
                     main.cs_Connection.Close();
@@ -704,9 +704,9 @@ namespace Radio_program_clock
                     this.Segments.Refresh();
                 }
             }
-            catch (Exception mi)
+            catch (Exception ex)
             {
-                MessageBox.Show(mi.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -721,7 +721,7 @@ namespace Radio_program_clock
         {
             if (cboxPart.Items.Count > 0)
             {
-                csSegmentLoad s = main.segmentsSaved.Where(asd => asd.ID == Convert.ToInt32(cboxPart.SelectedValue)).Single();
+                csSegmentLoad s = main.segmentsSaved.Where(a => a.ID == Convert.ToInt32(cboxPart.SelectedValue)).Single();
                 txtEditSegmentName.Text = cboxPart.Text;
                 cboxDisplaySegmentName.Text = s.DisplaySegmentName+"";
                 this.EnableDisableWhenEditSegment(true);
