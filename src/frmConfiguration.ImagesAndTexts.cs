@@ -83,7 +83,7 @@ namespace Radio_program_clock
                         Bitmap bitmap = new Bitmap(ofd.FileName);
 
                         panel.BackgroundImageLayout = ImageLayout.Stretch;
-                        panel.BackgroundImage = (Image)bitmap;
+                        panel.BackgroundImage = bitmap;
                         
                         main.images[num].Image = bitmap;
                         main.images[num].ImageSize = main.imageSizeDefault;
@@ -554,7 +554,7 @@ namespace Radio_program_clock
                     main.imageSizeDefault = value;
                     
                     // images default size change and also resize on image
-                    List<csImages> imageSize = main.images.Select(a => 
+                    main.images.Select(a => 
                         { a.ImageSize = main.imageSizeDefault; return a; }).ToList();                    
                     
                     for (int i = 0; i < main.images.Count; i++)
@@ -731,7 +731,7 @@ namespace Radio_program_clock
                     main.textSizeDefault = value;
 
                     // text default size change and also resize on image
-                    List<csText> textSize = main.text.Select(a =>
+                    main.text.Select(a =>
                         { a.Size = main.textSizeDefault; return a; }).ToList();
 
                     for (int i = 0; i < main.text.Count; i++)

@@ -199,7 +199,7 @@ namespace Radio_program_clock
                 {
                     commentFont = util.createFontStyle(reader.GetString(0), reader.GetInt32(1), reader.GetString(2));
                 }
-                lblCurrentFontComment.Text = commentFont.Name.ToString() + ", " + commentFont.Size.ToString() + ", " + commentFont.Style.ToString();
+                lblCurrentFontComment.Text = commentFont.Name + ", " + commentFont.Size + ", " + commentFont.Style;
                 btnCommentDefaultFont.Font = commentFont;
                 lblCurrentFontComment.ForeColor = btnCommentDefaultFont.BackColor;
             }

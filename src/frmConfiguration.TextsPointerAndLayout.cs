@@ -345,7 +345,7 @@ namespace Radio_program_clock
                 for (int i = 0; i <= 360; i += 6)
                 {
                     PointF point = csUtilities.GetPoint(new PointF(115, 115), 100, i);
-                    using (Pen pen = new Pen(main.layout.MinutesAndHoursColor)) g.DrawLine(pen, 115, 115, (float)point.X, (float)point.Y);
+                    using (Pen pen = new Pen(main.layout.MinutesAndHoursColor)) g.DrawLine(pen, 115, 115, point.X, point.Y);
                 }
                 colors.Clear();
                 colors = new List<Brush> { Brushes.Tomato, Brushes.Violet, Brushes.SlateBlue, Brushes.SeaGreen, Brushes.PaleGreen, Brushes.LightSkyBlue };
@@ -386,7 +386,7 @@ namespace Radio_program_clock
                 for (int i = 0; i <= 360; i += 60)
                 {
                     PointF point = csUtilities.GetPoint(new PointF(115, 115), 100, i - 90);
-                    using (Pen pen = new Pen(main.layout.SegmentSeparatorColor)) g.DrawLine(pen, 115, 115, (float)point.X, (float)point.Y);
+                    using (Pen pen = new Pen(main.layout.SegmentSeparatorColor)) g.DrawLine(pen, 115, 115, point.X, point.Y);
                 }
             }
 

@@ -517,7 +517,7 @@ namespace Radio_program_clock
             if (!imagesLoaded)
             {
                 loadImages();
-                nudImageSize.Value = (decimal)main.imageSizeDefault;
+                nudImageSize.Value = main.imageSizeDefault;
                 imagesLoaded = true;
             }
         }
@@ -526,7 +526,7 @@ namespace Radio_program_clock
         {
             if (!textsLoaded)
             {
-                nudTextSize.Value = (decimal)main.textSizeDefault;
+                nudTextSize.Value = main.textSizeDefault;
                 getTheTextImages();
                 textsLoaded = true;
             }
