@@ -79,7 +79,7 @@ namespace Radio_program_clock
             this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton2.Text = "toolStripButton2";
             this.toolStripButton2.ToolTipText = "Font Color";
-            this.toolStripButton2.Click += new System.EventHandler(this.fontToolStripMenuItem1_Click);
+            this.toolStripButton2.Click += new System.EventHandler(this.fontColorToolStripMenuItem_Click);
             // 
             // toolStripButton4
             // 
@@ -90,7 +90,7 @@ namespace Radio_program_clock
             this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton4.Text = "toolStripButton4";
             this.toolStripButton4.ToolTipText = "Align Left";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click_1);
+            this.toolStripButton4.Click += new System.EventHandler(this.alignLeftToolStripMenuItem_Click);
             // 
             // toolStripButton5
             // 
@@ -101,7 +101,7 @@ namespace Radio_program_clock
             this.toolStripButton5.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton5.Text = "toolStripButton5";
             this.toolStripButton5.ToolTipText = "Center";
-            this.toolStripButton5.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.toolStripButton5.Click += new System.EventHandler(this.centerToolStripMenuItem_Click);
             // 
             // toolStripButton6
             // 
@@ -112,7 +112,7 @@ namespace Radio_program_clock
             this.toolStripButton6.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton6.Text = "toolStripButton6";
             this.toolStripButton6.ToolTipText = "Align Right";
-            this.toolStripButton6.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.toolStripButton6.Click += new System.EventHandler(this.alignRightToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -218,7 +218,7 @@ namespace Radio_program_clock
             this.fontColorToolStripMenuItem1.Name = "fontColorToolStripMenuItem1";
             this.fontColorToolStripMenuItem1.Size = new System.Drawing.Size(125, 22);
             this.fontColorToolStripMenuItem1.Text = "Font Color";
-            this.fontColorToolStripMenuItem1.Click += new System.EventHandler(this.fontToolStripMenuItem1_Click);
+            this.fontColorToolStripMenuItem1.Click += new System.EventHandler(this.fontColorToolStripMenuItem_Click);
             // 
             // toolStripMenuItem1
             // 
@@ -231,7 +231,7 @@ namespace Radio_program_clock
             this.alignLeftToolStripMenuItem.Name = "alignLeftToolStripMenuItem";
             this.alignLeftToolStripMenuItem.Size = new System.Drawing.Size(125, 22);
             this.alignLeftToolStripMenuItem.Text = "Align Left";
-            this.alignLeftToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton4_Click_1);
+            this.alignLeftToolStripMenuItem.Click += new System.EventHandler(this.alignLeftToolStripMenuItem_Click);
             // 
             // centerToolStripMenuItem
             // 
@@ -239,7 +239,7 @@ namespace Radio_program_clock
             this.centerToolStripMenuItem.Name = "centerToolStripMenuItem";
             this.centerToolStripMenuItem.Size = new System.Drawing.Size(125, 22);
             this.centerToolStripMenuItem.Text = "Center";
-            this.centerToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.centerToolStripMenuItem.Click += new System.EventHandler(this.centerToolStripMenuItem_Click);
             // 
             // alignRightToolStripMenuItem
             // 
@@ -247,7 +247,7 @@ namespace Radio_program_clock
             this.alignRightToolStripMenuItem.Name = "alignRightToolStripMenuItem";
             this.alignRightToolStripMenuItem.Size = new System.Drawing.Size(125, 22);
             this.alignRightToolStripMenuItem.Text = "Align Right";
-            this.alignRightToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.alignRightToolStripMenuItem.Click += new System.EventHandler(this.alignRightToolStripMenuItem_Click);
             // 
             // frmAddText
             // 

@@ -142,7 +142,7 @@ namespace Radio_program_clock
             }
         }
 
-        private void fontToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void fontColorToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ColorDialog cd = new ColorDialog();
 
@@ -439,7 +439,7 @@ namespace Radio_program_clock
             }
         }
 
-        private void toolStripButton4_Click_1(object sender, EventArgs e)
+        private void alignLeftToolStripMenuItem_Click(object sender, EventArgs e)
         {
             richTextBox1.SelectAll();
             richTextBox1.SelectionAlignment = HorizontalAlignment.Left;
@@ -448,7 +448,7 @@ namespace Radio_program_clock
             savingOK = false;
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void centerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             richTextBox1.SelectAll();
             richTextBox1.SelectionAlignment = HorizontalAlignment.Center;
@@ -457,7 +457,7 @@ namespace Radio_program_clock
             savingOK = false;
         }
 
-        private void toolStripButton6_Click(object sender, EventArgs e)
+        private void alignRightToolStripMenuItem_Click(object sender, EventArgs e)
         {
             richTextBox1.SelectAll();
             richTextBox1.SelectionAlignment = HorizontalAlignment.Right;
