@@ -41,10 +41,10 @@ namespace Radio_program_clock
         public static void DeleteSegments(OleDbConnection cs_Connection)
         {
             string sqlstr = "DELETE FROM Parts";
-            OleDbCommand OC_Layout = new OleDbCommand(sqlstr, cs_Connection);
+            OleDbCommand OC_Segments = new OleDbCommand(sqlstr, cs_Connection);
 
             if (cs_Connection.State == ConnectionState.Closed) cs_Connection.Open();
-            OC_Layout.ExecuteNonQuery();
+            OC_Segments.ExecuteNonQuery();
             cs_Connection.Close();
         }
 
@@ -221,8 +221,8 @@ namespace Radio_program_clock
                 sqlstr += "TextFont_ID) ";
                 sqlstr += "VALUES ('Microsoft Sans Serif', '8', '";
                 sqlstr += Color.Black.ToArgb() + "', '1', 'Regular', '" + i + "')";
-                OleDbCommand OC_Copyright = new OleDbCommand(sqlstr, cs_Connection);
-                OC_Copyright.ExecuteNonQuery();
+                OleDbCommand OC_TextFont = new OleDbCommand(sqlstr, cs_Connection);
+                OC_TextFont.ExecuteNonQuery();
             }
             
             cs_Connection.Close();
