@@ -1,338 +1,441 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Data;
 using System.Linq;
+using System.Text;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using System.Reflection;
 using System.Data.OleDb;
 
 namespace Radio_program_clock
 {
     public partial class frmConfiguration : Form
     {
-        #region Segments
+        private Bitmap layoutImage;
+        utilities util = new utilities();
+        public frmMain main;
+        private ComboBox cboxPart;
+        private Label label1;
+        private Button btnOldPartFont;
+        private Label label2;
+        private TextBox txtNewPart;
+        private Button btnNewPartSave;
+        private Button btnOldPartColor;
+        private Button btnNewPartColor;
+        private Button btnOldPartDelete;
+        private Button btnFont;
+        private TabControl tabControl1;
+        private TabPage Pointer;
+        private TabPage Segments;
+        private Button btnPointerColor;
+        private Label label3;
+        private Button btnPointerFont;
+        private Label label4;
+        private Button btnDeleteAllSegments;
+        private TabPage Comments;
+        private Button btnCommentDefaultColorLine;
+        private Label label5;
+        private Button btnCommentDefaultFont;
+        private Label label7;
+        private GroupBox groupBox1;
+        private Button btnEditComment;
+        private TextBox txtCommentTime;
+        private Button btnDeleteAllComments;
+        private NumericUpDown nudComSecond;
+        public NumericUpDown nudComMinute;
+        private Button btnDeleteComment;
+        private ComboBox cboxComment;
+        private Button btnAddComment;
+        private TextBox txtComment;
+        private Button btnSaveEditedComment;
+        private TextBox txtEditComment;
+        private Label label14;
+        private TabPage images;
+        private Label label16;
+        private Label lblCurrentFont;
+        private GroupBox groupBox2;
+        private Label label20;
+        private GroupBox groupBox3;
+        private Label label11;
+        private GroupBox groupBox4;
+        private Label label28;
+        private Label label21;
+        private Label label22;
+        private Label label23;
+        private Label label24;
+        private Panel panel1;
+        private NumericUpDown nudEditSecond;
+        public NumericUpDown nudEditMinute;
+        private Panel panel2;
+        private Panel panel3;
+        private Panel panel4;
+        private Panel panel5;
+        private Panel panel6;
+        private Panel panel7;
+        private Panel panel8;
+        private Panel panel9;
+        private Panel panel10;
+        private Panel panel11;
+        private Panel panel12;
+        private Panel panel13;
+        private Panel panel14;
+        private Panel panel15;
+        private Panel panel16;
+        private Panel panel17;
+        private Label label8;
+        private TabPage Layout;
+        private NumericUpDown nudLineLength;
+        private TabPage text;
+        private Panel panel20;
+        private Panel panel21;
+        private Panel panel22;
+        private Panel panel23;
+        private Panel panel24;
+        private Panel panel25;
+        private Panel panel26;
+        private Panel panel27;
+        private Panel panel28;
+        private Panel panel29;
+        private Panel panel30;
+        private Panel panel31;
+        public Panel panel32;
+        private GroupBox groupBox5;
+        private Panel panel19;
+        private Label label17;
+        private Panel panel18;
+        private Label label9;
+        private Button btnChangeImageSize;
+        private NumericUpDown nudImageSize;
+        private Label label25;
+        private Panel panel33;
+        private Button btnChangeTextSize;
+        private NumericUpDown nudTextSize;
+        private Label label26;
+        private Label label27;
+        public ComboBox cboxDisplayCommentTime;
+        private Label label29;
+        private Label label30;
+        private Label lblCurrentFontPointer;
+        private Label lblCurrentFontComment;
+        private Button btnEditCommentFont;
+        private Button btnEditSegments;
+        private TextBox txtEditSegmentName;
+        private Button btnSaveEditedSegment;
+        private Label lblDisplaySegmentName;
+        public ComboBox cboxDisplaySegmentName;
+        private ContextMenuStrip cmsImages1;
+        private ToolStripMenuItem toolStripMenuItem27;
+        private ToolStripMenuItem toolStripMenuItem28;
+        private Panel panel34;
+        private CheckBox chboxSegmentSeparator;
+        private CheckBox chboxTwelveLine;
+        private CheckBox chboxInnerLine;
+        private CheckBox chboxMinutesHours;
+        private CheckBox chboxOuterLine;
+        private CheckBox chboxWhiteSeparators;
+        private RadioButton rbtnStyle2;
+        private RadioButton rbtnStyle1;
+        private Label label31;
+        private Button btnEditCommentLineColor;
+        private Label label33;
+        private CheckBox chboxRingStyle;
+        private Label label34;
+        private NumericUpDown nudRingSize;
+        private CheckBox chboxRingLine;
+        private Label label36;
+        private Label label35;
+        private CheckBox chboxLinearGradient;
+        private ContextMenuStrip contextMenuStrip1;
+        private ToolStripMenuItem helloToolStripMenuItem;
+        private ToolStripMenuItem deleteTextToolStripMenuItem;
+        private CustomMenuStrip customMenuStrip1;
+        private ToolStripMenuItem segmentsToolStripMenuItem;
+        private ToolStripMenuItem commentsToolStripMenuItem;
+        private ToolStripMenuItem imagesToolStripMenuItem;
+        private ToolStripMenuItem textToolStripMenuItem;
+        private ToolStripMenuItem pointerToolStripMenuItem;
+        private ToolStripMenuItem layoutToolStripMenuItem;
+        private Panel pnlSegmentBackground;
+        private Label lblLayoutColors;
+        private Button btnSegmentSeparatorColor;
+        private Button btnTwelveHourColor;
+        private Button btnOuterLineColor;
+        private Button btnInnerLineColor;
+        private Button btnMinutesSecondsColor;
+        private Button btnRingColor;
+        private Button btnRingLineColor;
+        private Panel pnlUnderComments;
+        private Panel pnlSegFrame;
+        private bool segmentsLoaded = false;
+        private bool commentsLoaded = false;
+        private bool imagesLoaded = false;
+        private bool textsLoaded = false;
+        private bool pointerLoaded = false;
+        private bool layoutLoaded = false;
+        private int tab = 0;
+        private List<SegmentItems> segItemsDataSet = new List<SegmentItems>();
+        private List<CommentItems> commItemsDataSet = new List<CommentItems>();
+        //languaje
+        System.Resources.ResourceManager languageLocal = null;
+        private string message1 = "";
+        private string message2 = "";
+        private string message3 = "";
+        private string message4 = "";
+        private string message5 = "";
+        private string message6 = "";
+        private string message7 = "";
+        private string message8 = "";
+        private string message9 = "";
+        private string message10 = "";
+        private string message11 = "";
+        private string message12 = "";
+        private string message13 = "";
+        private string message14 = "";
+        private string message15 = "";
+        private string message16 = "";
+        private string message17 = "";
+        private IContainer components = null;
 
-        private void btnOldPartColor_Click(object sender, EventArgs e)
+        
+
+        #region crear ventana
+        public frmConfiguration(int tab)
         {
-            try
-            {
-                int index = Convert.ToInt32(cboxPart.SelectedValue);
-                ColorDialog cDialog = new ColorDialog();
-                if (cDialog.ShowDialog() == DialogResult.OK)
-                {
-                    btnOldPartColor.BackColor = cDialog.Color;
-                    main.segmentsSaved.Where(a => a.ID == index).Select(a =>
-                        {
-                            a.Color = new SolidBrush(cDialog.Color);
+            InitializeComponent();
+            this.tab = tab;
 
-                            return a;
-                        }).ToList();
-                    DrawAroundSegmentCBox();
-                    ReverseBlackText(0);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
+            this.BackColor = Color.FromArgb(255, 255, 255);
+            this.Segments.BackColor = Color.FromArgb(255, 255, 255);
+            this.Pointer.BackColor = Color.FromArgb(255, 255, 255);
+            this.Comments.BackColor = Color.FromArgb(255, 255, 255);
+            this.images.BackColor = Color.FromArgb(255, 255, 255);
+            this.text.BackColor = Color.FromArgb(255, 255, 255);
+            this.Layout.BackColor = Color.FromArgb(255, 255, 255);
         }
 
-        private void btnOldPartFont_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                int index = Convert.ToInt32(cboxPart.SelectedValue);
-
-                FontDialog fDialog = new FontDialog();
-                fDialog.ShowColor = true;
-                fDialog.Color = main.segmentsSaved.Where(a => a.ID == index).Select(a => a.TextColor.Color).First();
-                fDialog.Font = main.segmentsSaved.Where(a => a.ID == index).Select(a => a.Font).First();
-
-                if (fDialog.ShowDialog() == DialogResult.OK)
-                {
-                    main.segmentsSaved.Where(a => a.ID == index).Select(a =>
-                        {
-                            a.Font = fDialog.Font;
-                            a.TextColor = new SolidBrush(fDialog.Color);
-
-                            return a;
-                        }).ToList();
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.ToString());
-            }
-        }
-
-        private void btnSaveEditedSegment_Click(object sender, EventArgs e)
-        {
-            if (txtEditSegmentName.Text.Length == 0)
-            {
-                MessageBox.Show(message1);
-            }
-            else
-            {
-                int index = Convert.ToInt32(cboxPart.SelectedValue);
-                string nSegmentName = txtEditSegmentName.Text;
-                int nDisplaySegmentName = cboxDisplaySegmentName.SelectedIndex;
-                csSegmentLoad firstSegment = main.segmentsSaved.Where(a => a.ID == index).Single();
-                try
-                {
-                    string query = "UPDATE Parts SET PartName = ?, " +
-                        "Part_DisplayName = '" + nDisplaySegmentName + "', " +
-                        "TextColor = '" + firstSegment.TextColor.Color.ToArgb() + "', " +
-                        "PartColor = " + firstSegment.Color.Color.ToArgb() + ", " +
-                        "PartFont = ?, " +
-                        "PartSize = '" + firstSegment.Font.Size + "', " +
-                        "Part_FontStyle = '" + firstSegment.Font.Style + "' " +
-                        "WHERE ID = " + index;
-                    OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
-                    command.Parameters.AddWithValue("?", nSegmentName);
-                    command.Parameters.AddWithValue("?", firstSegment.Font.Name);
-                    main.cs_Connection.Open();
-                    command.ExecuteNonQuery();
-                    main.cs_Connection.Close();
-                    firstSegment.Name = nSegmentName;
-                    fillComboBox();
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                finally
-                {
-                    main.cs_Connection.Close();
-                }
-                EnableDisableWhenEditSegment(false);
-            }
-        }
-
-        private void EnableDisableWhenEditSegment(bool disable)
-        {
-            lblDisplaySegmentName.Enabled = disable;
-            cboxDisplaySegmentName.Enabled = disable;
-            txtEditSegmentName.Enabled = disable;
-            btnOldPartColor.Enabled = disable;
-            btnOldPartFont.Enabled = disable;
-            btnSaveEditedSegment.Enabled = disable;
-
-            txtNewPart.Enabled = !disable;
-            btnNewPartColor.Enabled = !disable;
-            btnFont.Enabled = !disable;
-            btnNewPartSave.Enabled = !disable;
-            cboxPart.Enabled = !disable;
-            btnEditSegments.Enabled = !disable;
-            btnOldPartDelete.Enabled = !disable;
-            btnDeleteAllSegments.Enabled = !disable;
-        }
-
-        /// <summary>
-        /// Changes the background color of the cboxPart combo box
-        /// </summary>
-        private void DrawAroundSegmentCBox()
-        {
-            Color fillCboxPart = Color.White;
-            int index = Convert.ToInt32(cboxPart.SelectedValue);
-            if (cboxPart.Items.Count > 0 && index > 0)
-            {
-                csSegmentLoad segment = main.segmentsSaved.Where(a => a.ID == index).Single();
-                btnOldPartColor.BackColor = segment.Color.Color;
-                fillCboxPart = segment.Color.Color;
-            }
-            else
-            {
-                fillCboxPart = Color.White;
-            }
-            pnlSegmentBackground.BackColor = fillCboxPart;
-        }
-
-        public void fillComboBox()
-        {
-            LoadSegmentToCombo();
-            DrawAroundSegmentCBox();
-            EnableDisableEditDelete();
-        }
         #endregion
 
-        #region Comments
-
-        public void SetDefaultCommentColors()
+        #region  Methods
+        private void updateUI()
         {
-            int commentColor = 0, textOfCommentColor = 0;
-            try
-            {
-                string query1 = "SELECT DefaultCommLineColor, DefaultCommTextColor FROM DefaultCommentColors";
-                OleDbCommand command1 = new OleDbCommand(query1, main.cs_Connection);
-                main.cs_Connection.Open();
-                OleDbDataReader r1 = command1.ExecuteReader();
-                while (r1.Read())
-                {
-                    commentColor = r1.GetInt32(0);
-                    textOfCommentColor = r1.GetInt32(1);
-                    break;
-                }
-                main.cs_Connection.Close();
-
-                btnCommentDefaultColorLine.BackColor = Color.FromArgb(commentColor);
-                btnCommentDefaultFont.BackColor = Color.FromArgb(textOfCommentColor);
+            //language
+            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" 
+                + Name + "." + language.SetLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
+            if( language.GetLanguageMainDb(main.cs_Connection) == "es-ES_"){
+                 label27.Location = new Point( 23, 63 );
+                 label5.Location = new Point(23, 91);        
+            }else{
+                label27.Location = new Point( 3, 66 );
+                label5.Location = new Point( 23, 94 );
             }
-            catch (Exception e100)
+            if (language.GetLanguageMainDb(main.cs_Connection) == "fr-FR_")
             {
-                MessageBox.Show(e100.ToString());
+                lblDisplaySegmentName.Location = new Point( lblDisplaySegmentName.Location.X, lblDisplaySegmentName.Location.Y - 5);
+                label5.Location = new Point(label5.Location.X, label5.Location.Y - 5);
             }
-            finally
-            {
-                main.cs_Connection.Close();
-            }
+            // Main Window text
+            this.Text = languageLocal.GetString("frmConfiguration");
+            // Tabs
+            tabControl1.TabPages[0].Text = languageLocal.GetString("tab0"); // Segments
+            segmentsToolStripMenuItem.Text = languageLocal.GetString("tab0");   // Popup menu
+            tabControl1.TabPages[1].Text = languageLocal.GetString("tab1"); // Comments
+            commentsToolStripMenuItem.Text = languageLocal.GetString("tab1");   // Popup menu
+            tabControl1.TabPages[2].Text = languageLocal.GetString("tab2"); // Images
+            imagesToolStripMenuItem.Text = languageLocal.GetString("tab2");     // Popup menu
+            tabControl1.TabPages[3].Text = languageLocal.GetString("tab3"); // Text
+            textToolStripMenuItem.Text = languageLocal.GetString("tab3");       // Popup menu
+            tabControl1.TabPages[4].Text = languageLocal.GetString("tab4"); // Pointer
+            pointerToolStripMenuItem.Text = languageLocal.GetString("tab4");    // Popup menu
+            tabControl1.TabPages[5].Text = languageLocal.GetString("tab5"); // Layout
+            layoutToolStripMenuItem.Text = languageLocal.GetString("tab5");     // Popup menu
+            // Label2 + adjust
+            label2.Text = languageLocal.GetString("label2");
+            label2.Location = new Point(txtNewPart.Location.X - label2.Width - 5, label2.Location.Y);
+            // Label1 + adjust
+            label1.Text = languageLocal.GetString("label1");
+            label1.Location = new Point(cboxPart.Location.X - label1.Width - 5, label1.Location.Y);
+            lblDisplaySegmentName.Text = languageLocal.GetString("lblDisplaySegmentName");
+            // Label16 + adjust
+            label16.Text = languageLocal.GetString("label16");
+            label16.Location = new Point(lblCurrentFont.Location.X - label16.Width - 5, label16.Location.Y);
+            groupBox1.Text = languageLocal.GetString("groupBox1");
+            label14.Text = languageLocal.GetString("label14");
+            btnNewPartColor.Text = languageLocal.GetString("btnNewPartColor");
+            btnFont.Text = languageLocal.GetString("btnFont");
+            btnNewPartSave.Text = languageLocal.GetString("btnNewPartSave");
+            btnEditSegments.Text = languageLocal.GetString("btnEditSegments");
+            btnOldPartDelete.Text = languageLocal.GetString("btnOldPartDelete");
+            btnDeleteAllSegments.Text = languageLocal.GetString("btnDeleteAllSegments");
+            btnOldPartColor.Text = languageLocal.GetString("btnNewPartColor");
+            btnOldPartFont.Text = languageLocal.GetString("btnFont");
+            btnSaveEditedSegment.Text = languageLocal.GetString("btnNewPartSave");
+            // Comments tab
+            label35.Text = languageLocal.GetString("label35");
+            label35.Location = new Point(nudComMinute.Location.X - label35.Width - 3, label35.Location.Y);
+            label36.Text = languageLocal.GetString("label36");
+            label36.Location = new Point(txtCommentTime.Location.X - label36.Width - 3, label36.Location.Y);
+            label27.Text = languageLocal.GetString("label27");
+            label27.Location = new Point(cboxDisplayCommentTime.Location.X - label27.Width - 3, label27.Location.Y);
+            label5.Text = languageLocal.GetString("label5");
+            label5.Location = new Point(btnCommentDefaultColorLine.Location.X - label5.Width - 3, label5.Location.Y);
+            label7.Text = languageLocal.GetString("label7");
+            label7.Location = new Point(btnCommentDefaultFont.Location.X - label7.Width - 3, label7.Location.Y);
+            groupBox3.Text = languageLocal.GetString("groupBox1");
+            label30.Text = languageLocal.GetString("label30");
+            label8.Text = languageLocal.GetString("label8");
+            label8.Location = new Point(nudLineLength.Location.X - label8.Width - 3, label8.Location.Y);
+            label33.Text = languageLocal.GetString("label33");
+            label33.Location = new Point(btnEditCommentFont.Location.X - label33.Width - 3, label33.Location.Y);
+            label31.Text = languageLocal.GetString("label31");
+            label31.Location = new Point(btnEditCommentLineColor.Location.X - label31.Width - 3, label31.Location.Y);
+            btnCommentDefaultColorLine.Text = languageLocal.GetString("btnNewPartColor");
+            btnCommentDefaultFont.Text = languageLocal.GetString("btnFont");
+            btnAddComment.Text = languageLocal.GetString("btnAddComment");
+            btnEditComment.Text = languageLocal.GetString("btnEditSegments");
+            btnDeleteComment.Text = languageLocal.GetString("btnOldPartDelete");
+            btnDeleteAllComments.Text = languageLocal.GetString("btnDeleteAllComments");
+            btnSaveEditedComment.Text = languageLocal.GetString("btnEditComment");
+            btnEditCommentFont.Text = languageLocal.GetString("btnFont");
+            btnEditCommentLineColor.Text = languageLocal.GetString("btnNewPartColor");
+            // Images tab
+            label11.Text = languageLocal.GetString("label11");
+            label25.Text = languageLocal.GetString("label25");
+            label25.Location = new Point(nudImageSize.Location.X + (nudImageSize.Width / 2) - (label25.Width / 2), label25.Location.Y);
+            btnChangeImageSize.Text = languageLocal.GetString("btnChangeImageSize");
+            //... groupbox
+            this.groupBox4.Text = languageLocal.GetString("groupBox1");
+            this.label28.Text = languageLocal.GetString("label28");
+            // Text tab
+            label26.Text = languageLocal.GetString("label25");
+            label26.Location = new Point(nudTextSize.Location.X + (nudTextSize.Width / 2) - (label26.Width / 2), label26.Location.Y);
+            btnChangeTextSize.Text = languageLocal.GetString("btnChangeImageSize");
+            //... groupbox
+            groupBox5.Text = languageLocal.GetString("groupBox1");
+            label17.Text = languageLocal.GetString("label17");
+            // Pointer tab
+            label3.Text = languageLocal.GetString("label3");
+            label3.Location = new Point(btnPointerColor.Location.X - label3.Width - 5, label3.Location.Y);
+            label4.Text = languageLocal.GetString("label4");
+            label4.Location = new Point(btnPointerFont.Location.X - label4.Width - 5, label4.Location.Y);
+            label29.Text = languageLocal.GetString("label29");
+            label29.Location = new Point(lblCurrentFontPointer.Location.X - label29.Width - 5, label29.Location.Y);
+            //... groupbox
+            groupBox2.Text = languageLocal.GetString("groupBox1");
+            label20.Text = languageLocal.GetString("label20");
+            //    check boxes and radio buttons
+            chboxMinutesHours.Text = languageLocal.GetString("chboxMinutesHours");
+            chboxInnerLine.Text = languageLocal.GetString("chboxInnerLine");
+            chboxOuterLine.Text = languageLocal.GetString("chboxOuterLine");
+            chboxTwelveLine.Text = languageLocal.GetString("chboxTwelveLine");
+            chboxSegmentSeparator.Text = languageLocal.GetString("chboxSegmentSeparator");
+            chboxWhiteSeparators.Text = languageLocal.GetString("chboxWhiteSeparators");
+            chboxLinearGradient.Text = languageLocal.GetString("chboxLinearGradient");
+            rbtnStyle1.Text = languageLocal.GetString("rbtnStyle1");
+            rbtnStyle2.Text = languageLocal.GetString("rbtnStyle2");
+            chboxRingStyle.Text = languageLocal.GetString("chboxRingStyle");
+            chboxRingLine.Text = languageLocal.GetString("chboxRingLine");
+            label34.Text = languageLocal.GetString("label34");
+            label34.Location = new Point(nudRingSize.Location.X - label34.Width - 5, label34.Location.Y);
+            btnPointerColor.Text = languageLocal.GetString("button1");
+            // Layout tab
+            lblLayoutColors.Text = languageLocal.GetString("btnNewPartColor");
+            // Pop up menus
+            // Image picture box pop up menu
+            helloToolStripMenuItem.Text = languageLocal.GetString("helloToolStripMenuItem");
+            deleteTextToolStripMenuItem.Text = languageLocal.GetString("deleteTextToolStripMenuItem");
+            // Text tab pop up menu for green text
+            toolStripMenuItem27.Text = languageLocal.GetString("helloToolStripMenuItem");
+            toolStripMenuItem28.Text = languageLocal.GetString("toolStripMenuItem28");
+            message1 = languageLocal.GetString("message1");
+            message2 = languageLocal.GetString("message2");
+            message3 = languageLocal.GetString("message3");
+            message4 = languageLocal.GetString("message4");
+            message5 = languageLocal.GetString("message5");
+            message6 = languageLocal.GetString("message6");
+            message7 = languageLocal.GetString("message7");
+            message8 = languageLocal.GetString("message8");
+            message9 = languageLocal.GetString("message9");
+            message10 = languageLocal.GetString("message10");
+            message11 = languageLocal.GetString("message11");
+            message12 = languageLocal.GetString("message12");
+            message13 = languageLocal.GetString("message13");
+            message14 = languageLocal.GetString("message14");
+            message15 = languageLocal.GetString("message15");
+            message16 = languageLocal.GetString("message16");
+            message17 = languageLocal.GetString("message17");
         }
-
-        public void SetDefaultCommentFont()
+        private void frmConfiguration_Load(object sender, EventArgs e)
         {
-            try
-            {
-                btnCommentDefaultFont.Font = new Font("Sans Serif", 8);
-                string query3 = "SELECT CommentFont, CommentSize, Comment_FontStyle FROM Comments";
-                OleDbCommand command3 = new OleDbCommand(query3, main.cs_Connection);
-                main.cs_Connection.Open();
-                OleDbDataReader r3 = command3.ExecuteReader();
-                Font commentFont = main.defaultSegmentFont.font;
-                while (r3.Read())
-                {
-                    commentFont = util.createFontStyle(r3.GetString(0), r3.GetInt32(1), r3.GetString(2));
-                }
-                lblCurrentFontComment.Text = commentFont.Name.ToString() + ", " + commentFont.Size.ToString() + ", " + commentFont.Style.ToString();
-                btnCommentDefaultFont.Font = commentFont;
-                lblCurrentFontComment.ForeColor = btnCommentDefaultFont.BackColor;
-            }
-            catch (Exception e200)
-            {
-                MessageBox.Show(e200.ToString());
-            }
-            finally
-            {
-                main.cs_Connection.Close();
-            }
-        }
-
-        private void btnAddComment_Click(object sender, EventArgs e)
-        {
-            string nComment = "";
-            if (txtComment.Text == "")
-            {
-                MessageBox.Show(message8);
-            }
-            else
-            {
-                try
-                {
-                    nComment = txtComment.Text;
-                    nComment = nComment.Replace("'", "''");
-                    int nMinute = Convert.ToInt32(nudComMinute.Value);
-                    int nSecond = Convert.ToInt32(nudComSecond.Value);
-                    int newCommentId = -1;
-                    newCommentId = csQueries.SaveNewComments(main.cs_Connection, nComment, nMinute, nSecond,
-                        btnCommentDefaultColorLine.BackColor, btnCommentDefaultFont.Font,
-                        btnCommentDefaultFont.BackColor);
-                    main.comments.Add(new csComments()
-                    {
-                        ColorLine = btnCommentDefaultColorLine.BackColor,
-                        ColorText = btnCommentDefaultFont.BackColor,
-                        DisplayTime = DisplayYN.Y,
-                        Font = btnCommentDefaultFont.Font,
-                        ID = newCommentId,
-                        LineLength = 30,
-                        Minute = nMinute,
-                        Name = txtComment.Text,
-                        Second = nSecond,
-                        Angle = 90 - (nMinute * 6) - (nSecond * 0.1f)
-                    });
-
-                    txtComment.Text = "";
-                    refreshCommentCbox();
-                    SetTimeOfComment(newCommentId);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                EnableDisableEditDelete();
-            }
-        }
-
-        private void cboxComment_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            if (cboxComment.DataSource == null)
-                return;
-            if (cboxComment.Items.Count < 1)
-                return;
-            int index = Convert.ToInt32(cboxComment.SelectedValue);
-
-            if (cboxComment.Items.Count > 0 && index > 0)
-                SetTimeOfComment(index);
-        }
-
-        private void SetTimeOfComment(int index)
-        {
-            if (cboxComment.Items.Count > 0)
-            {
-                var comment = main.comments.Where(a => a.ID == index).Single();
-                txtCommentTime.Text = csUtilities.TimeToString(comment.Minute, comment.Second);
-            }
-            else
-                txtCommentTime.Text = "";
-        }
-
-        public void refreshCommentCbox()
-        {
+            #region crear ventana
             LoadCommentsToCombo();
+            LoadSegmentToCombo();
             EnableDisableEditDelete();
-        }
-
-        private void btnDeleteComment_Click(object sender, EventArgs e)
-        {
-            int commentID = Convert.ToInt32(cboxComment.SelectedValue);
-            string query = "DELETE FROM Comments WHERE ID = " + commentID;
-            OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
-            DialogResult dr = MessageBox.Show(message9,
-                message3, MessageBoxButtons.YesNo);
-            if (dr == DialogResult.Yes)
+            switch (this.tab)
             {
-                try
-                {
-                    main.cs_Connection.Open();
-                    command.ExecuteNonQuery();
-                    main.cs_Connection.Close();
-                    main.comments.RemoveAll(a => a.ID == commentID);
-                    refreshCommentCbox();
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                finally
-                {
-                    main.cs_Connection.Close();
-                }
+                case 1:
+                    this.loadSegmentsTab();
+                    break;
+                case 2:
+                    this.loadCommentsTab();
+                    this.tabControl1.SelectedIndex = 1;
+                    break;
+                case 3:
+                    this.loadImagesTab();
+                    this.tabControl1.SelectedIndex = 2;
+                    break;
+                case 4:
+                    this.loadTextsTab();
+                    this.tabControl1.SelectedIndex = 3;
+                    break;
+                case 5:
+                    this.loadPointerTab();
+                    this.tabControl1.SelectedIndex = 4;
+                    break;
+                case 6:
+                    this.loadLayoutTab();
+                    this.tabControl1.SelectedIndex = 5;
+                    break;
+                default:
+                    this.loadSegmentsTab();
+                    this.tabControl1.SelectedIndex = 0;
+                    break;
             }
-            EnableDisableEditDelete();
-            SetTimeOfComment(Convert.ToInt32(cboxComment.SelectedValue));
+            setDefaultFont();
+            btnEditComment.Enabled = cboxComment.Items.Count > 0;
+            #endregion
+            updateUI();
         }
 
-        private void btnCommentColor_Click(object sender, EventArgs e)
+        private void LoadSegmentToCombo()
         {
+            segItemsDataSet.Clear();
+            cboxPart.DataSource = null;
             try
             {
-                ColorDialog cDialog = new ColorDialog();
-                if (cDialog.ShowDialog() == DialogResult.OK)
+                string query = "SELECT ID, PartName, PartColor, PartFont, PartSize FROM Parts ORDER BY ID DESC";
+                OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
+                if (main.cs_Connection.State == ConnectionState.Closed)
                 {
-                    string query = "UPDATE DefaultCommentColors SET DefaultCommLineColor = " + cDialog.Color.ToArgb();
-                    OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
                     main.cs_Connection.Open();
-                    command.ExecuteNonQuery();
-                    main.cs_Connection.Close();
-
-                    btnCommentDefaultColorLine.BackColor = cDialog.Color;
-                    ReverseBlackText(1);
                 }
+                using (OleDbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        SegmentItems item = new SegmentItems();
+                        item.ID = reader.GetInt32(0);
+                        item.Name = reader.GetString(1);
+                        segItemsDataSet.Add(item);
+                    }
+                }
+                cboxPart.DisplayMember = "Name";
+                cboxPart.ValueMember = "ID";
+                cboxPart.DataSource = segItemsDataSet;
+                if (segItemsDataSet.Count > 0)
+                    cboxPart.SelectedIndex = 0;
             }
             catch (Exception ex)
             {
@@ -344,393 +447,305 @@ namespace Radio_program_clock
             }
         }
 
-        private void btnCommentFont_Click(object sender, EventArgs e)
+        private void LoadCommentsToCombo()
         {
-            FontDialog fDialog = new FontDialog();
-            fDialog.Font = btnCommentDefaultFont.Font;
-            fDialog.ShowColor = true;
-            fDialog.Color = btnCommentDefaultFont.BackColor;
-
-            if (fDialog.ShowDialog() == DialogResult.OK)
-            {
-                try
-                {
-                    string query1 = @"UPDATE Comments SET CommentFont = ?, " +
-                                                        "CommentSize= '" + fDialog.Font.Size + "', " +
-                                                        "Comment_FontStyle= '" + fDialog.Font.Style + "' " +
-                                                        "WHERE CommentFont = ? AND CommentSize = ? AND Comment_FontStyle = ?";
-                    string query2 = "UPDATE DefaultCommentColors SET DefaultCommTextColor = " + fDialog.Color.ToArgb();
-                    OleDbCommand command1 = new OleDbCommand(query1, main.cs_Connection);
-                    command1.Parameters.AddWithValue("?", fDialog.Font.Name);
-                    //only the comments that still have the old default font get the new one; a comment given its own font keeps it
-                    command1.Parameters.AddWithValue("?", btnCommentDefaultFont.Font.Name);
-                    command1.Parameters.AddWithValue("?", btnCommentDefaultFont.Font.Size);
-                    command1.Parameters.AddWithValue("?", btnCommentDefaultFont.Font.Style.ToString());
-                    OleDbCommand command2 = new OleDbCommand(query2, main.cs_Connection);
-                    main.cs_Connection.Open();
-                    command1.ExecuteNonQuery();
-                    command2.ExecuteNonQuery();
-                    main.cs_Connection.Close();
-                    main.comments.Where(a => a.Font.Name == btnCommentDefaultFont.Font.Name && a.Font.Size == btnCommentDefaultFont.Font.Size && a.Font.Style == btnCommentDefaultFont.Font.Style).Select(a =>
-                        {
-                            a.Font = fDialog.Font;
-                            return a;
-                        }).ToList();
-
-                    btnCommentDefaultFont.Font = fDialog.Font;
-                    btnCommentDefaultFont.BackColor = fDialog.Color;
-                    lblCurrentFontComment.Text = fDialog.Font.Name + ", " + fDialog.Font.Size + ", " + fDialog.Font.Style;
-                    lblCurrentFontComment.ForeColor = fDialog.Color;
-                    ReverseBlackText(1);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                finally
-                {
-                    main.cs_Connection.Close();
-                }
-            }
-        }
-
-        private void btnDeleteAllComments_Click(object sender, EventArgs e)
-        {
-            string query = "DELETE FROM Comments";
-            OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
-            DialogResult dr = MessageBox.Show(message10,
-                message3, MessageBoxButtons.YesNo);
-            if (dr == DialogResult.Yes)
-            {
-                try
-                {
-                    main.cs_Connection.Open();
-                    command.ExecuteNonQuery();
-                    main.cs_Connection.Close();
-                    main.comments.Clear();
-                    refreshCommentCbox();
-                    txtCommentTime.Text = "";
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                finally
-                {
-                    main.cs_Connection.Close();
-                }
-            }
-            EnableDisableEditDelete();
-        }
-
-        private void EnableDisableWhenEditComment(bool disable)
-        {
-            btnSaveEditedComment.Visible = disable;
-            txtEditComment.Visible = disable;
-            btnAddComment.Enabled = !disable;
-            cboxComment.Enabled = !disable;
-            btnEditComment.Enabled = !disable;
-            btnDeleteComment.Enabled = !disable;
-            btnDeleteAllComments.Enabled = !disable;
-            nudEditMinute.Visible = disable;
-            nudEditSecond.Visible = disable;
-            label8.Visible = disable;
-            nudLineLength.Visible = disable;
-            label27.Visible = disable;
-            cboxDisplayCommentTime.Visible = disable;
-            btnEditCommentFont.Visible = disable;
-            btnCommentDefaultFont.Enabled = !disable;
-            btnCommentDefaultColorLine.Enabled = !disable;
-            label33.Visible = disable;
-            label31.Visible = disable;
-            btnEditCommentLineColor.Visible = disable;
-            txtComment.Enabled = !disable;
-            nudComMinute.Enabled = !disable;
-            nudComSecond.Enabled = !disable;
-        }
-
-        private void btnEdit_Click(object sender, EventArgs e)
-        {
+            commItemsDataSet.Clear();
+            cboxComment.DataSource = null;
             try
             {
-                int commentID = Convert.ToInt32(cboxComment.SelectedValue);
-
-                EnableDisableWhenEditComment(true);
-                csComments selectedComment = main.comments.Where(a => a.ID == commentID).Single();
-                cboxDisplayCommentTime.Text = selectedComment.DisplayTime.ToString();
-                btnEditCommentLineColor.BackColor = selectedComment.ColorLine;
-                btnEditCommentFont.BackColor = selectedComment.ColorText;
-                btnEditCommentFont.Font = selectedComment.Font;
-                ReverseBlackText(1);
-                nudEditMinute.Value = selectedComment.Minute;
-                nudEditSecond.Value = selectedComment.Second;
-                txtEditComment.Text = selectedComment.Name;
-                nudLineLength.Value = selectedComment.LineLength;
+                string query = "SELECT ID, cstr(CommentMinute) + ':' + cstr(CommentSecond) + ' - ' + CommentName AS CommentName, ";
+                query += "CommentMinute, CommentSecond FROM Comments ORDER BY ID DESC";
+                OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
+                if (main.cs_Connection.State == ConnectionState.Closed)
+                {
+                    main.cs_Connection.Open();
+                }
+                using (OleDbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        CommentItems item = new CommentItems();
+                        item.ID = reader.GetInt32(0);
+                        item.Name = reader.GetString(1);
+                        commItemsDataSet.Add(item);
+                    }
+                }
+                cboxComment.DisplayMember = "Name";
+                cboxComment.ValueMember = "ID";
+                cboxComment.DataSource = commItemsDataSet;
+                if (commItemsDataSet.Count > 0)
+                    cboxComment.SelectedIndex = 0;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
             }
+            finally
+            {
+                main.cs_Connection.Close();
+            }
         }
 
-        private void cboxDisplayCommentTime_SelectedIndexChanged(object sender, EventArgs e)
+        public void loadSegmentsTab()
         {
-            int index = Convert.ToInt32(cboxComment.SelectedValue);
-            DisplayYN newDisplay = DisplayYN.Y;
-            if (cboxDisplayCommentTime.SelectedIndex == 0)
+            if (!segmentsLoaded)
             {
-                newDisplay = DisplayYN.N;
+                DrawAroundSegmentCBox();
+                ReverseBlackText(0);
+                segmentsLoaded = true;
             }
-            main.comments.Where(a => a.ID == index).Select(a =>
+        }
+
+        public void loadCommentsTab()
+        {
+            if (!commentsLoaded)
+            {
+                if (cboxComment.Items.Count > 0)
                 {
-                    a.DisplayTime = newDisplay;
-                    return a;
-                }).ToList();
-        }
-
-        private void nudComSecond_ValueChanged(object sender, EventArgs e)
-        {
-            if (nudComMinute.Value == 59)
-            {
-                nudComSecond.Maximum = 59;
-            }
-        }
-
-        private void nudComMinute_ValueChanged(object sender, EventArgs e)
-        {
-            if (nudComMinute.Value == 59)
-            {
-                nudComSecond.Maximum = 59;
-            }
-            else
-            {
-                nudComSecond.Maximum = 60;
-            }
-        }
-
-        private void nudEditMinute_ValueChanged(object sender, EventArgs e)
-        {
-            int index = Convert.ToInt32(cboxComment.SelectedValue);
-            if (nudEditMinute.Value == 59)
-            {
-                nudEditSecond.Maximum = 59;
-            }
-            else
-            {
-                nudEditSecond.Maximum = 60;
-            }
-
-            main.comments.Where(a => a.ID == index).Select(a =>
-            {
-                a.Minute = (int)nudEditMinute.Value;
-
-                return a;
-            }).ToList();
-
-            main.comments.Where(a => a.ID == index).Select(a =>
-            {
-                a.Angle = 90 - ((int)nudEditMinute.Value * 6) - ((int)nudEditSecond.Value * 0.1f);
-
-                return a;
-            }).ToList();
-        }
-
-        private void nudEditSecond_ValueChanged(object sender, EventArgs e)
-        {
-            int index = Convert.ToInt32(cboxComment.SelectedValue);
-            if (nudEditMinute.Value == 59)
-            {
-                nudEditSecond.Maximum = 59;
-            }
-
-            main.comments.Where(a => a.ID == index).Select(a =>
-            {
-                a.Second = (int)nudEditSecond.Value;
-
-                return a;
-            }).ToList();
-
-            main.comments.Where(a => a.ID == index).Select(a =>
-            {
-                a.Angle = 90 - ((int)nudEditMinute.Value * 6) - ((int)nudEditSecond.Value * 0.1f);
-
-                return a;
-            }).ToList();
-        }
-
-        private void nudLineLength_ValueChanged(object sender, EventArgs e)
-        {
-            int index = Convert.ToInt32(cboxComment.SelectedValue);
-            main.comments.Where(a => a.ID == index).Select(a =>
-            {
-                a.LineLength = (int)nudLineLength.Value;
-
-                return a;
-            }).ToList();
-        }
-
-        private void btnEditCommentFont_Click(object sender, EventArgs e)
-        {
-            FontDialog fDialog = new FontDialog();
-            fDialog.Font = btnEditCommentFont.Font;
-            fDialog.ShowColor = true;
-            fDialog.Color = btnEditCommentFont.BackColor;
-            if (fDialog.ShowDialog() == DialogResult.OK)
-            {
-                btnEditCommentFont.BackColor = fDialog.Color;
-                btnEditCommentFont.Font = fDialog.Font;
-                int index = Convert.ToInt32(cboxComment.SelectedValue);
-                main.comments.Where(a => a.ID == index).Select(a =>
-                {
-                    a.Font = fDialog.Font;
-                    return a;
-                }).ToList();
-                main.comments.Where(a => a.ID == index).Select(a =>
-                {
-                    a.ColorText = fDialog.Color;
-                    return a;
-                }).ToList();
-            }
-        }
-
-        private void btnEditCommentLineColor_Click(object sender, EventArgs e)
-        {
-            ColorDialog cD = new ColorDialog();
-            if (cD.ShowDialog() == DialogResult.OK)
-            {
-                btnEditCommentLineColor.BackColor = cD.Color;
-                int index = Convert.ToInt32(cboxComment.SelectedValue);
-                main.comments.Where(a => a.ID == index).Select(a =>
-                {
-                    a.ColorLine = cD.Color;
-                    return a;
-                }).ToList();
+                    int commentId = Convert.ToInt32(cboxComment.SelectedValue);
+                    SetTimeOfComment(commentId);
+                }
+                SetDefaultCommentColors();
+                SetDefaultCommentFont();
                 ReverseBlackText(1);
+                commentsLoaded = true;
             }
         }
 
-        private void btnEditComment_Click(object sender, EventArgs e)
+        public void loadImagesTab()
         {
-            if (txtEditComment.Text == "")
+            if (!imagesLoaded)
             {
-                MessageBox.Show(message8);
+                loadImages();
+                nudImageSize.Value = main.imageSizeDefault;
+                imagesLoaded = true;
             }
-            else
+        }
+
+        public void loadTextsTab()
+        {
+            if (!textsLoaded)
             {
-
-                int commentID = Convert.ToInt32(cboxComment.SelectedValue);
-                int nDisplayComment = cboxDisplayCommentTime.SelectedIndex;
-                string nComment = txtEditComment.Text;
-
-                csComments firstComment = main.comments.Where(a => a.ID == commentID).Single();
-
-                string query = "UPDATE Comments SET CommentName = ?, " +
-                    "CommentMinute = " + firstComment.Minute + ", " +
-                    "CommentSecond = " + firstComment.Second + ", " +
-                    "CommentLineLength = " + firstComment.LineLength + ", " +
-                    "Comment_DisplayTime = " + nDisplayComment + ", " +
-                    "CommentFont = ?, " +
-                    "CommentSize = '" + firstComment.Font.Size + "', " +
-                    "Comment_FontStyle = '" + firstComment.Font.Style + "', " +
-                    "CommentColor = " + firstComment.ColorLine.ToArgb() + "," +
-                    " CommentTextColor = " + firstComment.ColorText.ToArgb() +
-                    " WHERE ID = " + commentID;
-                OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
-                command.Parameters.AddWithValue("?", nComment);
-                command.Parameters.AddWithValue("?", firstComment.Font.Name);
-                try
-                {
-                    main.cs_Connection.Open();
-                    command.ExecuteNonQuery();
-                    main.cs_Connection.Close();
-                    firstComment.Name = nComment;
-                    refreshCommentCbox();
-                    SetTimeOfComment(commentID);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.ToString());
-                }
-                finally
-                {
-                    main.cs_Connection.Close();
-                }
-                EnableDisableWhenEditComment(false);
+                nudTextSize.Value = main.textSizeDefault;
+                getTheTextImages();
+                textsLoaded = true;
             }
+        }
+
+        public void loadPointerTab()
+        {
+            if (!pointerLoaded)
+            {
+                SetDefaultPointerFont();
+                ReverseBlackText(4);
+                pointerLoaded = true;
+            }
+        }
+
+        public void loadLayoutTab()
+        {
+            if (!layoutLoaded)
+            {
+                layoutImage = new Bitmap(panel34.Size.Width, panel34.Size.Height);
+                getLayout();
+                PaintLayoutClock();
+                panel34.Refresh();
+                layoutLoaded = true;
+            }
+        }
+
+        public void setDefaultFont()
+        {
+            this.lblCurrentFont.Text = main.defaultSegmentFont.font.Name + ", " + main.defaultSegmentFont.font.Size + ", " + main.defaultSegmentFont.font.Style;
         }
         #endregion
 
-        public void loadImages()
+        #region SegmentsTab
+
+        private void Segments_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+        #region Save New Segment Button
+
+        private void btnNewPartSave_Click(object sender, EventArgs e)
         {
             try
             {
-                for (int images = 0; images < main.images.Count; images++)
+                if (txtNewPart.Text != "")
                 {
-                    if (main.images[images].Image != null)
+                    string name = txtNewPart.Text;
+                    int id = -1;
+                    id = csQueries.SaveNewSegment(main.cs_Connection, name, main.defaultSegmentFont.font, btnNewPartColor.BackColor.ToArgb(), main.defaultSegmentFont.color.ToArgb());
+                    csQueries.SaveDefaultSegmentFont(main.cs_Connection, main.defaultSegmentFont.font, main.defaultSegmentFont.color.ToArgb());
+                    main.segmentsSaved.Add(new csSegmentLoad{ Color = new SolidBrush( btnNewPartColor.BackColor), 
+                    DisplaySegmentName = DisplayYN.Y, Font = main.defaultSegmentFont.font, Name = name, ID = id, TextColor = new SolidBrush(main.defaultSegmentFont.color) });
+
+                    txtNewPart.Text = "";
+                    btnNewPartColor.BackColor = Color.White;
+                    this.fillComboBox();
+                }
+                else
+                {
+                    if (txtNewPart.Text == "")
                     {
-                        if (images == 0)
-                        {
-                            panel2.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 1)
-                        {
-                            panel3.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 2)
-                        {
-                            panel4.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 3)
-                        {
-                            panel5.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 4)
-                        {
-                            panel8.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 5)
-                        {
-                            panel7.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 6)
-                        {
-                            panel6.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 7)
-                        {
-                            panel9.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 8)
-                        {
-                            panel10.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 9)
-                        {
-                            panel11.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 10)
-                        {
-                            panel12.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 11)
-                        {
-                            panel13.BackgroundImage = main.images[images].Image;
-                        }
-                        if (images == 12)
-                        {
-                            panel14.BackgroundImage = main.images[images].Image;
-                        }
+                        MessageBox.Show(message1);
+                        txtNewPart.Focus();
                     }
                 }
             }
-            catch (InvalidCastException et)
+            catch (Exception ex)
             {
-                MessageBox.Show(et.ToString());
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
+
+        #endregion
+
+        #region Change Color Of New Segment Button
+
+        private void btnNewPartColor_Click(object sender, EventArgs e)
+        {
+
+            ColorDialog color = new ColorDialog();
+
+            if (color.ShowDialog() == DialogResult.OK)
+            {
+                btnNewPartColor.BackColor = color.Color;
+            }
+            ReverseBlackText(0);
+        }
+
+        #endregion
+
+        #region Default font button
+
+        private void btnFont_Click(object sender, EventArgs e)
+        {
+            FontDialog font = new FontDialog();
+            font.ShowColor = true;
+            font.Font = main.defaultSegmentFont.font;
+            font.Color = main.defaultSegmentFont.color;
+
+            if (font.ShowDialog() == DialogResult.OK)
+            {
+                main.defaultSegmentFont.font = font.Font;
+                main.defaultSegmentFont.color = font.Color;
+                this.lblCurrentFont.Text = main.defaultSegmentFont.font.Name + ", " + main.defaultSegmentFont.font.Size + ", " + main.defaultSegmentFont.font.Style;
+                this.lblCurrentFont.ForeColor = font.Color;
+                csQueries.SaveDefaultSegmentFont(main.cs_Connection, main.defaultSegmentFont.font, main.defaultSegmentFont.color.ToArgb());
+            }
+            font.Color = Color.Black;
+            font.ShowColor = false;
+        }
+
+        #endregion
+
+        #region When Select A Segment From Combobox
+
+        private void cboxPart_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboxPart.DataSource == null) return;
+            if (cboxPart.Items.Count < 1) return;
+            this.DrawAroundSegmentCBox();
+        }
+        #endregion
+
+        #region Delete Segment Button
+        private void btnOldPartDelete_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (MessageBox.Show(message2, message3, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    int index = Convert.ToInt32(cboxPart.SelectedValue);
+                    string query = "DELETE FROM Parts WHERE ID = " + index;
+                    OleDbCommand command = new OleDbCommand(query, main.cs_Connection);
+                    main.cs_Connection.Open();
+                    command.ExecuteNonQuery();
+                    main.cs_Connection.Close();
+                    main.segmentsSaved.RemoveAll(item => item.ID == index);
+                    MessageBox.Show(message4);
+                    fillComboBox();
+                    this.Segments.Refresh();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if( main.cs_Connection.State == ConnectionState.Open ){
+                    main.cs_Connection.Close();
+                }
+            }
+        }
+        #endregion
+
+        #region Erase All Segments Button
+
+        private void btnDeleteAllSegments_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (MessageBox.Show(message5, message3, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+
+                    string query = "DELETE FROM Parts";
+                    OleDbCommand cmd = new OleDbCommand(query, main.cs_Connection);
+                    main.cs_Connection.Open();
+                    cmd.ExecuteNonQuery();
+                    main.cs_Connection.Close();
+                    main.segmentsSaved.Clear();
+                    MessageBox.Show(message6);
+                    fillComboBox();
+                    this.Segments.Refresh();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                main.cs_Connection.Close();
+            }
+        }
+        #endregion
+
+        #region Edit Segment Button
+
+        private void btnEditSegments_Click(object sender, EventArgs e)
+        {
+            if (cboxPart.Items.Count > 0)
+            {
+                csSegmentLoad s = main.segmentsSaved.Where(a => a.ID == Convert.ToInt32(cboxPart.SelectedValue)).Single();
+                txtEditSegmentName.Text = cboxPart.Text;
+                cboxDisplaySegmentName.Text = s.DisplaySegmentName+"";
+                this.EnableDisableWhenEditSegment(true);
+                this.ReverseBlackText(0);
+            }
+        }
+        #endregion
+
+        #region change display segment name in configuration windoow
+        private void cboxDisplaySegmentName_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int index = Convert.ToInt32(cboxPart.SelectedValue);
+            DisplayYN newDisplay = DisplayYN.Y;
+            if ( cboxDisplaySegmentName.SelectedIndex == 0)
+            {
+                newDisplay = DisplayYN.N;
+            }
+            main.segmentsSaved.Where(item => item.ID == index).Select(item => {
+                item.DisplaySegmentName = newDisplay;
+                return item;
+            }).ToList();
+        }
+        #endregion
+
+        #endregion
     }
 }

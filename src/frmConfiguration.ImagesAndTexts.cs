@@ -83,7 +83,7 @@ namespace Radio_program_clock
                         Bitmap bitmap = new Bitmap(ofd.FileName);
 
                         panel.BackgroundImageLayout = ImageLayout.Stretch;
-                        panel.BackgroundImage = (Image)bitmap;
+                        panel.BackgroundImage = bitmap;
                         
                         main.images[num].Image = bitmap;
                         main.images[num].ImageSize = main.imageSizeDefault;
@@ -128,14 +128,14 @@ namespace Radio_program_clock
             }
         }
 
-        public void saveImageToDatabase(Panel panel, ImageFormat imageExtension)
+        public void saveImageToDatabase(Panel panel, ImageFormat imageFormat)
         {
             int num = Convert.ToInt32(panel.Tag);
             string query="";
             string queryGeneral = "";
             object dbVal;            
             MemoryStream imgStream = new MemoryStream();
-            main.images[num].Image.Save(imgStream, imageExtension);
+            main.images[num].Image.Save(imgStream, imageFormat);
             byte[] data = imgStream.ToArray();
             
             #region select
@@ -511,7 +511,7 @@ namespace Radio_program_clock
             }
         }
         
-        private void toolStripMenuItem28_Click(object sender, EventArgs e)
+        private void DeleteImage(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             ContextMenuStrip menuStrip = (ContextMenuStrip)item.Owner;
@@ -519,7 +519,7 @@ namespace Radio_program_clock
             deleteImages(panel);
         }
 
-        private void toolStripMenuItem27_Click(object sender, EventArgs e)
+        private void ChangeSizeOfImage(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             ContextMenuStrip menuStrip = (ContextMenuStrip)item.Owner;
@@ -554,7 +554,7 @@ namespace Radio_program_clock
                     main.imageSizeDefault = value;
                     
                     // images default size change and also resize on image
-                    List<csImages> imageSize = main.images.Select(a => 
+                    main.images.Select(a => 
                         { a.ImageSize = main.imageSizeDefault; return a; }).ToList();                    
                     
                     for (int i = 0; i < main.images.Count; i++)
@@ -731,7 +731,7 @@ namespace Radio_program_clock
                     main.textSizeDefault = value;
 
                     // text default size change and also resize on image
-                    List<csText> textSize = main.text.Select(a =>
+                    main.text.Select(a =>
                         { a.Size = main.textSizeDefault; return a; }).ToList();
 
                     for (int i = 0; i < main.text.Count; i++)
