@@ -275,21 +275,21 @@ namespace Radio_program_clock
             {
                 string sql;
                 sql = "SELECT Clock_ID, Clock_Name, Clock_NoOfSegments, ClockNoOfComments, Clock_NoOfImages, Clock_NoOfTexts, ID FROM ClockItems";
-                System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+                System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
-                using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+                using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
                 {
-                    while (traffic.Read())
+                    while (reader.Read())
                     {
                         dataGridView1.Rows.Add(
-                           traffic.GetInt32(0)
-                           , traffic.GetString(1)
-                           , traffic.GetInt32(2)
-                           , traffic.GetInt32(3)
-                           , traffic.GetInt32(4)
-                           , traffic.GetInt32(5)
-                           , traffic.GetInt32(6)
+                           reader.GetInt32(0)
+                           , reader.GetString(1)
+                           , reader.GetInt32(2)
+                           , reader.GetInt32(3)
+                           , reader.GetInt32(4)
+                           , reader.GetInt32(5)
+                           , reader.GetInt32(6)
 
                            );
                     }
@@ -465,30 +465,30 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT  Layout_Minutes, Layout_InnerLine, Layout_TwelveLine, Layout_SegmentSeparators, Layout_OuterLine, Layout_WhiteSeparators, Layout_Linear1, Layout_Linear2, Layout_Ring, Layout_RingSize, Layout_RingLine, RingColor, RingLineColor, MinutesAndHoursColor, OuterLineColor, InnerLineColor, TwelveLineColor, SegmentSeparatorColor FROM SavedLayout WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
-                    exp.layout.MinutesAndHours = traffic[0] != DBNull.Value ? (int)traffic[0] : 0;
-                    exp.layout.InnerLine = traffic[1] != DBNull.Value ? (int)traffic[1] : 0;
-                    exp.layout.TwelveLine = traffic[2] != DBNull.Value ? (int)traffic[2] : 1;
-                    exp.layout.SegmentSeparatorBlack = traffic[3] != DBNull.Value ? (int)traffic[3] : 1;
-                    exp.layout.OuterLine = traffic[4] != DBNull.Value ? (int)traffic[4] : 1;
-                    exp.layout.SegmentSeparatorWhite = traffic[5] != DBNull.Value ? (int)traffic[5] : 0;
-                    exp.layout.LinearGradient1 = traffic[6] != DBNull.Value ? (int)traffic[6] : 0;
-                    exp.layout.LinearGradient2 = traffic[7] != DBNull.Value ? (int)traffic[7] : 0;
-                    exp.layout.RingStyle = traffic[8] != DBNull.Value ? (int)traffic[8] : 0;
-                    exp.layout.RingSize = traffic[9] != DBNull.Value ? (int)traffic[9] : 30;
-                    exp.layout.RingLine = traffic[10] != DBNull.Value ? (int)traffic[10] : 0;
-                    exp.layout.RingColor = traffic[11] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[11]) : System.Drawing.Color.Black;
-                    exp.layout.RingLineColor = traffic[12] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[12]) : System.Drawing.Color.Black;
-                    exp.layout.MinutesAndHoursColor = traffic[13] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[13]) : System.Drawing.Color.Black;
-                    exp.layout.OuterLineColor = traffic[14] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[14]) : System.Drawing.Color.Black;
-                    exp.layout.InnerLineColor = traffic[15] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[15]) : System.Drawing.Color.Black;
-                    exp.layout.TwelveLineColor = traffic[16] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[16]) : System.Drawing.Color.Black;
-                    exp.layout.SegmentSeparatorColor = traffic[17] != DBNull.Value ? System.Drawing.Color.FromArgb((int)traffic[17]) : System.Drawing.Color.Black ;
+                    exp.layout.MinutesAndHours = reader[0] != DBNull.Value ? (int)reader[0] : 0;
+                    exp.layout.InnerLine = reader[1] != DBNull.Value ? (int)reader[1] : 0;
+                    exp.layout.TwelveLine = reader[2] != DBNull.Value ? (int)reader[2] : 1;
+                    exp.layout.SegmentSeparatorBlack = reader[3] != DBNull.Value ? (int)reader[3] : 1;
+                    exp.layout.OuterLine = reader[4] != DBNull.Value ? (int)reader[4] : 1;
+                    exp.layout.SegmentSeparatorWhite = reader[5] != DBNull.Value ? (int)reader[5] : 0;
+                    exp.layout.LinearGradient1 = reader[6] != DBNull.Value ? (int)reader[6] : 0;
+                    exp.layout.LinearGradient2 = reader[7] != DBNull.Value ? (int)reader[7] : 0;
+                    exp.layout.RingStyle = reader[8] != DBNull.Value ? (int)reader[8] : 0;
+                    exp.layout.RingSize = reader[9] != DBNull.Value ? (int)reader[9] : 30;
+                    exp.layout.RingLine = reader[10] != DBNull.Value ? (int)reader[10] : 0;
+                    exp.layout.RingColor = reader[11] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[11]) : System.Drawing.Color.Black;
+                    exp.layout.RingLineColor = reader[12] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[12]) : System.Drawing.Color.Black;
+                    exp.layout.MinutesAndHoursColor = reader[13] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[13]) : System.Drawing.Color.Black;
+                    exp.layout.OuterLineColor = reader[14] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[14]) : System.Drawing.Color.Black;
+                    exp.layout.InnerLineColor = reader[15] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[15]) : System.Drawing.Color.Black;
+                    exp.layout.TwelveLineColor = reader[16] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[16]) : System.Drawing.Color.Black;
+                    exp.layout.SegmentSeparatorColor = reader[17] != DBNull.Value ? System.Drawing.Color.FromArgb((int)reader[17]) : System.Drawing.Color.Black ;
 
                 }
             }
@@ -500,19 +500,19 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT TextFont_ID, TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style FROM SavedTextFont WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     if (exp.texts.Count > 0)
-                        if (traffic[0] != DBNull.Value && traffic[1] != DBNull.Value)
+                        if (reader[0] != DBNull.Value && reader[1] != DBNull.Value)
                         {
-                            exp.texts[traffic.GetInt32(0) - 1].Color = System.Drawing.Color.FromArgb(traffic.GetInt32(3));
-                            exp.texts[traffic.GetInt32(0) - 1].Aligning = traffic.GetInt32(4);
-                            exp.texts[traffic.GetInt32(0) - 1].Font = util.createFontStyle(traffic.GetString(1), traffic.GetInt32(2), traffic.GetString(5));
-                            exp.texts[traffic.GetInt32(0) - 1].stringFormat = traffic.GetInt32(4);
+                            exp.texts[reader.GetInt32(0) - 1].Color = System.Drawing.Color.FromArgb(reader.GetInt32(3));
+                            exp.texts[reader.GetInt32(0) - 1].Aligning = reader.GetInt32(4);
+                            exp.texts[reader.GetInt32(0) - 1].Font = util.createFontStyle(reader.GetString(1), reader.GetInt32(2), reader.GetString(5));
+                            exp.texts[reader.GetInt32(0) - 1].stringFormat = reader.GetInt32(4);
                         }
 
                 }
@@ -524,17 +524,17 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT TextSize_Size, TextSize_ID FROM SavedTextSize WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     if (exp.texts.Count > 0)
                     {
-                        if (traffic[1] != DBNull.Value)
+                        if (reader[1] != DBNull.Value)
                         {
-                            exp.texts[(int)traffic[1] - 1].Size = (int)traffic[0];
+                            exp.texts[(int)reader[1] - 1].Size = (int)reader[0];
                         }
                     }
                 }
@@ -567,18 +567,18 @@ namespace Radio_program_clock
             sql += "Texts_SmallBottomLeft, Texts_SmallBottomCenter, Texts_SmallBottomRight, Texts_BigTopOne, Texts_BigBottomOne, ";
             sql += "Texts_BigTopLeft, Texts_BigBottomLeft, Texts_BigTopRight, Texts_BigBottomRight, Texts_Title FROM SavedTexts WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     for (int i = 0; i < 14; i++)
                     {
                         exp.texts.Add(new csExportClock.Text());
-                        if (traffic[i] != DBNull.Value && !string.IsNullOrEmpty(traffic[i].ToString()))
+                        if (reader[i] != DBNull.Value && !string.IsNullOrEmpty(reader[i].ToString()))
                         {
-                            exp.texts[i].text = traffic[i].ToString();
+                            exp.texts[i].text = reader[i].ToString();
                         }
                     }
                 }
@@ -604,19 +604,19 @@ namespace Radio_program_clock
             sql += "Img_BottomSmallLeft, Img_BottomSmallCenter, Img_BottomSmallRight, Img_TopOne, Img_BottomOne, Img_TopBigLeft, ";
             sql += "Img_BottomBigLeft, Img_TopBigRight, Img_BottomBigRight FROM SavedImages WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     for (int i = 0; i < 13; i++)
                     {
                         exp.images.Add(new csImages());
-                        if (traffic[i] != DBNull.Value && !string.IsNullOrEmpty(traffic[i].ToString()))
+                        if (reader[i] != DBNull.Value && !string.IsNullOrEmpty(reader[i].ToString()))
                         {
                             Byte[] img;
-                            img = (byte[])(traffic[i]);
+                            img = (byte[])(reader[i]);
 
                             using (System.IO.MemoryStream ms = new System.IO.MemoryStream(img, true))
                             {
@@ -635,17 +635,17 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT ImageSize_Size, ImageSize_ID FROM SavedImageSize WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     if (exp.images.Count > 0)
                     {
-                        if (traffic[1] != DBNull.Value)
+                        if (reader[1] != DBNull.Value)
                         {
-                            exp.images[(int)traffic[1] - 1].ImageSize = (int)traffic[0];
+                            exp.images[(int)reader[1] - 1].ImageSize = (int)reader[0];
                         }
                     }
                 }
@@ -665,14 +665,14 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT  PointerFont,PointerColor, PointerSize, Pointer_FontStyle FROM SavedPointer WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
-                    exp.pointer.Font = util.createFontStyle(traffic.GetString(0), traffic.GetInt32(2), traffic.GetString(3));
-                    exp.pointer.Color = Color.FromArgb(traffic.GetInt32(1));
+                    exp.pointer.Font = util.createFontStyle(reader.GetString(0), reader.GetInt32(2), reader.GetString(3));
+                    exp.pointer.Color = Color.FromArgb(reader.GetInt32(1));
                 }
             }
             main.cs_Connection.Close();
@@ -682,14 +682,14 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT DefaultCommLineColor,DefaultCommTextColor FROM DefaultCommentColors";
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                while (traffic.Read())
+                while (reader.Read())
                 {
-                    exp.CommentsDefaultColorLine = System.Drawing.Color.FromArgb(traffic.GetInt32(0));
-                    exp.CommentsDefaultColorText = System.Drawing.Color.FromArgb(traffic.GetInt32(1));
+                    exp.CommentsDefaultColorLine = System.Drawing.Color.FromArgb(reader.GetInt32(0));
+                    exp.CommentsDefaultColorText = System.Drawing.Color.FromArgb(reader.GetInt32(1));
                 }
             }
             main.cs_Connection.Close();
@@ -699,16 +699,16 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT DefaultCommLineColor,DefaultCommTextColor FROM SavedDefaultCommentColors WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
                 bool boolReader = false;
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     boolReader = true;
-                    exp.CommentsDefaultColorLine = System.Drawing.Color.FromArgb(traffic.GetInt32(0));
-                    exp.CommentsDefaultColorText = System.Drawing.Color.FromArgb(traffic.GetInt32(1));
+                    exp.CommentsDefaultColorLine = System.Drawing.Color.FromArgb(reader.GetInt32(0));
+                    exp.CommentsDefaultColorText = System.Drawing.Color.FromArgb(reader.GetInt32(1));
                 }
                 if (!boolReader)
                 {
@@ -730,30 +730,30 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT id,CommentName, CommentMinute, CommentSecond, CommentColor, CommentFont, CommentSize, CommentTextColor, CommentLineLength, Comment_DisplayTime, Comment_FontStyle FROM SavedComments WHERE ClockID = " + clockID;
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
 
-                while (traffic.Read())
+                while (reader.Read())
                 {
                     csComments c = new csComments();
 
-                    c.Minute = traffic.GetInt32(2);
-                    c.Second = traffic.GetInt32(3);
+                    c.Minute = reader.GetInt32(2);
+                    c.Second = reader.GetInt32(3);
                     c.Angle = 90f - c.Minute * 6f - c.Second * 0.1f;
-                    c.Name = traffic.GetString(1);
-                    c.ID = traffic.GetInt32(0);
-                    c.Font = util.createFontStyle(traffic.GetString(5), traffic.GetInt32(6), traffic.GetString(10));
+                    c.Name = reader.GetString(1);
+                    c.ID = reader.GetInt32(0);
+                    c.Font = util.createFontStyle(reader.GetString(5), reader.GetInt32(6), reader.GetString(10));
 
-                    if (traffic.GetInt32(9) == 0)
+                    if (reader.GetInt32(9) == 0)
                         c.DisplayTime = DisplayYN.N;
                     else
                         c.DisplayTime = DisplayYN.Y;
 
-                    c.ColorLine = Color.FromArgb(traffic.GetInt32(4));
-                    c.ColorText = Color.FromArgb(traffic.GetInt32(7));
-                    c.LineLength = traffic.GetInt32(8);
+                    c.ColorLine = Color.FromArgb(reader.GetInt32(4));
+                    c.ColorText = Color.FromArgb(reader.GetInt32(7));
+                    c.LineLength = reader.GetInt32(8);
                     exp.comments.Add(c);
                 }
 
@@ -788,45 +788,45 @@ namespace Radio_program_clock
             string sql;
             sql = "SELECT * FROM SavedParts WHERE Clock_ID = " + clockID + " ORDER BY ID ASC";
 
-            System.Data.OleDb.OleDbCommand federalFlame = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
+            System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, main.cs_Connection);
             main.cs_Connection.Open();
-            using (System.Data.OleDb.OleDbDataReader traffic = federalFlame.ExecuteReader())
+            using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-            while (traffic.Read())
+            while (reader.Read())
             {
                 SolidBrush color = new SolidBrush(Color.Black);
-                if (traffic.GetValue(13) != DBNull.Value)
-                    color = new SolidBrush(Color.FromArgb(traffic.GetInt32(13)));
+                if (reader.GetValue(13) != DBNull.Value)
+                    color = new SolidBrush(Color.FromArgb(reader.GetInt32(13)));
 
 
                 int i = 0;
-                object o_displayPointer = traffic.GetValue(10);
+                object o_displayPointer = reader.GetValue(10);
                 DisplayYN dYN_displayPointer = DisplayYN.Y;
                 if (o_displayPointer.ToString() == "N") dYN_displayPointer = DisplayYN.N;
                 if (Int32.TryParse(o_displayPointer.ToString(), out i)) dYN_displayPointer = csUtilities.IntToDisplayYN(i);
                 int n = 0;
-                object o_DisplaySegmentName = traffic.GetValue(6);
+                object o_DisplaySegmentName = reader.GetValue(6);
                 DisplayYN dYN_DisplaySegmentName = DisplayYN.Y;
                 if (o_DisplaySegmentName.ToString() == "N") dYN_DisplaySegmentName = DisplayYN.N;
                 if (Int32.TryParse(o_DisplaySegmentName.ToString(), out n)) dYN_DisplaySegmentName = csUtilities.IntToDisplayYN(n);
                 int d = 0;
-                object o_displayTime = traffic.GetValue(11);
+                object o_displayTime = reader.GetValue(11);
                 DisplayYN dYN_displayTime = DisplayYN.Y;
                 if (o_displayTime.ToString() == "N") dYN_displayTime = DisplayYN.N;
                 if (Int32.TryParse(o_displayTime.ToString(), out d)) dYN_displayTime = csUtilities.IntToDisplayYN(d);
 
                 csExportClock.Segments tempSegments = new csExportClock.Segments
                 {
-                    Name = traffic.GetString(1),
-                    Color = Color.FromArgb(traffic.GetInt32(2)),
-                    Font = util.createFontStyle(traffic.GetString(3), traffic.GetInt32(4), traffic.GetString(5)),
+                    Name = reader.GetString(1),
+                    Color = Color.FromArgb(reader.GetInt32(2)),
+                    Font = util.createFontStyle(reader.GetString(3), reader.GetInt32(4), reader.GetString(5)),
                     DisplaySegmentName = dYN_DisplaySegmentName,
-                    EndMinute = traffic.GetInt32(8),
-                    EndSecond = traffic.GetInt32(9),
+                    EndMinute = reader.GetInt32(8),
+                    EndSecond = reader.GetInt32(9),
                     DisplayPointer = dYN_displayPointer,
                     DisplayTime = dYN_displayTime,
-                    ID = traffic.GetInt32(12),
-                    Angle = traffic.GetInt32(8) * 6f + traffic.GetInt32(9) * 0.1f,
+                    ID = reader.GetInt32(12),
+                    Angle = reader.GetInt32(8) * 6f + reader.GetInt32(9) * 0.1f,
                     TextColor = color.Color
                 };
                 exp.segments.Add(tempSegments);
