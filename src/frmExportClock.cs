@@ -22,7 +22,7 @@ namespace Radio_program_clock
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label1 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnExport = new System.Windows.Forms.Button();
@@ -47,19 +47,19 @@ namespace Radio_program_clock
             // 
             this.menuStrip1.BackColor = System.Drawing.Color.CornflowerBlue;
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem});
+            this.closeToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(622, 24);
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // fileToolStripMenuItem
+            // closeToolStripMenuItem
             // 
-            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
-            this.fileToolStripMenuItem.Text = "Close";
-            this.fileToolStripMenuItem.Click += new System.EventHandler(this.fileToolStripMenuItem_Click);
+            this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
+            this.closeToolStripMenuItem.Size = new System.Drawing.Size(48, 20);
+            this.closeToolStripMenuItem.Text = "Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // label1
             // 
@@ -233,7 +233,7 @@ namespace Radio_program_clock
         private string message3 = "";
         private string message4 = "Clock has been exported";
         MenuStrip menuStrip1;
-        ToolStripMenuItem fileToolStripMenuItem;
+        ToolStripMenuItem closeToolStripMenuItem;
         DataGridView dataGridView1;
         Label label1;
         DataGridViewTextBoxColumn Clock_ID;
@@ -257,7 +257,7 @@ namespace Radio_program_clock
             InitializeComponent();
             this.Icon = Properties.Resources.IconPack_Application;
         }
-        private void fileToolStripMenuItem_Click(object sender, EventArgs e)
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -304,7 +304,7 @@ namespace Radio_program_clock
             languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.SetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
 
             this.Text = languageLocal.GetString("frmExportClock");
-            fileToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
+            closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
             Col_Name.HeaderText = languageLocal.GetString("clockNameDataGridViewTextBoxColumn");
             col_segments.HeaderText = languageLocal.GetString("clockNoOfSegmentsDataGridViewTextBoxColumn");
             col_comments.HeaderText = languageLocal.GetString("clockNoOfCommentsDataGridViewTextBoxColumn");
@@ -703,14 +703,14 @@ namespace Radio_program_clock
             main.cs_Connection.Open();
             using (System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader())
             {
-                bool boolReader = false;
+                bool rowFound = false;
                 while (reader.Read())
                 {
-                    boolReader = true;
+                    rowFound = true;
                     exp.CommentsDefaultColorLine = System.Drawing.Color.FromArgb(reader.GetInt32(0));
                     exp.CommentsDefaultColorText = System.Drawing.Color.FromArgb(reader.GetInt32(1));
                 }
-                if (!boolReader)
+                if (!rowFound)
                 {
                     exp.CommentsDefaultColorLine = Color.Black;
                     exp.CommentsDefaultColorText = Color.Black;
