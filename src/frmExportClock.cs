@@ -455,7 +455,6 @@ namespace Radio_program_clock
         }
         private void LoadLayoutCurrent(csExportClock exp)
         {
-            exp.layout = new csLayout();
             exp.layout = main.layout;
         }
         private void LoadLayout(csExportClock exp)
@@ -552,7 +551,7 @@ namespace Radio_program_clock
                     Color = main.text[i].Color != null ? main.text[i].Color.Color : Color.Black,
                     Font = main.text[i].Font != null ? main.text[i].Font : main.defaultSegmentFont.font,
                     text = main.text[i].Text,
-                    stringFormat = main.text[i].stringFormat == null ? 1 : (int)main.text[i].stringFormat.Alignment == 0 ? 1 : main.text[i].stringFormat.Alignment == System.Drawing.StringAlignment.Center ? 2 : 3,
+                    stringFormat = main.text[i].stringFormat == null ? 1 : main.text[i].stringFormat.Alignment == System.Drawing.StringAlignment.Near ? 1 : main.text[i].stringFormat.Alignment == System.Drawing.StringAlignment.Center ? 2 : 3,
                     Size = main.text[i].Size == 0 ? 4 : main.text[i].Size
                 };
                 exp.texts.Add(tempText);
@@ -587,7 +586,6 @@ namespace Radio_program_clock
         }
         private void LoadImagesCurrent(csExportClock exp)
         {
-            exp.images = new List<csImages>();
             exp.images = main.images.Select(a => new csImages { Image = a.Image, ImageSize = a.ImageSize, ResizedImageSize = a.ResizedImageSize, LocationOfImage = a.LocationOfImage }).ToList();   //copies: the sizes set below are the file's, not the main window's
             foreach (csImages img in exp.images)
             {
@@ -720,7 +718,6 @@ namespace Radio_program_clock
         }
         private void LoadCommentsCurrent(csExportClock exp)
         {
-            exp.comments = new List<csComments>();
             exp.comments = main.comments;
         }
         private void LoadComments(csExportClock exp)
