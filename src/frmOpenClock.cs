@@ -554,7 +554,7 @@ namespace Radio_program_clock
                             DisplayPointer = displayPointerYN,
                             DisplayTime = displayTimeYN,
                             ID = reader.GetInt32(12),
-                            Angle = reader.GetInt32(8) * 6 + (float)reader.GetInt32(9) * 0.1f,
+                            Angle = reader.GetInt32(8) * 6 + reader.GetInt32(9) * 0.1f,
                             TextColor = textColor
                         };
                         segmentsWork.Add(temp);
@@ -571,15 +571,14 @@ namespace Radio_program_clock
                     Name = e.Name,
                     TextColor = e.TextColor,
                 });
-                var XdistinctSegments = savedSegments.GroupBy(e => e.ID).Select(e => e.First()).ToArray();
-                IEnumerable<csSegmentWork> tempwork;
-                for (int i = 0; i < XdistinctSegments.Length; i++)
+                var distinctSegments = savedSegments.GroupBy(e => e.ID).Select(e => e.First()).ToArray();
+                for (int i = 0; i < distinctSegments.Length; i++)
                 {
-                    int oldID = XdistinctSegments[i].ID;
-                    XdistinctSegments[i].ID = csQueries.SaveNewSegment(main.cs_Connection, XdistinctSegments[i].Name, XdistinctSegments[i].Font, XdistinctSegments[i].Color.Color.ToArgb(), XdistinctSegments[i].TextColor.Color.ToArgb());
-                    tempwork = segmentsWork.Where(a => a.ID == oldID).Select(a =>
+                    int oldID = distinctSegments[i].ID;
+                    distinctSegments[i].ID = csQueries.SaveNewSegment(main.cs_Connection, distinctSegments[i].Name, distinctSegments[i].Font, distinctSegments[i].Color.Color.ToArgb(), distinctSegments[i].TextColor.Color.ToArgb());
+                    segmentsWork.Where(a => a.ID == oldID).Select(a =>
                         {
-                            a.ID = (int)XdistinctSegments[i].ID;
+                            a.ID = distinctSegments[i].ID;
                             return a;
                         }).ToList();
                 }
