@@ -18,7 +18,7 @@ namespace Radio_program_clock
         private int NrOfImages = 0;
         private int NrOfText = 0;
         private int NrOfComments = 0;
-        private int NrOfItems = 0;
+        private int NrOfSegments = 0;
 
         private System.Resources.ResourceManager languageLocal = null;
 
@@ -105,7 +105,7 @@ namespace Radio_program_clock
             NrOfImages = main.images.Where(a => a.Image != null).Count();           //count how many images are loaded
             NrOfText = main.text.Where(a => !String.IsNullOrEmpty(a.Text)).Count(); //count how many text are loaded
             NrOfComments = main.comments.Count;
-            NrOfItems = main.segmentsWork.Count - 1;
+            NrOfSegments = main.segmentsWork.Count - 1;
        
             initializeLabels();
             updateUI();
@@ -151,7 +151,7 @@ namespace Radio_program_clock
             if (newClock)
                 lblSegments.Text = main.segmentsSaved.Count.ToString();         //set the nr of items if a new clock.
             else
-                lblSegments.Text = NrOfItems.ToString();
+                lblSegments.Text = NrOfSegments.ToString();
 
             lblComments.Text = NrOfComments.ToString();
             lblPictures.Text = NrOfImages.ToString();
@@ -234,7 +234,7 @@ namespace Radio_program_clock
             if (newClock)       //if new clock, clear everything off and start over
             {
                 main.paintReady = false;                                    
-                for (int i = 0; i < NrOfItems + 1; i++)     //clear clock segments
+                for (int i = 0; i < NrOfSegments + 1; i++)     //clear clock segments
                 {
                     main.btnMinus_Click(sender, e);
                 }
@@ -574,14 +574,14 @@ namespace Radio_program_clock
             {                                                               //save Segments
                 for (int i = 1; i < main.segmentsWork.Count; i++)
                 {
-                    String jobName = main.segmentsWork[i].Name;
+                    String segmentName = main.segmentsWork[i].Name;
 
                     String ExecSQL = "INSERT INTO SavedParts(PartName, PartColor, PartFont, PartSize, Part_FontStyle, Part_DisplayName, ";
                     ExecSQL += "Clock_ID, LastMinute, LastSecond, DisplayPointer, DisplayTime, PartID, TextColor) ";
                     ExecSQL += "VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
 
                     OleDbCommand comm = new OleDbCommand(ExecSQL, main.cs_Connection);
-                    comm.Parameters.AddWithValue("?", jobName);
+                    comm.Parameters.AddWithValue("?", segmentName);
                     comm.Parameters.AddWithValue("?", main.segmentsWork[i].Color.Color.ToArgb().ToString());
                     comm.Parameters.AddWithValue("?", main.segmentsWork[i].Font.Name);
                     comm.Parameters.AddWithValue("?", main.segmentsWork[i].Font.Size.ToString());
@@ -622,7 +622,7 @@ namespace Radio_program_clock
                 OleDbCommand comm = new OleDbCommand(ExecSQL, main.cs_Connection);
                 comm.Parameters.AddWithValue("?", clockID.ToString());
                 comm.Parameters.AddWithValue("?", clockName);
-                comm.Parameters.AddWithValue("?", NrOfItems.ToString());
+                comm.Parameters.AddWithValue("?", NrOfSegments.ToString());
                 comm.Parameters.AddWithValue("?", NrOfComments.ToString());
                 comm.Parameters.AddWithValue("?", NrOfImages.ToString());
                 comm.Parameters.AddWithValue("?", NrOfText.ToString());
