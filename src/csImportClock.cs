@@ -295,7 +295,7 @@ namespace Radio_program_clock
                 q1 += "@txt9, @txt10, @txt11, @txt12, @txt13, " + clockID + ")";
                 OleDbCommand q = new OleDbCommand(q1, main.cs_Connection);
                 for (int i = 0; i < 14; ++i)
-                    q.Parameters.AddWithValue("@txt" + i, (object)(i < exp.texts.Count ? exp.texts[i].text : null) ?? "");   //a clock file with no texts: each place is written empty
+                    q.Parameters.AddWithValue("@txt" + i, (i < exp.texts.Count ? exp.texts[i].text : null) ?? "");   //a clock file with no texts: each place is written empty
                 main.cs_Connection.Open();
                 q.ExecuteNonQuery();
                 main.cs_Connection.Close();
@@ -366,7 +366,7 @@ namespace Radio_program_clock
                 string q1 = "INSERT INTO SavedPointer(PointerColor, PointerFont, PointerSize, Pointer_FontStyle, ClockID) ";
                 q1 += "values ('" + exp.pointer.Color.ToArgb() + "', @fontName, '" + exp.pointer.Font.Size + "', '" + exp.pointer.Font.Style + "', " + clockID + ")";
                 OleDbCommand q = new OleDbCommand(q1, main.cs_Connection);
-                q.Parameters.AddWithValue("@fontName", (object)exp.pointer.Font.Name ?? "");
+                q.Parameters.AddWithValue("@fontName", exp.pointer.Font.Name ?? "");
                 main.cs_Connection.Open();
                 q.ExecuteNonQuery();
                 main.cs_Connection.Close();
@@ -393,8 +393,8 @@ namespace Radio_program_clock
                     q2 += "@fontName, '" + com.Font.Size + "', '" + com.ColorText.ToArgb() + "', '" + com.LineLength + "', ";
                     q2 += "'" + csUtilities.DisplayYNtoInt(com.DisplayTime) + "', '" + com.Font.Style + "', " + clockID + ")";
                     OleDbCommand q2a = new OleDbCommand(q2, main.cs_Connection);
-                    q2a.Parameters.AddWithValue("@name", (object)com.Name ?? "");
-                    q2a.Parameters.AddWithValue("@fontName", (object)com.Font.Name ?? "");
+                    q2a.Parameters.AddWithValue("@name", com.Name ?? "");
+                    q2a.Parameters.AddWithValue("@fontName", com.Font.Name ?? "");
                     main.cs_Connection.Open();
                     q2a.ExecuteNonQuery();
                     main.cs_Connection.Close();
@@ -429,7 +429,7 @@ namespace Radio_program_clock
 
 
                     OleDbCommand q2 = new OleDbCommand(q1, main.cs_Connection);
-                    q2.Parameters.AddWithValue("@fontName", (object)exp.segments[i].Font.Name ?? "");
+                    q2.Parameters.AddWithValue("@fontName", exp.segments[i].Font.Name ?? "");
                     main.cs_Connection.Open();
                     q2.ExecuteNonQuery();
                     main.cs_Connection.Close();
