@@ -337,24 +337,24 @@ namespace Radio_program_clock
 
             if (whichText == 7)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), pictureBoxSize.Y);
+                newSpot = new Point(pictureBoxSize.X, pictureBoxSize.Y);
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newBoxWidth, (int)newBoxHeight);
             }
             if (whichText == 8)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(pictureBoxSize.Height - newBoxHeight));
+                newSpot = new Point(pictureBoxSize.X, (int)(pictureBoxSize.Height - newBoxHeight));
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newBoxWidth, (int)newBoxHeight);
             }
 
             //Above/Below 2 segments
             if (whichText == 9)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(pictureBoxSize.Y));
+                newSpot = new Point(pictureBoxSize.X, pictureBoxSize.Y);
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newBoxWidth, (int)newBoxHeight);
             }
             if (whichText == 10)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(pictureBoxSize.Height - newBoxHeight));
+                newSpot = new Point(pictureBoxSize.X, (int)(pictureBoxSize.Height - newBoxHeight));
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newBoxWidth, (int)newBoxHeight);
             }
 
@@ -371,7 +371,7 @@ namespace Radio_program_clock
             }
             if (whichText == 13)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(newBoxHeight));
+                newSpot = new Point(pictureBoxSize.X, (int)(newBoxHeight));
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newBoxWidth, (int)newBoxHeight);
             }
             return newRec;
@@ -442,12 +442,12 @@ namespace Radio_program_clock
                 if (imageWidth > imageHeight)
                 {
                     newImageWidth = pictureBoxSize.Width - (pictureBoxSize.Width - (factor * 2));
-                    newImageHeight = (float)(imageHeight / (float)imageWidth) * newImageWidth;
+                    newImageHeight = (imageHeight / imageWidth) * newImageWidth;
                 }
                 else
                 {
                     newImageHeight = factor;
-                    newImageWidth = (float)(imageWidth / (float)imageHeight) * factor;
+                    newImageWidth = (imageWidth / imageHeight) * factor;
                 }
                 if (imageWidth == imageHeight)
                 {
@@ -519,7 +519,7 @@ namespace Radio_program_clock
             //lower left
             if (whichImage == 4)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(pictureBoxSize.Height - newImageHeight));
+                newSpot = new Point(pictureBoxSize.X, (int)(pictureBoxSize.Height - newImageHeight));
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newImageWidth, (int)newImageHeight);
             }
 
@@ -541,7 +541,7 @@ namespace Radio_program_clock
 
             if (whichImage == 7)
             {
-                newSpot = new Point((int)((pictureBoxSize.Width / 2) - (newImageWidth / 2)), (int)(pictureBoxSize.Y));
+                newSpot = new Point((int)((pictureBoxSize.Width / 2) - (newImageWidth / 2)), pictureBoxSize.Y);
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newImageWidth, (int)newImageHeight);
             }
             if (whichImage == 8)
@@ -553,19 +553,19 @@ namespace Radio_program_clock
             //Above/Below 2 segments
             if (whichImage == 9)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(pictureBoxSize.Y));
+                newSpot = new Point(pictureBoxSize.X, pictureBoxSize.Y);
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newImageWidth, (int)newImageHeight);
             }
             if (whichImage == 10)
             {
-                newSpot = new Point((int)(pictureBoxSize.X), (int)(pictureBoxSize.Height - newImageHeight));
+                newSpot = new Point(pictureBoxSize.X, (int)(pictureBoxSize.Height - newImageHeight));
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newImageWidth, (int)newImageHeight);
             }
 
             //Right Side
             if (whichImage == 11)
             {
-                newSpot = new Point((int)(pictureBoxSize.Width - newImageWidth), (int)(pictureBoxSize.Y));
+                newSpot = new Point((int)(pictureBoxSize.Width - newImageWidth), pictureBoxSize.Y);
                 newRec = new Rectangle(newSpot.X, newSpot.Y, (int)newImageWidth, (int)newImageHeight);
             }
             if (whichImage == 12)

@@ -103,7 +103,7 @@ namespace Radio_program_clock
 
                         #region segTitle
 
-                        int NumberOfRegions = (int)(main.segmentsWork.Count) - 1;
+                        int NumberOfRegions = main.segmentsWork.Count - 1;
                         int CurrentRegion = NumberOfRegions;
                         for (int i = NumberOfRegions; i >= 1; i--)
                         {
@@ -120,7 +120,7 @@ namespace Radio_program_clock
                                     int gray = 0;
                                     if (cboxGrayScale.Checked == true)
                                     {
-                                        gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                        gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                         r = gray;
                                         g = gray;
                                         b = gray;
@@ -177,7 +177,7 @@ namespace Radio_program_clock
                                 float xPosition = (float)Math.Cos(2 * Math.PI * i / 360) * outerRadius + centerX;
                                 float yPosition = -(float)Math.Sin(2 * Math.PI * i / 360) * outerRadius + centerY;
 
-                                cb.SetColorStroke(new iTextSharp.text.Color((int)main.layout.MinutesAndHoursColor.R, (int)main.layout.MinutesAndHoursColor.G, (int)main.layout.MinutesAndHoursColor.B));
+                                cb.SetColorStroke(new iTextSharp.text.Color(main.layout.MinutesAndHoursColor.R, main.layout.MinutesAndHoursColor.G, main.layout.MinutesAndHoursColor.B));
                                 cb.SetLineWidth(1);
                                 cb.MoveTo(centerX, centerY);
                                 cb.LineTo(xPosition, yPosition);
@@ -188,7 +188,7 @@ namespace Radio_program_clock
                                 float xPosition = (float)Math.Cos(2 * Math.PI * i / 360) * outerRadius + centerX;
                                 float yPosition = -(float)Math.Sin(2 * Math.PI * i / 360) * outerRadius + centerY;
 
-                                cb.SetColorStroke(new iTextSharp.text.Color((int)main.layout.MinutesAndHoursColor.R, (int)main.layout.MinutesAndHoursColor.G, (int)main.layout.MinutesAndHoursColor.B));
+                                cb.SetColorStroke(new iTextSharp.text.Color(main.layout.MinutesAndHoursColor.R, main.layout.MinutesAndHoursColor.G, main.layout.MinutesAndHoursColor.B));
                                 cb.SetLineWidth(2);
                                 cb.MoveTo(centerX, centerY);
                                 cb.LineTo(xPosition, yPosition);
@@ -223,7 +223,7 @@ namespace Radio_program_clock
                                     int gray = 0;
                                     if (cboxGrayScale.Checked == true)
                                     {
-                                        gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                        gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                         r = gray;
                                         g = gray;
                                         b = gray;
@@ -264,7 +264,7 @@ namespace Radio_program_clock
                                 }
                                 if (main.layout.SegmentSeparatorBlack == 1)
                                 {
-                                    cb.SetColorStroke(new iTextSharp.text.Color((int)main.layout.SegmentSeparatorColor.R, (int)main.layout.SegmentSeparatorColor.G, (int)main.layout.SegmentSeparatorColor.B));
+                                    cb.SetColorStroke(new iTextSharp.text.Color(main.layout.SegmentSeparatorColor.R, main.layout.SegmentSeparatorColor.G, main.layout.SegmentSeparatorColor.B));
                                     cb.SetLineWidth(1);
                                     cb.MoveTo(centerX, centerY);
                                     cb.LineTo(centerX, centerY + outerRadius);
@@ -290,7 +290,7 @@ namespace Radio_program_clock
                                         int gray = 0;
                                         if (cboxGrayScale.Checked == true)
                                         {
-                                            gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                            gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                             r = gray;
                                             g = gray;
                                             b = gray;
@@ -312,7 +312,7 @@ namespace Radio_program_clock
                                         int gray = 0;
                                         if (cboxGrayScale.Checked == true)
                                         {
-                                            gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                            gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                             r = gray;
                                             g = gray;
                                             b = gray;
@@ -329,7 +329,7 @@ namespace Radio_program_clock
                                         g1.Dispose();
                                         float angleR = getTextAnglePDF(new PointF(centerX, centerY), segSize);
 
-                                        float angleT = 90 - (float)(main.segmentsWork[i - 1].Angle);
+                                        float angleT = 90 - main.segmentsWork[i - 1].Angle;
                                         PointF ptL = csUtilities.GetPoint(new PointF(centerX, centerY), outerRadius + 11, (90 - angleT - 90) + angleR / 2.5f);
                                         PointF ptR = csUtilities.GetPoint(new PointF(centerX, centerY), outerRadius + 11, (90 - angleT - 90) - angleR / 2.5f);
 
@@ -350,7 +350,7 @@ namespace Radio_program_clock
                                         {
 
                                             BaseFont baseFont = FontFactory.GetFont(main.segmentsWork[i].Font.Name).BaseFont;
-                                            cb.SetRGBColorFill((int)main.segmentsWork[i].TextColor.Color.R, (int)main.segmentsWork[i].TextColor.Color.G, (int)main.segmentsWork[i].TextColor.Color.B);
+                                            cb.SetRGBColorFill(main.segmentsWork[i].TextColor.Color.R, main.segmentsWork[i].TextColor.Color.G, main.segmentsWork[i].TextColor.Color.B);
 
                                             cb.BeginText();
                                             cb.SetFontAndSize(baseFont, main.segmentsWork[i].Font.Size);
@@ -393,21 +393,21 @@ namespace Radio_program_clock
                         if (main.layout.OuterLine == 1)
                         {
                             cb.SetLineWidth(2);
-                            cb.SetRGBColorStroke((int)main.layout.OuterLineColor.R, (int)main.layout.OuterLineColor.G, (int)main.layout.OuterLineColor.B);
+                            cb.SetRGBColorStroke(main.layout.OuterLineColor.R, main.layout.OuterLineColor.G, main.layout.OuterLineColor.B);
                             cb.Circle(centerX, centerY, outerRadius);
                             cb.Stroke();
                         }
                         if (main.layout.InnerLine == 1)
                         {
                             cb.SetLineWidth(1);
-                            cb.SetRGBColorStroke((int)main.layout.InnerLineColor.R, (int)main.layout.InnerLineColor.G, (int)main.layout.InnerLineColor.B);
+                            cb.SetRGBColorStroke(main.layout.InnerLineColor.R, main.layout.InnerLineColor.G, main.layout.InnerLineColor.B);
                             cb.Circle(centerX, centerY, outerRadius - 10);
                             cb.Stroke();
                         }
                         if (main.layout.TwelveLine == 1)
                         {
                             cb.SetLineWidth(2);
-                            cb.SetRGBColorStroke((int)main.layout.TwelveLineColor.R, (int)main.layout.TwelveLineColor.G, (int)main.layout.TwelveLineColor.B);
+                            cb.SetRGBColorStroke(main.layout.TwelveLineColor.R, main.layout.TwelveLineColor.G, main.layout.TwelveLineColor.B);
                             cb.MoveTo(centerX, centerY);
                             cb.LineTo(centerX, centerY + outerRadius);
                             cb.Stroke();
@@ -438,7 +438,7 @@ namespace Radio_program_clock
                                 int gray = 0;
                                 if (cboxGrayScale.Checked == true)
                                 {
-                                    gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                    gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                     r = gray;
                                     g = gray;
                                     b = gray;
@@ -460,14 +460,14 @@ namespace Radio_program_clock
                         #region ring
                         if (main.layout.RingStyle == 1)
                         {
-                            cb.SetRGBColorFill((int)main.layout.RingColor.R, (int)main.layout.RingColor.G, (int)main.layout.RingColor.B);
+                            cb.SetRGBColorFill(main.layout.RingColor.R, main.layout.RingColor.G, main.layout.RingColor.B);
                             cb.Circle(centerX, centerY, main.layout.RingSize * 2);
                             cb.Fill();
                             if (main.layout.RingLine == 1)
                             {
                                 cb.SetLineWidth(1);
 
-                                cb.SetRGBColorStroke((int)main.layout.RingLineColor.R, (int)main.layout.RingLineColor.G, (int)main.layout.RingLineColor.B);
+                                cb.SetRGBColorStroke(main.layout.RingLineColor.R, main.layout.RingLineColor.G, main.layout.RingLineColor.B);
                                 cb.Circle(centerX, centerY, main.layout.RingSize * 2);
                                 cb.Stroke();
                             }
@@ -560,7 +560,7 @@ namespace Radio_program_clock
             int gray = 0;
             if (cboxGrayScale.Checked == true)
             {
-                gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                 r = gray;
                 g = gray;
                 b = gray;
@@ -585,7 +585,7 @@ namespace Radio_program_clock
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
                     g1.Dispose();
-                    newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
+                    newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
                 if (align1 == 2)
                 {
@@ -593,7 +593,7 @@ namespace Radio_program_clock
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
                     g1.Dispose();
-                    newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
+                    newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
                 if (align1 == 3)
                 {
@@ -601,7 +601,7 @@ namespace Radio_program_clock
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
                     g1.Dispose();
-                    newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
+                    newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
 
                 float[] arrWidth = new float[words.Length];
@@ -626,7 +626,7 @@ namespace Radio_program_clock
                     g1.Dispose();
 
                     cb.BeginText();
-                    cb.SetFontAndSize(baseFont, (float)main.text[text].Size);
+                    cb.SetFontAndSize(baseFont, main.text[text].Size);
 
                     if (align1 == 1)
                     {
@@ -967,7 +967,7 @@ namespace Radio_program_clock
                 comment2 = comment;
             }
 
-            commentPoint = new PointF((float)commentPoint.X, (float)commentPoint.Y + txtSize.Height / 3);
+            commentPoint = new PointF(commentPoint.X, commentPoint.Y + txtSize.Height / 3);
             SizeF txtSize1 = g1.MeasureString(comment2, commentFont);
             g1.Dispose();
             int bold = 0;
@@ -1000,7 +1000,7 @@ namespace Radio_program_clock
             int gray = 0;
             if (cboxGrayScale.Checked == true)
             {
-                gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                 r = gray;
                 g = gray;
                 b = gray;

@@ -111,7 +111,7 @@ namespace Radio_program_clock
                     }
                     this.Cursor = Cursors.WaitCursor;
 
-                    Bitmap image = new Bitmap((int)(@originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(@originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                    Bitmap image = new Bitmap((int)(originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
                     newSize.Width = image.Size.Width;
                     newSize.Height = image.Size.Height;
@@ -173,8 +173,8 @@ namespace Radio_program_clock
 
             dpiRatio = resolutionAfter / (float)resolutionDefault;
 
-            realWidthFrom = (int)(@originalSize.Width * dpiRatio);
-            realHeightFrom = (int)(@originalSize.Height * dpiRatio);
+            realWidthFrom = (int)(originalSize.Width * dpiRatio);
+            realHeightFrom = (int)(originalSize.Height * dpiRatio);
 
             Graphics g = e;
 
@@ -275,8 +275,8 @@ namespace Radio_program_clock
 
                         if (main.segmentsWork[i].DisplayTime == DisplayYN.Y)
                         {
-                            String timeText = csUtilities.TimeToString(@main.segmentsWork[i - 1].EndMinute, @main.segmentsWork[i - 1].EndSecond);
-                            using (Font font = frmMain.Scaled(main.pointer.Font, dpiRatio)) main.drawTime(g, font, middle, timeText, 90 - @main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
+                            String timeText = csUtilities.TimeToString(main.segmentsWork[i - 1].EndMinute, main.segmentsWork[i - 1].EndSecond);
+                            using (Font font = frmMain.Scaled(main.pointer.Font, dpiRatio)) main.drawTime(g, font, middle, timeText, 90 - main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
                         }
 
                         if (main.segmentsWork[i].DisplaySegmentName == DisplayYN.Y)
@@ -324,7 +324,7 @@ namespace Radio_program_clock
 
             if (cboxExportWithComments.Checked)
             {
-                if (@main.comments.Count > 0) main.PaintCommentsBigPicture(g, middle, ringSizeMultiplier, dpiRatio, false, true, new Size(realWidthFrom, realHeightFrom));
+                if (main.comments.Count > 0) main.PaintCommentsBigPicture(g, middle, ringSizeMultiplier, dpiRatio, false, true, new Size(realWidthFrom, realHeightFrom));
             }
 
             if (main.layout.RingStyle == 1)
