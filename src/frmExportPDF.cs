@@ -530,19 +530,19 @@ namespace Radio_program_clock
             string sFontStyle = (main.text[text].Font.Style).ToString();
             if (sFontStyle.Contains("Bold"))
             {
-                bold = 1;
+                bold = iTextSharp.text.Font.BOLD;
             }
             if (sFontStyle.Contains("Underline"))
             {
-                underline = 4;
+                underline = iTextSharp.text.Font.UNDERLINE;
             }
             if (sFontStyle.Contains("Strikeout"))
             {
-                strikethrough = 8;
+                strikethrough = iTextSharp.text.Font.STRIKETHRU;
             }
             if (sFontStyle.Contains("Italic"))
             {
-                italic = 2;
+                italic = iTextSharp.text.Font.ITALIC;
             }
 
             int align = 0;
@@ -978,19 +978,19 @@ namespace Radio_program_clock
             string sFontStyle = (commentFont.Style).ToString();
             if (sFontStyle.Contains("Bold"))
             {
-                bold = 1;
+                bold = iTextSharp.text.Font.BOLD;
             }
             if (sFontStyle.Contains("Underline"))
             {
-                underline = 4;
+                underline = iTextSharp.text.Font.UNDERLINE;
             }
             if (sFontStyle.Contains("Strikeout"))
             {
-                strikethrough = 8;
+                strikethrough = iTextSharp.text.Font.STRIKETHRU;
             }
             if (sFontStyle.Contains("Italic"))
             {
-                italic = 2;
+                italic = iTextSharp.text.Font.ITALIC;
             }
             int ret = 0;
             #region color
@@ -1030,7 +1030,7 @@ namespace Radio_program_clock
             double width = Math.Sqrt(h * h + dist * dist);
             double degree = (h / dist);
             double bangle = Math.Asin(degree);
-            bangle = 180.0 * bangle / 3.141592653589793;
+            bangle = 180.0 * bangle / Math.PI;
             float angle = (float)bangle;
             return angle;
         }
