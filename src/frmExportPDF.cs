@@ -71,8 +71,6 @@ namespace Radio_program_clock
                 String[] txt = Directory.GetFiles(sf, "*.?tf", SearchOption.AllDirectories);
                 for (int i = 0; i < txt.Length; i++)
                 {
-                    int pos = txt[i].LastIndexOf(@"\");
-                    string sFileName = txt[i].Remove(0, pos + 1);
                     FontFactory.Register(txt[i]);
                 }
                 Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
@@ -359,7 +357,6 @@ namespace Radio_program_clock
                                             Graphics g1 = this.CreateGraphics();
                                             SizeF segSize = g1.MeasureString(main.segmentsWork[i].Name, main.segmentsWork[i].Font);
                                             g1.Dispose();
-                                            float segHeight = segSize.Height;
                                             float angleR = getTextAnglePDF(new PointF(centerX, centerY), segSize);
 
                                             float angleT = 90 - main.segmentsWork[i - 1].Angle - (main.segmentsWork[i].Angle - main.segmentsWork[i - 1].Angle) / 2;
@@ -490,7 +487,7 @@ namespace Radio_program_clock
                         this.Cursor = Cursors.Default;
                         MessageBox.Show(sFileWithoutExt + exportToPDFMessage, exportToPDFToolStripMenuItem1);
                     }
-                    catch (IOException exw)
+                    catch (IOException)
                     {
                         MessageBox.Show(exportToPDFMessageError);
                     }
@@ -521,7 +518,6 @@ namespace Radio_program_clock
             float centerY = hP / 2;
 
             float imgCalcX = wP / util.returnNewSize(main.text[text].Size) * 0.8f;
-            int imgCalc = Convert.ToInt32(wP / util.returnNewSize(main.text[text].Size) * 0.8f);
             int bold = 0;
             int italic = 0;
             int strikethrough = 0;
@@ -552,7 +548,6 @@ namespace Radio_program_clock
             float LLy = 0;
             float URx = 0;
             float URy = 0;
-            int ret = 0;
             #region color
             int r = main.text[text].Color.Color.R;
             int g = main.text[text].Color.Color.G;
@@ -657,7 +652,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 2)
             {
@@ -667,7 +662,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 3)
             {
@@ -677,7 +672,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 4)
             {
@@ -687,7 +682,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 5)
             {
@@ -697,7 +692,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 6)
             {
@@ -707,7 +702,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 7)
             {
@@ -717,7 +712,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 8)
             {
@@ -727,7 +722,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 9)
             {
@@ -737,7 +732,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 10)
             {
@@ -747,7 +742,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 11)
             {
@@ -757,7 +752,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 12)
             {
@@ -767,7 +762,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 13)
             {
@@ -780,7 +775,7 @@ namespace Radio_program_clock
                 URy = hP - 10 - imgCalcX;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
         }
         public void drawTextsPDF(PdfContentByte cb, Document document)
@@ -809,7 +804,6 @@ namespace Radio_program_clock
             float centerY = hP / 2;
 
             float imgCalcX = wP / util.returnNewSize(main.images[image].ImageSize) * 0.8f;
-            int imgCalc = Convert.ToInt32(wP / util.returnNewSize(main.images[image].ImageSize) * 0.8d);
 
             Bitmap bmp = new Bitmap(main.images[image].Image);
             if (cboxGrayScale.Checked )
@@ -992,7 +986,6 @@ namespace Radio_program_clock
             {
                 italic = iTextSharp.text.Font.ITALIC;
             }
-            int ret = 0;
             #region color
             int r = main.comments[comm].ColorText.R;
             int g = main.comments[comm].ColorText.G;
@@ -1013,13 +1006,13 @@ namespace Radio_program_clock
             {
                 ct.AddText(new Phrase(comment2, FontFactory.GetFont(commentFont.Name, commentFont.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(commentPoint.X - 1, commentPoint.Y, commentPoint.X - txtSize1.Width, commentPoint.Y - txtSize1.Height, commentFont.Size, PdfContentByte.ALIGN_RIGHT);
-                ret = ct.Go();
+                ct.Go();
             }
             else
             {
                 ct.AddText(new Phrase(comment2, FontFactory.GetFont(commentFont.Name, commentFont.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(commentPoint.X + 1, commentPoint.Y, commentPoint.X + txtSize1.Width, commentPoint.Y - txtSize1.Height, commentFont.Size, PdfContentByte.ALIGN_LEFT);
-                ret = ct.Go();
+                ct.Go();
             }
         }
         public float getTextAnglePDF(PointF center, SizeF segFont)
@@ -1027,7 +1020,6 @@ namespace Radio_program_clock
             double dist = 250 - 10 - 20 - 9;
             if (dist < segFont.Height) dist = segFont.Height + 1;
             double h = segFont.Height / 2;
-            double width = Math.Sqrt(h * h + dist * dist);
             double degree = (h / dist);
             double bangle = Math.Asin(degree);
             bangle = 180.0 * bangle / Math.PI;
@@ -1072,7 +1064,6 @@ namespace Radio_program_clock
                         float h = doc.PageSize.Height;
                         float centerX = w / 2;
                         float centerY = h / 2;
-                        int outerRadius = 200;
                         filename = dlg.FileName.ToString();
                         int pos = filename.LastIndexOf(@"\");
                         string sFolder = filename.Remove(pos);
@@ -1091,7 +1082,7 @@ namespace Radio_program_clock
                         this.Cursor = Cursors.Default; //Cursor over form
                         MessageBox.Show(sFileWithoutExt + exportToPDFMessage ,exportToPDFToolStripMenuItem1);
                     }
-                    catch (IOException exw)
+                    catch (IOException)
                     {
                         MessageBox.Show(exportToPDFMessageError);
                     }

@@ -18,12 +18,10 @@ namespace Radio_program_clock
         int resolutionAfter = 0;
 
         Size originalSize = new Size(827, 1169);
-        SizeF newSize = new SizeF(0, 0);
 
         int realWidthFrom = 0;
         int realHeightFrom = 0;
 
-        int offcenter = 30;
         int offcentermiddle = 16;
 
         bool exportToImage = false;
@@ -113,9 +111,6 @@ namespace Radio_program_clock
 
                     Bitmap image = new Bitmap((int)(originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-                    newSize.Width = image.Size.Width;
-                    newSize.Height = image.Size.Height;
-
                     image.SetResolution(resolutionAfter, resolutionAfter);
 
                     Graphics e1 = Graphics.FromImage(image);
@@ -179,33 +174,24 @@ namespace Radio_program_clock
             Graphics g = e;
 
             //dpi
-            Pen inner = new Pen(Color.Black, 2 * dpiRatio);
-            Pen outer = new Pen(Color.Black, 2 * dpiRatio);
-
             Pen color12 = new Pen(main.layout.TwelveLineColor, 2 * dpiRatio);
             Pen colorOl = new Pen(main.layout.OuterLineColor, 2 * dpiRatio);
             Pen colorIl = new Pen(main.layout.InnerLineColor, 2 * dpiRatio);
             Pen colorMh = new Pen(main.layout.MinutesAndHoursColor, 2 * dpiRatio);
 
-            Pen clockBorder = new Pen(Color.Black, 1 * dpiRatio);
-
             int innerWidth = (int)(500 * dpiRatio);
             int outerWidth = (int)(470 * dpiRatio);
 
             float textDistanceFromMiddle = 230 * dpiRatio;
-            float pointerDistanceFromMiddle = 265 * dpiRatio;
             float pointerCenterWidth = 1;
             float gradientRadius = 250 * dpiRatio;
             float timeIndicatorPosition = 265 * dpiRatio;
             float ringSizeMultiplier = 1;
 
-            int realWidth = realWidthFrom;
-            int realHeight = realHeightFrom;
 
 
-
-            int middleX = realWidth / 2 - offcentermiddle;
-            int middleY = realHeight / 2 - offcentermiddle;
+            int middleX = realWidthFrom / 2 - offcentermiddle;
+            int middleY = realHeightFrom / 2 - offcentermiddle;
 
             PointF middle = new PointF(middleX, middleY);
 
@@ -366,7 +352,7 @@ namespace Radio_program_clock
             
 
             this.Cursor = Cursors.Default;
-            foreach (Pen pen in new[] { inner, outer, color12, colorOl, colorIl, colorMh, clockBorder }) pen.Dispose();
+            foreach (Pen pen in new[] { color12, colorOl, colorIl, colorMh }) pen.Dispose();
 
             exportToImage = false;
             preview.exportToImage = exportToImage;
