@@ -170,9 +170,9 @@ namespace Radio_program_clock
             this.pnlLeft.Name = "pnlLeft";
             this.pnlLeft.Size = new System.Drawing.Size(24, 24);
             this.pnlLeft.TabIndex = 16;
-            this.pnlLeft.MouseLeave += new System.EventHandler(this.pnlLeft_MouseLeave);
+            this.pnlLeft.MouseLeave += new System.EventHandler(this.pnlArrow_MouseLeave);
             this.pnlLeft.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pnlLeft_MouseClick);
-            this.pnlLeft.MouseEnter += new System.EventHandler(this.pnlRight_MouseEnter);
+            this.pnlLeft.MouseEnter += new System.EventHandler(this.pnlArrow_MouseEnter);
             // 
             // pnlRight
             // 
@@ -182,9 +182,9 @@ namespace Radio_program_clock
             this.pnlRight.Name = "pnlRight";
             this.pnlRight.Size = new System.Drawing.Size(24, 24);
             this.pnlRight.TabIndex = 17;
-            this.pnlRight.MouseLeave += new System.EventHandler(this.pnlLeft_MouseLeave);
+            this.pnlRight.MouseLeave += new System.EventHandler(this.pnlArrow_MouseLeave);
             this.pnlRight.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pnlRight_MouseClick);
-            this.pnlRight.MouseEnter += new System.EventHandler(this.pnlRight_MouseEnter);
+            this.pnlRight.MouseEnter += new System.EventHandler(this.pnlArrow_MouseEnter);
             // 
             // customMenuStrip1
             // 

@@ -113,12 +113,12 @@ namespace Radio_program_clock
 
                     image.SetResolution(resolutionAfter, resolutionAfter);
 
-                    Graphics e1 = Graphics.FromImage(image);
-                    e1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                    e1.Clear(Color.White);
+                    Graphics graphics = Graphics.FromImage(image);
+                    graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                    graphics.Clear(Color.White);
 
-                    this.drawToImage(e1);
-                    e1.Dispose();
+                    this.drawToImage(graphics);
+                    graphics.Dispose();
 
                     if (cboxGrayScale.Checked)
                     {
@@ -156,12 +156,12 @@ namespace Radio_program_clock
             }
         }
 
-        private void drawToImage(Graphics e)
+        private void drawToImage(Graphics g)
         {
-            drawWholeClockGraphic(e);
+            drawWholeClockGraphic(g);
         }
 
-        public void drawWholeClockGraphic(Graphics e)
+        public void drawWholeClockGraphic(Graphics g)
         {
             exportToImage = true;
             preview.exportToImage = exportToImage;
@@ -170,8 +170,6 @@ namespace Radio_program_clock
 
             realWidthFrom = (int)(originalSize.Width * dpiRatio);
             realHeightFrom = (int)(originalSize.Height * dpiRatio);
-
-            Graphics g = e;
 
             //dpi
             Pen color12 = new Pen(main.layout.TwelveLineColor, 2 * dpiRatio);
@@ -327,7 +325,7 @@ namespace Radio_program_clock
                     {
                         main.images[j].ResizedImageSize = csUtilities.ResizeImage(main.images[j].Image.Size, main.images[j].ImageSize, j, new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height));
 
-                        e.DrawImage(main.images[j].Image, main.images[j].ResizedImageSize);
+                        g.DrawImage(main.images[j].Image, main.images[j].ResizedImageSize);
 
                         main.images[j].ResizedImageSize = csUtilities.ResizeImage(main.images[j].Image.Size, main.images[j].ImageSize, j, new Rectangle(0, 0, main.PreviewLook.pictureBoxSize.Width, main.PreviewLook.pictureBoxSize.Height));
                     }
@@ -342,7 +340,7 @@ namespace Radio_program_clock
                     {
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height), main);
 
-                        using (Font font = frmMain.Scaled(main.text[j].Font, dpiRatio)) e.DrawString(main.text[j].Text, font, main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
+                        using (Font font = frmMain.Scaled(main.text[j].Font, dpiRatio)) g.DrawString(main.text[j].Text, font, main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
 
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, main.PreviewLook.pictureBoxSize.Width, main.PreviewLook.pictureBoxSize.Height), main);
                     }
@@ -358,12 +356,12 @@ namespace Radio_program_clock
             preview.exportToImage = exportToImage;
         }
 
-        private void pnlRight_MouseEnter(object sender, EventArgs e)
+        private void pnlArrow_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
         }
 
-        private void pnlLeft_MouseLeave(object sender, EventArgs e)
+        private void pnlArrow_MouseLeave(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
         }
