@@ -147,7 +147,7 @@ namespace Radio_program_clock
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     bf.Serialize(ms, liveClock);
 
-                    byte[] logoarray = ms.ToArray();
+                    byte[] settingsArray = ms.ToArray();
                     ms.Close();
 
                     if (connection.State == ConnectionState.Closed)
@@ -157,8 +157,8 @@ namespace Radio_program_clock
                     string sql = "insert into LiveClock_Settings (OLEValue, Name) values (@settings, @name)";
                     OleDbCommand comm = new OleDbCommand();
                     comm.CommandText = sql;
-                    comm.Parameters.Add(new OleDbParameter("@settings", OleDbType.LongVarBinary, logoarray.Length));
-                    comm.Parameters["@settings"].Value = logoarray;
+                    comm.Parameters.Add(new OleDbParameter("@settings", OleDbType.LongVarBinary, settingsArray.Length));
+                    comm.Parameters["@settings"].Value = settingsArray;
                     comm.Parameters.AddWithValue("@name", name);
                     comm.CommandType = CommandType.Text;
                     comm.Connection = connection;

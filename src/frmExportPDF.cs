@@ -67,11 +67,11 @@ namespace Radio_program_clock
                 String filename = "";
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "PDF Files (*.pdf)|*.pdf";
-                String sf = Directory.Exists("/usr/share/fonts") ? "/usr/share/fonts" : Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
-                String[] txt = Directory.GetFiles(sf, "*.?tf", SearchOption.AllDirectories);
-                for (int i = 0; i < txt.Length; i++)
+                String fontsFolder = Directory.Exists("/usr/share/fonts") ? "/usr/share/fonts" : Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
+                String[] fontFiles = Directory.GetFiles(fontsFolder, "*.?tf", SearchOption.AllDirectories);
+                for (int i = 0; i < fontFiles.Length; i++)
                 {
-                    FontFactory.Register(txt[i]);
+                    FontFactory.Register(fontFiles[i]);
                 }
                 Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
 
@@ -422,12 +422,12 @@ namespace Radio_program_clock
                             {
                                 minute = main.comments[i].Minute;
                                 second = main.comments[i].Second;
-                                float com = (float)main.comments[i].LineLength * 10 * (0.8f);
-                                PointF ptcom = new PointF(centerX, centerY);
+                                float lineLength = (float)main.comments[i].LineLength * 10 * (0.8f);
+                                PointF center = new PointF(centerX, centerY);
                                 float angleMinute = minute * 6;
                                 float angleSecond = second * 0.1f;
                                 float angle = angleMinute + angleSecond;
-                                PointF commentPoint = csUtilities.GetPoint(ptcom, com, -90 + angle);
+                                PointF commentPoint = csUtilities.GetPoint(center, lineLength, -90 + angle);
 
                                 int r = main.comments[i].ColorLine.R;
                                 int g = main.comments[i].ColorLine.G;
@@ -445,7 +445,7 @@ namespace Radio_program_clock
                                     cb.SetLineWidth(.75f);
                                 else
                                     cb.SetLineWidth(1);
-                                cb.MoveTo(ptcom.X, ptcom.Y);
+                                cb.MoveTo(center.X, center.Y);
                                 cb.LineTo(commentPoint.X, commentPoint.Y);
                                 cb.Stroke();
                                 drawCommentTextPDF(cb, commentPoint, minute, second, i, main.comments[i].Font, new RectangleF(0, 0, w, h));
