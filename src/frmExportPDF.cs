@@ -568,13 +568,11 @@ namespace Radio_program_clock
             if (text == 0)
             {
 
-                int align1 = 1;
-                align1 = align;
                 BaseFont baseFont = FontFactory.GetFont(main.text[text].Font.Name).BaseFont;
                 PointF newPTC = new PointF(0, 0);
                 string[] words = chopString(main.text[0].Text);
 
-                if (align1 == 1)
+                if (align == 1)
                 {
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
@@ -582,7 +580,7 @@ namespace Radio_program_clock
                     g1.Dispose();
                     newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
-                if (align1 == 2)
+                if (align == 2)
                 {
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
@@ -590,7 +588,7 @@ namespace Radio_program_clock
                     g1.Dispose();
                     newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
-                if (align1 == 3)
+                if (align == 3)
                 {
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
@@ -623,17 +621,17 @@ namespace Radio_program_clock
                     cb.BeginText();
                     cb.SetFontAndSize(baseFont, main.text[text].Size);
 
-                    if (align1 == 1)
+                    if (align == 1)
                     {
                         newPTC.X -= maxWidth / 2 / 2;
                         cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, words[j], newPTC.X, newPTC.Y - txtSize.Height / 2, 0);
                         newPTC.X += maxWidth / 2 / 2;
                     }
-                    if (align1 == 2)
+                    if (align == 2)
                     {
                         cb.ShowTextAligned(PdfContentByte.ALIGN_CENTER, words[j], newPTC.X, newPTC.Y - txtSize.Height / 2, 0);
                     }
-                    if (align1 == 3)
+                    if (align == 3)
                     {
                         newPTC.X += maxWidth / 2 / 2;
                         cb.ShowTextAligned(PdfContentByte.ALIGN_RIGHT, words[j], newPTC.X, newPTC.Y - txtSize.Height / 2, 0);
