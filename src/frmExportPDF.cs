@@ -67,13 +67,11 @@ namespace Radio_program_clock
                 String filename = "";
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "PDF Files (*.pdf)|*.pdf";
-                String sf = Directory.Exists("/usr/share/fonts") ? "/usr/share/fonts" : Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
-                String[] txt = Directory.GetFiles(sf, "*.?tf", SearchOption.AllDirectories);
-                for (int i = 0; i < txt.Length; i++)
+                String fontsFolder = Directory.Exists("/usr/share/fonts") ? "/usr/share/fonts" : Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
+                String[] fontFiles = Directory.GetFiles(fontsFolder, "*.?tf", SearchOption.AllDirectories);
+                for (int i = 0; i < fontFiles.Length; i++)
                 {
-                    int pos = txt[i].LastIndexOf(@"\");
-                    string sFileName = txt[i].Remove(0, pos + 1);
-                    FontFactory.Register(txt[i]);
+                    FontFactory.Register(fontFiles[i]);
                 }
                 Document doc = new Document(PageSize.A4, 0, 0, 0, 0);
 
@@ -103,7 +101,7 @@ namespace Radio_program_clock
 
                         #region segTitle
 
-                        int NumberOfRegions = (int)(main.segmentsWork.Count) - 1;
+                        int NumberOfRegions = main.segmentsWork.Count - 1;
                         int CurrentRegion = NumberOfRegions;
                         for (int i = NumberOfRegions; i >= 1; i--)
                         {
@@ -120,7 +118,7 @@ namespace Radio_program_clock
                                     int gray = 0;
                                     if (cboxGrayScale.Checked == true)
                                     {
-                                        gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                        gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                         r = gray;
                                         g = gray;
                                         b = gray;
@@ -177,7 +175,7 @@ namespace Radio_program_clock
                                 float xPosition = (float)Math.Cos(2 * Math.PI * i / 360) * outerRadius + centerX;
                                 float yPosition = -(float)Math.Sin(2 * Math.PI * i / 360) * outerRadius + centerY;
 
-                                cb.SetColorStroke(new iTextSharp.text.Color((int)main.layout.MinutesAndHoursColor.R, (int)main.layout.MinutesAndHoursColor.G, (int)main.layout.MinutesAndHoursColor.B));
+                                cb.SetColorStroke(new iTextSharp.text.Color(main.layout.MinutesAndHoursColor.R, main.layout.MinutesAndHoursColor.G, main.layout.MinutesAndHoursColor.B));
                                 cb.SetLineWidth(1);
                                 cb.MoveTo(centerX, centerY);
                                 cb.LineTo(xPosition, yPosition);
@@ -188,7 +186,7 @@ namespace Radio_program_clock
                                 float xPosition = (float)Math.Cos(2 * Math.PI * i / 360) * outerRadius + centerX;
                                 float yPosition = -(float)Math.Sin(2 * Math.PI * i / 360) * outerRadius + centerY;
 
-                                cb.SetColorStroke(new iTextSharp.text.Color((int)main.layout.MinutesAndHoursColor.R, (int)main.layout.MinutesAndHoursColor.G, (int)main.layout.MinutesAndHoursColor.B));
+                                cb.SetColorStroke(new iTextSharp.text.Color(main.layout.MinutesAndHoursColor.R, main.layout.MinutesAndHoursColor.G, main.layout.MinutesAndHoursColor.B));
                                 cb.SetLineWidth(2);
                                 cb.MoveTo(centerX, centerY);
                                 cb.LineTo(xPosition, yPosition);
@@ -223,7 +221,7 @@ namespace Radio_program_clock
                                     int gray = 0;
                                     if (cboxGrayScale.Checked == true)
                                     {
-                                        gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                        gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                         r = gray;
                                         g = gray;
                                         b = gray;
@@ -264,7 +262,7 @@ namespace Radio_program_clock
                                 }
                                 if (main.layout.SegmentSeparatorBlack == 1)
                                 {
-                                    cb.SetColorStroke(new iTextSharp.text.Color((int)main.layout.SegmentSeparatorColor.R, (int)main.layout.SegmentSeparatorColor.G, (int)main.layout.SegmentSeparatorColor.B));
+                                    cb.SetColorStroke(new iTextSharp.text.Color(main.layout.SegmentSeparatorColor.R, main.layout.SegmentSeparatorColor.G, main.layout.SegmentSeparatorColor.B));
                                     cb.SetLineWidth(1);
                                     cb.MoveTo(centerX, centerY);
                                     cb.LineTo(centerX, centerY + outerRadius);
@@ -290,7 +288,7 @@ namespace Radio_program_clock
                                         int gray = 0;
                                         if (cboxGrayScale.Checked == true)
                                         {
-                                            gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                            gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                             r = gray;
                                             g = gray;
                                             b = gray;
@@ -312,7 +310,7 @@ namespace Radio_program_clock
                                         int gray = 0;
                                         if (cboxGrayScale.Checked == true)
                                         {
-                                            gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                            gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                             r = gray;
                                             g = gray;
                                             b = gray;
@@ -329,7 +327,7 @@ namespace Radio_program_clock
                                         g1.Dispose();
                                         float angleR = getTextAnglePDF(new PointF(centerX, centerY), segSize);
 
-                                        float angleT = 90 - (float)(main.segmentsWork[i - 1].Angle);
+                                        float angleT = 90 - main.segmentsWork[i - 1].Angle;
                                         PointF ptL = csUtilities.GetPoint(new PointF(centerX, centerY), outerRadius + 11, (90 - angleT - 90) + angleR / 2.5f);
                                         PointF ptR = csUtilities.GetPoint(new PointF(centerX, centerY), outerRadius + 11, (90 - angleT - 90) - angleR / 2.5f);
 
@@ -350,7 +348,7 @@ namespace Radio_program_clock
                                         {
 
                                             BaseFont baseFont = FontFactory.GetFont(main.segmentsWork[i].Font.Name).BaseFont;
-                                            cb.SetRGBColorFill((int)main.segmentsWork[i].TextColor.Color.R, (int)main.segmentsWork[i].TextColor.Color.G, (int)main.segmentsWork[i].TextColor.Color.B);
+                                            cb.SetRGBColorFill(main.segmentsWork[i].TextColor.Color.R, main.segmentsWork[i].TextColor.Color.G, main.segmentsWork[i].TextColor.Color.B);
 
                                             cb.BeginText();
                                             cb.SetFontAndSize(baseFont, main.segmentsWork[i].Font.Size);
@@ -359,7 +357,6 @@ namespace Radio_program_clock
                                             Graphics g1 = this.CreateGraphics();
                                             SizeF segSize = g1.MeasureString(main.segmentsWork[i].Name, main.segmentsWork[i].Font);
                                             g1.Dispose();
-                                            float segHeight = segSize.Height;
                                             float angleR = getTextAnglePDF(new PointF(centerX, centerY), segSize);
 
                                             float angleT = 90 - main.segmentsWork[i - 1].Angle - (main.segmentsWork[i].Angle - main.segmentsWork[i - 1].Angle) / 2;
@@ -393,21 +390,21 @@ namespace Radio_program_clock
                         if (main.layout.OuterLine == 1)
                         {
                             cb.SetLineWidth(2);
-                            cb.SetRGBColorStroke((int)main.layout.OuterLineColor.R, (int)main.layout.OuterLineColor.G, (int)main.layout.OuterLineColor.B);
+                            cb.SetRGBColorStroke(main.layout.OuterLineColor.R, main.layout.OuterLineColor.G, main.layout.OuterLineColor.B);
                             cb.Circle(centerX, centerY, outerRadius);
                             cb.Stroke();
                         }
                         if (main.layout.InnerLine == 1)
                         {
                             cb.SetLineWidth(1);
-                            cb.SetRGBColorStroke((int)main.layout.InnerLineColor.R, (int)main.layout.InnerLineColor.G, (int)main.layout.InnerLineColor.B);
+                            cb.SetRGBColorStroke(main.layout.InnerLineColor.R, main.layout.InnerLineColor.G, main.layout.InnerLineColor.B);
                             cb.Circle(centerX, centerY, outerRadius - 10);
                             cb.Stroke();
                         }
                         if (main.layout.TwelveLine == 1)
                         {
                             cb.SetLineWidth(2);
-                            cb.SetRGBColorStroke((int)main.layout.TwelveLineColor.R, (int)main.layout.TwelveLineColor.G, (int)main.layout.TwelveLineColor.B);
+                            cb.SetRGBColorStroke(main.layout.TwelveLineColor.R, main.layout.TwelveLineColor.G, main.layout.TwelveLineColor.B);
                             cb.MoveTo(centerX, centerY);
                             cb.LineTo(centerX, centerY + outerRadius);
                             cb.Stroke();
@@ -425,12 +422,12 @@ namespace Radio_program_clock
                             {
                                 minute = main.comments[i].Minute;
                                 second = main.comments[i].Second;
-                                float com = (float)main.comments[i].LineLength * 10 * (0.8f);
-                                PointF ptcom = new PointF(centerX, centerY);
+                                float lineLength = (float)main.comments[i].LineLength * 10 * (0.8f);
+                                PointF center = new PointF(centerX, centerY);
                                 float angleMinute = minute * 6;
                                 float angleSecond = second * 0.1f;
                                 float angle = angleMinute + angleSecond;
-                                PointF commentPoint = csUtilities.GetPoint(ptcom, com, -90 + angle);
+                                PointF commentPoint = csUtilities.GetPoint(center, lineLength, -90 + angle);
 
                                 int r = main.comments[i].ColorLine.R;
                                 int g = main.comments[i].ColorLine.G;
@@ -438,7 +435,7 @@ namespace Radio_program_clock
                                 int gray = 0;
                                 if (cboxGrayScale.Checked == true)
                                 {
-                                    gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                                    gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                                     r = gray;
                                     g = gray;
                                     b = gray;
@@ -448,7 +445,7 @@ namespace Radio_program_clock
                                     cb.SetLineWidth(.75f);
                                 else
                                     cb.SetLineWidth(1);
-                                cb.MoveTo(ptcom.X, ptcom.Y);
+                                cb.MoveTo(center.X, center.Y);
                                 cb.LineTo(commentPoint.X, commentPoint.Y);
                                 cb.Stroke();
                                 drawCommentTextPDF(cb, commentPoint, minute, second, i, main.comments[i].Font, new RectangleF(0, 0, w, h));
@@ -460,14 +457,14 @@ namespace Radio_program_clock
                         #region ring
                         if (main.layout.RingStyle == 1)
                         {
-                            cb.SetRGBColorFill((int)main.layout.RingColor.R, (int)main.layout.RingColor.G, (int)main.layout.RingColor.B);
+                            cb.SetRGBColorFill(main.layout.RingColor.R, main.layout.RingColor.G, main.layout.RingColor.B);
                             cb.Circle(centerX, centerY, main.layout.RingSize * 2);
                             cb.Fill();
                             if (main.layout.RingLine == 1)
                             {
                                 cb.SetLineWidth(1);
 
-                                cb.SetRGBColorStroke((int)main.layout.RingLineColor.R, (int)main.layout.RingLineColor.G, (int)main.layout.RingLineColor.B);
+                                cb.SetRGBColorStroke(main.layout.RingLineColor.R, main.layout.RingLineColor.G, main.layout.RingLineColor.B);
                                 cb.Circle(centerX, centerY, main.layout.RingSize * 2);
                                 cb.Stroke();
                             }
@@ -490,7 +487,7 @@ namespace Radio_program_clock
                         this.Cursor = Cursors.Default;
                         MessageBox.Show(sFileWithoutExt + exportToPDFMessage, exportToPDFToolStripMenuItem1);
                     }
-                    catch (IOException exw)
+                    catch (IOException)
                     {
                         MessageBox.Show(exportToPDFMessageError);
                     }
@@ -521,7 +518,6 @@ namespace Radio_program_clock
             float centerY = hP / 2;
 
             float imgCalcX = wP / util.returnNewSize(main.text[text].Size) * 0.8f;
-            int imgCalc = Convert.ToInt32(wP / util.returnNewSize(main.text[text].Size) * 0.8f);
             int bold = 0;
             int italic = 0;
             int strikethrough = 0;
@@ -530,19 +526,19 @@ namespace Radio_program_clock
             string sFontStyle = (main.text[text].Font.Style).ToString();
             if (sFontStyle.Contains("Bold"))
             {
-                bold = 1;
+                bold = iTextSharp.text.Font.BOLD;
             }
             if (sFontStyle.Contains("Underline"))
             {
-                underline = 4;
+                underline = iTextSharp.text.Font.UNDERLINE;
             }
             if (sFontStyle.Contains("Strikeout"))
             {
-                strikethrough = 8;
+                strikethrough = iTextSharp.text.Font.STRIKETHRU;
             }
             if (sFontStyle.Contains("Italic"))
             {
-                italic = 2;
+                italic = iTextSharp.text.Font.ITALIC;
             }
 
             int align = 0;
@@ -552,7 +548,6 @@ namespace Radio_program_clock
             float LLy = 0;
             float URx = 0;
             float URy = 0;
-            int ret = 0;
             #region color
             int r = main.text[text].Color.Color.R;
             int g = main.text[text].Color.Color.G;
@@ -560,7 +555,7 @@ namespace Radio_program_clock
             int gray = 0;
             if (cboxGrayScale.Checked == true)
             {
-                gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                 r = gray;
                 g = gray;
                 b = gray;
@@ -573,35 +568,33 @@ namespace Radio_program_clock
             if (text == 0)
             {
 
-                int align1 = 1;
-                align1 = align;
                 BaseFont baseFont = FontFactory.GetFont(main.text[text].Font.Name).BaseFont;
                 PointF newPTC = new PointF(0, 0);
                 string[] words = chopString(main.text[0].Text);
 
-                if (align1 == 1)
+                if (align == 1)
                 {
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
                     g1.Dispose();
-                    newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
+                    newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
-                if (align1 == 2)
+                if (align == 2)
                 {
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
                     g1.Dispose();
-                    newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
+                    newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
-                if (align1 == 3)
+                if (align == 3)
                 {
                     SizeF txtSize = new SizeF();
                     Graphics g1 = this.CreateGraphics();
                     txtSize = g1.MeasureString(words[0], main.text[text].Font);
                     g1.Dispose();
-                    newPTC = new PointF((float)(centerX), (float)(centerY + words.Length * txtSize.Height / 2 / 2));
+                    newPTC = new PointF(centerX, centerY + words.Length * txtSize.Height / 2 / 2);
                 }
 
                 float[] arrWidth = new float[words.Length];
@@ -626,19 +619,19 @@ namespace Radio_program_clock
                     g1.Dispose();
 
                     cb.BeginText();
-                    cb.SetFontAndSize(baseFont, (float)main.text[text].Size);
+                    cb.SetFontAndSize(baseFont, main.text[text].Size);
 
-                    if (align1 == 1)
+                    if (align == 1)
                     {
                         newPTC.X -= maxWidth / 2 / 2;
                         cb.ShowTextAligned(PdfContentByte.ALIGN_LEFT, words[j], newPTC.X, newPTC.Y - txtSize.Height / 2, 0);
                         newPTC.X += maxWidth / 2 / 2;
                     }
-                    if (align1 == 2)
+                    if (align == 2)
                     {
                         cb.ShowTextAligned(PdfContentByte.ALIGN_CENTER, words[j], newPTC.X, newPTC.Y - txtSize.Height / 2, 0);
                     }
-                    if (align1 == 3)
+                    if (align == 3)
                     {
                         newPTC.X += maxWidth / 2 / 2;
                         cb.ShowTextAligned(PdfContentByte.ALIGN_RIGHT, words[j], newPTC.X, newPTC.Y - txtSize.Height / 2, 0);
@@ -657,7 +650,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 2)
             {
@@ -667,7 +660,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 3)
             {
@@ -677,7 +670,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 4)
             {
@@ -687,7 +680,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 5)
             {
@@ -697,7 +690,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 6)
             {
@@ -707,7 +700,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 7)
             {
@@ -717,7 +710,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 8)
             {
@@ -727,7 +720,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 9)
             {
@@ -737,7 +730,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 10)
             {
@@ -747,7 +740,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 11)
             {
@@ -757,7 +750,7 @@ namespace Radio_program_clock
                 URy = hP - 10;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 12)
             {
@@ -767,7 +760,7 @@ namespace Radio_program_clock
                 URy = 10 + imgCalcX + 36;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
             if (text == 13)
             {
@@ -780,7 +773,7 @@ namespace Radio_program_clock
                 URy = hP - 10 - imgCalcX;
                 ct.AddText(new Phrase(main.text[text].Text, FontFactory.GetFont(main.text[text].Font.Name, main.text[text].Font.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(LLx, LLy, URx, URy, main.text[text].Font.Size, align);
-                ret = ct.Go();
+                ct.Go();
             }
         }
         public void drawTextsPDF(PdfContentByte cb, Document document)
@@ -809,7 +802,6 @@ namespace Radio_program_clock
             float centerY = hP / 2;
 
             float imgCalcX = wP / util.returnNewSize(main.images[image].ImageSize) * 0.8f;
-            int imgCalc = Convert.ToInt32(wP / util.returnNewSize(main.images[image].ImageSize) * 0.8d);
 
             Bitmap bmp = new Bitmap(main.images[image].Image);
             if (cboxGrayScale.Checked )
@@ -967,7 +959,7 @@ namespace Radio_program_clock
                 comment2 = comment;
             }
 
-            commentPoint = new PointF((float)commentPoint.X, (float)commentPoint.Y + txtSize.Height / 3);
+            commentPoint = new PointF(commentPoint.X, commentPoint.Y + txtSize.Height / 3);
             SizeF txtSize1 = g1.MeasureString(comment2, commentFont);
             g1.Dispose();
             int bold = 0;
@@ -978,21 +970,20 @@ namespace Radio_program_clock
             string sFontStyle = (commentFont.Style).ToString();
             if (sFontStyle.Contains("Bold"))
             {
-                bold = 1;
+                bold = iTextSharp.text.Font.BOLD;
             }
             if (sFontStyle.Contains("Underline"))
             {
-                underline = 4;
+                underline = iTextSharp.text.Font.UNDERLINE;
             }
             if (sFontStyle.Contains("Strikeout"))
             {
-                strikethrough = 8;
+                strikethrough = iTextSharp.text.Font.STRIKETHRU;
             }
             if (sFontStyle.Contains("Italic"))
             {
-                italic = 2;
+                italic = iTextSharp.text.Font.ITALIC;
             }
-            int ret = 0;
             #region color
             int r = main.comments[comm].ColorText.R;
             int g = main.comments[comm].ColorText.G;
@@ -1000,7 +991,7 @@ namespace Radio_program_clock
             int gray = 0;
             if (cboxGrayScale.Checked == true)
             {
-                gray = (int)((double)r * 0.3 + (double)g * 0.59 + (double)b * 0.11);
+                gray = (int)(r * 0.3 + g * 0.59 + b * 0.11);
                 r = gray;
                 g = gray;
                 b = gray;
@@ -1013,13 +1004,13 @@ namespace Radio_program_clock
             {
                 ct.AddText(new Phrase(comment2, FontFactory.GetFont(commentFont.Name, commentFont.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(commentPoint.X - 1, commentPoint.Y, commentPoint.X - txtSize1.Width, commentPoint.Y - txtSize1.Height, commentFont.Size, PdfContentByte.ALIGN_RIGHT);
-                ret = ct.Go();
+                ct.Go();
             }
             else
             {
                 ct.AddText(new Phrase(comment2, FontFactory.GetFont(commentFont.Name, commentFont.Size, superscript | bold | italic | strikethrough | underline)));
                 ct.SetSimpleColumn(commentPoint.X + 1, commentPoint.Y, commentPoint.X + txtSize1.Width, commentPoint.Y - txtSize1.Height, commentFont.Size, PdfContentByte.ALIGN_LEFT);
-                ret = ct.Go();
+                ct.Go();
             }
         }
         public float getTextAnglePDF(PointF center, SizeF segFont)
@@ -1027,10 +1018,9 @@ namespace Radio_program_clock
             double dist = 250 - 10 - 20 - 9;
             if (dist < segFont.Height) dist = segFont.Height + 1;
             double h = segFont.Height / 2;
-            double width = Math.Sqrt(h * h + dist * dist);
             double degree = (h / dist);
             double bangle = Math.Asin(degree);
-            bangle = 180.0 * bangle / 3.141592653589793;
+            bangle = 180.0 * bangle / Math.PI;
             float angle = (float)bangle;
             return angle;
         }
@@ -1072,7 +1062,6 @@ namespace Radio_program_clock
                         float h = doc.PageSize.Height;
                         float centerX = w / 2;
                         float centerY = h / 2;
-                        int outerRadius = 200;
                         filename = dlg.FileName.ToString();
                         int pos = filename.LastIndexOf(@"\");
                         string sFolder = filename.Remove(pos);
@@ -1091,7 +1080,7 @@ namespace Radio_program_clock
                         this.Cursor = Cursors.Default; //Cursor over form
                         MessageBox.Show(sFileWithoutExt + exportToPDFMessage ,exportToPDFToolStripMenuItem1);
                     }
-                    catch (IOException exw)
+                    catch (IOException)
                     {
                         MessageBox.Show(exportToPDFMessageError);
                     }

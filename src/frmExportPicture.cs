@@ -18,12 +18,10 @@ namespace Radio_program_clock
         int resolutionAfter = 0;
 
         Size originalSize = new Size(827, 1169);
-        SizeF newSize = new SizeF(0, 0);
 
         int realWidthFrom = 0;
         int realHeightFrom = 0;
 
-        int offcenter = 30;
         int offcentermiddle = 16;
 
         bool exportToImage = false;
@@ -111,19 +109,16 @@ namespace Radio_program_clock
                     }
                     this.Cursor = Cursors.WaitCursor;
 
-                    Bitmap image = new Bitmap((int)(@originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(@originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
-
-                    newSize.Width = image.Size.Width;
-                    newSize.Height = image.Size.Height;
+                    Bitmap image = new Bitmap((int)(originalSize.Width * (resolutionAfter / (float)resolutionDefault)), (int)(originalSize.Height * (resolutionAfter / (float)resolutionDefault)), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
                     image.SetResolution(resolutionAfter, resolutionAfter);
 
-                    Graphics e1 = Graphics.FromImage(image);
-                    e1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                    e1.Clear(Color.White);
+                    Graphics graphics = Graphics.FromImage(image);
+                    graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                    graphics.Clear(Color.White);
 
-                    this.drawToImage(e1);
-                    e1.Dispose();
+                    this.drawToImage(graphics);
+                    graphics.Dispose();
 
                     if (cboxGrayScale.Checked)
                     {
@@ -161,51 +156,40 @@ namespace Radio_program_clock
             }
         }
 
-        private void drawToImage(Graphics e)
+        private void drawToImage(Graphics g)
         {
-            drawWholeClockGraphic(e);
+            drawWholeClockGraphic(g);
         }
 
-        public void drawWholeClockGraphic(Graphics e)
+        public void drawWholeClockGraphic(Graphics g)
         {
             exportToImage = true;
             preview.exportToImage = exportToImage;
 
             dpiRatio = resolutionAfter / (float)resolutionDefault;
 
-            realWidthFrom = (int)(@originalSize.Width * dpiRatio);
-            realHeightFrom = (int)(@originalSize.Height * dpiRatio);
-
-            Graphics g = e;
+            realWidthFrom = (int)(originalSize.Width * dpiRatio);
+            realHeightFrom = (int)(originalSize.Height * dpiRatio);
 
             //dpi
-            Pen inner = new Pen(Color.Black, 2 * dpiRatio);
-            Pen outer = new Pen(Color.Black, 2 * dpiRatio);
-
             Pen color12 = new Pen(main.layout.TwelveLineColor, 2 * dpiRatio);
             Pen colorOl = new Pen(main.layout.OuterLineColor, 2 * dpiRatio);
             Pen colorIl = new Pen(main.layout.InnerLineColor, 2 * dpiRatio);
             Pen colorMh = new Pen(main.layout.MinutesAndHoursColor, 2 * dpiRatio);
 
-            Pen clockBorder = new Pen(Color.Black, 1 * dpiRatio);
-
             int innerWidth = (int)(500 * dpiRatio);
             int outerWidth = (int)(470 * dpiRatio);
 
             float textDistanceFromMiddle = 230 * dpiRatio;
-            float pointerDistanceFromMiddle = 265 * dpiRatio;
             float pointerCenterWidth = 1;
             float gradientRadius = 250 * dpiRatio;
             float timeIndicatorPosition = 265 * dpiRatio;
             float ringSizeMultiplier = 1;
 
-            int realWidth = realWidthFrom;
-            int realHeight = realHeightFrom;
 
 
-
-            int middleX = realWidth / 2 - offcentermiddle;
-            int middleY = realHeight / 2 - offcentermiddle;
+            int middleX = realWidthFrom / 2 - offcentermiddle;
+            int middleY = realHeightFrom / 2 - offcentermiddle;
 
             PointF middle = new PointF(middleX, middleY);
 
@@ -275,8 +259,8 @@ namespace Radio_program_clock
 
                         if (main.segmentsWork[i].DisplayTime == DisplayYN.Y)
                         {
-                            String timeText = csUtilities.TimeToString(@main.segmentsWork[i - 1].EndMinute, @main.segmentsWork[i - 1].EndSecond);
-                            using (Font font = frmMain.Scaled(main.pointer.Font, dpiRatio)) main.drawTime(g, font, middle, timeText, 90 - @main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
+                            String timeText = csUtilities.TimeToString(main.segmentsWork[i - 1].EndMinute, main.segmentsWork[i - 1].EndSecond);
+                            using (Font font = frmMain.Scaled(main.pointer.Font, dpiRatio)) main.drawTime(g, font, middle, timeText, 90 - main.segmentsWork[i - 1].Angle, timeIndicatorPosition);
                         }
 
                         if (main.segmentsWork[i].DisplaySegmentName == DisplayYN.Y)
@@ -324,7 +308,7 @@ namespace Radio_program_clock
 
             if (cboxExportWithComments.Checked)
             {
-                if (@main.comments.Count > 0) main.PaintCommentsBigPicture(g, middle, ringSizeMultiplier, dpiRatio, false, true, new Size(realWidthFrom, realHeightFrom));
+                if (main.comments.Count > 0) main.PaintCommentsBigPicture(g, middle, ringSizeMultiplier, dpiRatio, false, true, new Size(realWidthFrom, realHeightFrom));
             }
 
             if (main.layout.RingStyle == 1)
@@ -341,7 +325,7 @@ namespace Radio_program_clock
                     {
                         main.images[j].ResizedImageSize = csUtilities.ResizeImage(main.images[j].Image.Size, main.images[j].ImageSize, j, new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height));
 
-                        e.DrawImage(main.images[j].Image, main.images[j].ResizedImageSize);
+                        g.DrawImage(main.images[j].Image, main.images[j].ResizedImageSize);
 
                         main.images[j].ResizedImageSize = csUtilities.ResizeImage(main.images[j].Image.Size, main.images[j].ImageSize, j, new Rectangle(0, 0, main.PreviewLook.pictureBoxSize.Width, main.PreviewLook.pictureBoxSize.Height));
                     }
@@ -356,7 +340,7 @@ namespace Radio_program_clock
                     {
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height), main);
 
-                        using (Font font = frmMain.Scaled(main.text[j].Font, dpiRatio)) e.DrawString(main.text[j].Text, font, main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
+                        using (Font font = frmMain.Scaled(main.text[j].Font, dpiRatio)) g.DrawString(main.text[j].Text, font, main.text[j].Color, main.text[j].ResizedTextSize, main.text[j].stringFormat);
 
                         main.text[j].ResizedTextSize = csUtilities.ResizeText(main.text[j].Size, j, new Rectangle((int)rect.X, (int)rect.Y, main.PreviewLook.pictureBoxSize.Width, main.PreviewLook.pictureBoxSize.Height), main);
                     }
@@ -366,18 +350,18 @@ namespace Radio_program_clock
             
 
             this.Cursor = Cursors.Default;
-            foreach (Pen pen in new[] { inner, outer, color12, colorOl, colorIl, colorMh, clockBorder }) pen.Dispose();
+            foreach (Pen pen in new[] { color12, colorOl, colorIl, colorMh }) pen.Dispose();
 
             exportToImage = false;
             preview.exportToImage = exportToImage;
         }
 
-        private void pnlRight_MouseEnter(object sender, EventArgs e)
+        private void pnlArrow_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
         }
 
-        private void pnlLeft_MouseLeave(object sender, EventArgs e)
+        private void pnlArrow_MouseLeave(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Default;
         }
