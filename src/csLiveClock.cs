@@ -324,9 +324,9 @@ namespace Radio_program_clock
         private void SaveNextSegmentFlashingFont()
         {
 
-            string insert = "update config set OLEValue = @font where type = 21";
-            string update = "insert into config (OLEValue, type) values (@font,'21')";
-            csFont.SaveFont(main.cs_Connection, update, insert, true, NextSegmentFlashingFont);
+            string update = "update config set OLEValue = @font where type = 21";
+            string insert = "insert into config (OLEValue, type) values (@font,'21')";
+            csFont.SaveFont(main.cs_Connection, insert, update, true, NextSegmentFlashingFont);
         }
 
         /**********************************************************************/
@@ -539,9 +539,9 @@ namespace Radio_program_clock
         private void SaveCurrentSegmentFlashingFont()
         {
 
-            string insert = "update config set OLEValue = @font where type = 22";
-            string update = "insert into config (OLEValue, type) values (@font,'22')";
-            csFont.SaveFont(main.cs_Connection, update, insert, true, CurrentSegmentFlashingFont);
+            string update = "update config set OLEValue = @font where type = 22";
+            string insert = "insert into config (OLEValue, type) values (@font,'22')";
+            csFont.SaveFont(main.cs_Connection, insert, update, true, CurrentSegmentFlashingFont);
         }
 
         /**********************************************************************/
@@ -901,9 +901,9 @@ namespace Radio_program_clock
         private void SaveCurrentTimeFont()
         {
 
-            string insert = "update config set OLEValue = @font where type = 15";
-            string update = "insert into config (OLEValue, type) values (@font,'15')";
-            csFont.SaveFont(main.cs_Connection, update, insert, true, CurrentTimeFont);
+            string update = "update config set OLEValue = @font where type = 15";
+            string insert = "insert into config (OLEValue, type) values (@font,'15')";
+            csFont.SaveFont(main.cs_Connection, insert, update, true, CurrentTimeFont);
         }
         //---
 
