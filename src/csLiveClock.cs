@@ -139,15 +139,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = NextSegmentFlashing ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 5";
+                String boolvalue = NextSegmentFlashing ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 5";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('5'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('5'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -356,15 +356,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = CurrentSegmentFlashing ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 7";
+                String boolvalue = CurrentSegmentFlashing ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 7";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('7'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('7'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -570,15 +570,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = AlwaysOnTop ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 9";
+                String boolvalue = AlwaysOnTop ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 9";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('9'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('9'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -618,15 +618,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = FramelessClock ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 10";
+                String boolvalue = FramelessClock ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 10";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('10'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('10'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -665,15 +665,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = ShowComments ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 23";
+                String boolvalue = ShowComments ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 23";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('23'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('23'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -809,8 +809,8 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = HourFormat24 ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 13";
+                String boolvalue = HourFormat24 ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 13";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
@@ -818,7 +818,7 @@ namespace Radio_program_clock
 
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('13'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('13'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
