@@ -11,8 +11,8 @@ namespace Radio_program_clock
         private bool firstRun = true;
         //-------------------------
 
-        public delegate void HourFormatChangeDelegate();
-        [field:NonSerialized] public event HourFormatChangeDelegate HourFormatChange;
+        public delegate void ClockChangeDelegate();
+        [field:NonSerialized] public event ClockChangeDelegate ClockChange;
 
         public delegate void FrameChangeDelegate();
         [field:NonSerialized] public event FrameChangeDelegate FrameChange;
@@ -126,8 +126,8 @@ namespace Radio_program_clock
                 _NextSegmentFlashing = value;
 
                 if (old != _NextSegmentFlashing)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -266,8 +266,8 @@ namespace Radio_program_clock
                 _NextSegmentFlashingColor = value;
 
                 if (old != _NextSegmentFlashingColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -314,8 +314,8 @@ namespace Radio_program_clock
                 _NextSegmentFlashingFont = value;
 
                 if (old != _NextSegmentFlashingFont)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveNextSegmentFlashingFont();
@@ -344,8 +344,8 @@ namespace Radio_program_clock
                 bool old = _CurrentSegmentFlashing;
                 _CurrentSegmentFlashing = value;
                 if (old != _CurrentSegmentFlashing)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentSegmentFlashing();
@@ -481,8 +481,8 @@ namespace Radio_program_clock
                 _CurrentSegmentFlashingColor = value;
 
                 if (old != _CurrentSegmentFlashingColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -529,8 +529,8 @@ namespace Radio_program_clock
                 _CurrentSegmentFlashingFont = value;
 
                 if (old != _CurrentSegmentFlashingFont)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentSegmentFlashingFont();
@@ -558,8 +558,8 @@ namespace Radio_program_clock
                 bool old = _AlwaysOnTop;
                 _AlwaysOnTop = value;
                 if (old != _AlwaysOnTop)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveAlwaysOnTop();
@@ -653,8 +653,8 @@ namespace Radio_program_clock
                 bool old = _ShowComments;
                 _ShowComments = value;
                 if (old != _ShowComments)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveShowComments();
@@ -701,8 +701,8 @@ namespace Radio_program_clock
                 _FramelessClockColor = value;
 
                 if (old != _FramelessClockColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -749,8 +749,8 @@ namespace Radio_program_clock
                 _Zoom = value;
 
                 if (old != _Zoom)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveZoom();
@@ -797,8 +797,8 @@ namespace Radio_program_clock
                 _HourFormat24 = value;
 
                 if (old != _HourFormat24)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveHourFormat24();
@@ -844,8 +844,8 @@ namespace Radio_program_clock
                 Color old = _CurrentTimeColor;
                 _CurrentTimeColor = value;
                 if (old != _CurrentTimeColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentTimeColor();
@@ -891,8 +891,8 @@ namespace Radio_program_clock
                 _CurrentTimeFont = value;
 
                 if (old != _CurrentTimeFont)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentTimeFont();

@@ -67,7 +67,7 @@ namespace Radio_program_clock
             timer1.Enabled = true;
 
             InitializeClock();
-            main.LiveClock.HourFormatChange += new csLiveClock.HourFormatChangeDelegate(LiveClock_HourFormatChange);
+            main.LiveClock.ClockChange += new csLiveClock.ClockChangeDelegate(LiveClock_ClockChange);
             
             main.LiveClock.FrameChange += new csLiveClock.FrameChangeDelegate(LiveClock_FrameChange);
             TopMost = true;
@@ -311,7 +311,7 @@ namespace Radio_program_clock
             
         }
 
-        void LiveClock_HourFormatChange()
+        void LiveClock_ClockChange()
         {
             TopMost = main.LiveClock.AlwaysOnTop;
             SetTime();
@@ -561,7 +561,7 @@ namespace Radio_program_clock
 
         private void frmLiveClock_FormClosing(object sender, FormClosingEventArgs e)
         {
-            main.LiveClock.HourFormatChange -= LiveClock_HourFormatChange;
+            main.LiveClock.ClockChange -= LiveClock_ClockChange;
             main.LiveClock.FrameChange -= LiveClock_FrameChange;
             if (!fromSettings)
                 main.ShowForms(true);
