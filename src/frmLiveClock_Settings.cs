@@ -333,7 +333,7 @@ namespace Radio_program_clock
             // tmrCurrentTime
             // 
             this.tmrCurrentTime.Interval = 1000;
-            this.tmrCurrentTime.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmrCurrentTime.Tick += new System.EventHandler(this.tmrCurrentTime_Tick);
             // 
             // chbxNextSegmentFlashing
             // 
@@ -1057,7 +1057,7 @@ namespace Radio_program_clock
             SetSettings();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrCurrentTime_Tick(object sender, EventArgs e)
         {
             SetTime();
         }
