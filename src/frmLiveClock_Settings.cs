@@ -893,7 +893,6 @@ namespace Radio_program_clock
         /// <param name="panelCenter">center of panel</param>
         private void PaintMinuteHand(Graphics a, Point panelCenter)
         {
-            System.Drawing.Rectangle bodyArea = this.ClientRectangle;
             int length = 100;
             int thickness = main.LiveClock.MinuteHandThickness;
 
