@@ -60,12 +60,12 @@ namespace Radio_program_clock
                     while (reader.Read())
                     {
                         LiveClockSettings row = new LiveClockSettings();
-                        byte[] x = null;
-                        x = (byte[])(reader.GetValue(2));
+                        byte[] settingsBytes = null;
+                        settingsBytes = (byte[])(reader.GetValue(2));
                         row.ID = reader.GetInt32(0);
                         row.Name = reader.GetString(1);
-                        MemoryStream memoryStream = new MemoryStream(x, true);
-                        memoryStream.Write(x, 0, x.Length);
+                        MemoryStream memoryStream = new MemoryStream(settingsBytes, true);
+                        memoryStream.Write(settingsBytes, 0, settingsBytes.Length);
                         BinaryFormatter binaryFormatter = new BinaryFormatter();
                         memoryStream.Position = 0;
                         row.Settings = (csLiveClock)binaryFormatter.Deserialize(memoryStream);
