@@ -436,7 +436,7 @@ namespace Radio_program_clock
                     {
                         DateTime currTime = new DateTime(1, 1, 1, hours, minute, second);
                         DateTime currSegm = new DateTime(1, 1, 1, hours, 0, 0).AddMinutes(main.segmentsWork[i].EndMinute).AddSeconds(main.segmentsWork[i].EndSecond);
-                        DateTime currSegmPrev = new DateTime(1, 1, 1, hours, Convert.ToInt32(main.segmentsWork[i - 1].EndMinute), Convert.ToInt32(main.segmentsWork[i - 1].EndSecond));
+                        DateTime currSegmPrev = new DateTime(1, 1, 1, hours, main.segmentsWork[i - 1].EndMinute, main.segmentsWork[i - 1].EndSecond);
 
                         if ((currTime <= currSegm && currTime >= currSegmPrev))
                         {
