@@ -11,8 +11,8 @@ namespace Radio_program_clock
         private bool firstRun = true;
         //-------------------------
 
-        public delegate void HourFormatChangeDelegate();
-        [field:NonSerialized] public event HourFormatChangeDelegate HourFormatChange;
+        public delegate void ClockChangeDelegate();
+        [field:NonSerialized] public event ClockChangeDelegate ClockChange;
 
         public delegate void FrameChangeDelegate();
         [field:NonSerialized] public event FrameChangeDelegate FrameChange;
@@ -126,8 +126,8 @@ namespace Radio_program_clock
                 _NextSegmentFlashing = value;
 
                 if (old != _NextSegmentFlashing)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -139,15 +139,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = NextSegmentFlashing ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 5";
+                String boolvalue = NextSegmentFlashing ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 5";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('5'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('5'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -266,8 +266,8 @@ namespace Radio_program_clock
                 _NextSegmentFlashingColor = value;
 
                 if (old != _NextSegmentFlashingColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -314,8 +314,8 @@ namespace Radio_program_clock
                 _NextSegmentFlashingFont = value;
 
                 if (old != _NextSegmentFlashingFont)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveNextSegmentFlashingFont();
@@ -324,9 +324,9 @@ namespace Radio_program_clock
         private void SaveNextSegmentFlashingFont()
         {
 
-            string insert = "update config set OLEValue = @font where type = 21";
-            string update = "insert into config (OLEValue, type) values (@font,'21')";
-            csFont.SaveFont(main.cs_Connection, update, insert, true, NextSegmentFlashingFont);
+            string update = "update config set OLEValue = @font where type = 21";
+            string insert = "insert into config (OLEValue, type) values (@font,'21')";
+            csFont.SaveFont(main.cs_Connection, insert, update, true, NextSegmentFlashingFont);
         }
 
         /**********************************************************************/
@@ -344,8 +344,8 @@ namespace Radio_program_clock
                 bool old = _CurrentSegmentFlashing;
                 _CurrentSegmentFlashing = value;
                 if (old != _CurrentSegmentFlashing)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentSegmentFlashing();
@@ -356,15 +356,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = CurrentSegmentFlashing ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 7";
+                String boolvalue = CurrentSegmentFlashing ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 7";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('7'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('7'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -481,8 +481,8 @@ namespace Radio_program_clock
                 _CurrentSegmentFlashingColor = value;
 
                 if (old != _CurrentSegmentFlashingColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -529,8 +529,8 @@ namespace Radio_program_clock
                 _CurrentSegmentFlashingFont = value;
 
                 if (old != _CurrentSegmentFlashingFont)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentSegmentFlashingFont();
@@ -539,9 +539,9 @@ namespace Radio_program_clock
         private void SaveCurrentSegmentFlashingFont()
         {
 
-            string insert = "update config set OLEValue = @font where type = 22";
-            string update = "insert into config (OLEValue, type) values (@font,'22')";
-            csFont.SaveFont(main.cs_Connection, update, insert, true, CurrentSegmentFlashingFont);
+            string update = "update config set OLEValue = @font where type = 22";
+            string insert = "insert into config (OLEValue, type) values (@font,'22')";
+            csFont.SaveFont(main.cs_Connection, insert, update, true, CurrentSegmentFlashingFont);
         }
 
         /**********************************************************************/
@@ -558,8 +558,8 @@ namespace Radio_program_clock
                 bool old = _AlwaysOnTop;
                 _AlwaysOnTop = value;
                 if (old != _AlwaysOnTop)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveAlwaysOnTop();
@@ -570,15 +570,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = AlwaysOnTop ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 9";
+                String boolvalue = AlwaysOnTop ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 9";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('9'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('9'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -618,15 +618,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = FramelessClock ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 10";
+                String boolvalue = FramelessClock ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 10";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('10'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('10'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -653,8 +653,8 @@ namespace Radio_program_clock
                 bool old = _ShowComments;
                 _ShowComments = value;
                 if (old != _ShowComments)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveShowComments();
@@ -665,15 +665,15 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = ShowComments ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 23";
+                String boolvalue = ShowComments ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 23";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
                 int result = command.ExecuteNonQuery();
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('23'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('23'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -701,8 +701,8 @@ namespace Radio_program_clock
                 _FramelessClockColor = value;
 
                 if (old != _FramelessClockColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
 
                 if (!firstRun)
@@ -749,8 +749,8 @@ namespace Radio_program_clock
                 _Zoom = value;
 
                 if (old != _Zoom)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveZoom();
@@ -797,8 +797,8 @@ namespace Radio_program_clock
                 _HourFormat24 = value;
 
                 if (old != _HourFormat24)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveHourFormat24();
@@ -809,8 +809,8 @@ namespace Radio_program_clock
         {
             try
             {
-                String boolbalue = HourFormat24 ? "true" : "false";
-                String stringCommand = "update config set boolvalue = " + boolbalue + " where type = 13";
+                String boolvalue = HourFormat24 ? "true" : "false";
+                String stringCommand = "update config set boolvalue = " + boolvalue + " where type = 13";
                 OleDbCommand command = new OleDbCommand(stringCommand, main.cs_Connection);
                 if (main.cs_Connection.State == System.Data.ConnectionState.Closed)
                     main.cs_Connection.Open();
@@ -818,7 +818,7 @@ namespace Radio_program_clock
 
                 if (result == 0)
                 {
-                    String stringCommand2 = "insert into config (Type, boolvalue) values ('13'," + boolbalue + ")";
+                    String stringCommand2 = "insert into config (Type, boolvalue) values ('13'," + boolvalue + ")";
                     OleDbCommand command2 = new OleDbCommand(stringCommand2, main.cs_Connection);
                     command2.ExecuteNonQuery();
                 }
@@ -844,8 +844,8 @@ namespace Radio_program_clock
                 Color old = _CurrentTimeColor;
                 _CurrentTimeColor = value;
                 if (old != _CurrentTimeColor)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentTimeColor();
@@ -891,8 +891,8 @@ namespace Radio_program_clock
                 _CurrentTimeFont = value;
 
                 if (old != _CurrentTimeFont)
-                    if (HourFormatChange != null)
-                        HourFormatChange.Invoke();
+                    if (ClockChange != null)
+                        ClockChange.Invoke();
 
                 if (!firstRun)
                     SaveCurrentTimeFont();
@@ -901,9 +901,9 @@ namespace Radio_program_clock
         private void SaveCurrentTimeFont()
         {
 
-            string insert = "update config set OLEValue = @font where type = 15";
-            string update = "insert into config (OLEValue, type) values (@font,'15')";
-            csFont.SaveFont(main.cs_Connection, update, insert, true, CurrentTimeFont);
+            string update = "update config set OLEValue = @font where type = 15";
+            string insert = "insert into config (OLEValue, type) values (@font,'15')";
+            csFont.SaveFont(main.cs_Connection, insert, update, true, CurrentTimeFont);
         }
         //---
 

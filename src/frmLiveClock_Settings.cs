@@ -333,7 +333,7 @@ namespace Radio_program_clock
             // tmrCurrentTime
             // 
             this.tmrCurrentTime.Interval = 1000;
-            this.tmrCurrentTime.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmrCurrentTime.Tick += new System.EventHandler(this.tmrCurrentTime_Tick);
             // 
             // chbxNextSegmentFlashing
             // 
@@ -893,7 +893,6 @@ namespace Radio_program_clock
         /// <param name="panelCenter">center of panel</param>
         private void PaintMinuteHand(Graphics a, Point panelCenter)
         {
-            System.Drawing.Rectangle bodyArea = this.ClientRectangle;
             int length = 100;
             int thickness = main.LiveClock.MinuteHandThickness;
 
@@ -1057,7 +1056,7 @@ namespace Radio_program_clock
             SetSettings();
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrCurrentTime_Tick(object sender, EventArgs e)
         {
             SetTime();
         }

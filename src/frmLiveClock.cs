@@ -67,7 +67,7 @@ namespace Radio_program_clock
             timer1.Enabled = true;
 
             InitializeClock();
-            main.LiveClock.HourFormatChange += new csLiveClock.HourFormatChangeDelegate(LiveClock_HourFormatChange);
+            main.LiveClock.ClockChange += new csLiveClock.ClockChangeDelegate(LiveClock_ClockChange);
             
             main.LiveClock.FrameChange += new csLiveClock.FrameChangeDelegate(LiveClock_FrameChange);
             TopMost = true;
@@ -311,7 +311,7 @@ namespace Radio_program_clock
             
         }
 
-        void LiveClock_HourFormatChange()
+        void LiveClock_ClockChange()
         {
             TopMost = main.LiveClock.AlwaysOnTop;
             SetTime();
@@ -436,7 +436,7 @@ namespace Radio_program_clock
                     {
                         DateTime currTime = new DateTime(1, 1, 1, hours, minute, second);
                         DateTime currSegm = new DateTime(1, 1, 1, hours, 0, 0).AddMinutes(main.segmentsWork[i].EndMinute).AddSeconds(main.segmentsWork[i].EndSecond);
-                        DateTime currSegmPrev = new DateTime(1, 1, 1, hours, Convert.ToInt32(main.segmentsWork[i - 1].EndMinute), Convert.ToInt32(main.segmentsWork[i - 1].EndSecond));
+                        DateTime currSegmPrev = new DateTime(1, 1, 1, hours, main.segmentsWork[i - 1].EndMinute, main.segmentsWork[i - 1].EndSecond);
 
                         if ((currTime <= currSegm && currTime >= currSegmPrev))
                         {
@@ -561,7 +561,7 @@ namespace Radio_program_clock
 
         private void frmLiveClock_FormClosing(object sender, FormClosingEventArgs e)
         {
-            main.LiveClock.HourFormatChange -= LiveClock_HourFormatChange;
+            main.LiveClock.ClockChange -= LiveClock_ClockChange;
             main.LiveClock.FrameChange -= LiveClock_FrameChange;
             if (!fromSettings)
                 main.ShowForms(true);
