@@ -8,7 +8,7 @@ namespace Radio_program_clock
        /// <summary>
         /// if there is first time to start program with Trial version ,then default language is English 1.
         /// </summary>
-        public static void SeteNewLanguageDbFirst(OleDbConnection connString) 
+        public static void SetNewLanguageDbFirst(OleDbConnection connString) 
            {
 
                try
@@ -87,7 +87,7 @@ namespace Radio_program_clock
             return language1;
         }
 
-        public static string SetLanguageMainDb(OleDbConnection connString)
+        public static string ReadLanguageMainDb(OleDbConnection connString)
         {
             string oldLanguage = "1"; // Default is English
             string language1 = "en-EN_";
