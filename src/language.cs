@@ -8,7 +8,7 @@ namespace Radio_program_clock
        /// <summary>
         /// if there is first time to start program with Trial version ,then default language is English 1.
         /// </summary>
-        public static void SetNewLanguageDbFirst(OleDbConnection connString) 
+        public static void SetNewLanguageDbFirst(OleDbConnection connection) 
            {
 
                try
@@ -16,50 +16,50 @@ namespace Radio_program_clock
                    string sql;
                    sql = "SELECT Trial_Lock FROM Trial";
                    OleDbCommand cmd;
-                   cmd = new OleDbCommand(sql, connString);
-                   connString.Open();
+                   cmd = new OleDbCommand(sql, connection);
+                   connection.Open();
                    string oldLanguage = cmd.ExecuteScalar().ToString();
-                   connString.Close();
+                   connection.Close();
                }
                catch (OleDbException )
                    { 
                        string sql2 = "INSERT INTO Trial (Trial_Lock) VALUES (1)";
-                       OleDbCommand cmd = new OleDbCommand(sql2, connString);
+                       OleDbCommand cmd = new OleDbCommand(sql2, connection);
                        cmd.ExecuteNonQuery();
-                       connString.Close();
+                       connection.Close();
                    
                    } 
                catch (System.Exception )
                    {
                        string sql2 = "INSERT INTO Trial (Trial_Lock) VALUES (1)";
-                       OleDbCommand cmd = new OleDbCommand(sql2, connString);
+                       OleDbCommand cmd = new OleDbCommand(sql2, connection);
                        cmd.ExecuteNonQuery();
-                       connString.Close();
+                       connection.Close();
                    }
                finally 
-               {connString.Close();}
+               {connection.Close();}
            }
 
-        public static void SetNewLanguageDb(int newLanguage, OleDbConnection connString) 
+        public static void SetNewLanguageDb(int newLanguage, OleDbConnection connection) 
           {
               try
               {
                   string sql;
                   sql = "UPDATE Trial SET Trial_Lock = " + newLanguage + " WHERE ID = 1";
                   OleDbCommand cmd;
-                  cmd = new OleDbCommand(sql, connString);
-                  connString.Open();
-                  int R = cmd.ExecuteNonQuery();
-                  connString.Close();
+                  cmd = new OleDbCommand(sql, connection);
+                  connection.Open();
+                  cmd.ExecuteNonQuery();
+                  connection.Close();
               }
               catch (System.Exception)
               { }
               finally
-              { connString.Close(); }
+              { connection.Close(); }
           }
 
 
-        public  static string GetLanguageMainDb(OleDbConnection connString)
+        public  static string GetLanguageMainDb(OleDbConnection connection)
         {
             string oldLanguage = "1"; // Default is English
             string language1 = "en-EN_";
@@ -68,10 +68,10 @@ namespace Radio_program_clock
                 string sql1;
                 sql1 = "SELECT Trial_Lock FROM Trial WHERE ID = 1";
                 OleDbCommand cmd1;
-                cmd1 = new OleDbCommand(sql1, connString);
-                connString.Open();
+                cmd1 = new OleDbCommand(sql1, connection);
+                connection.Open();
                 oldLanguage = cmd1.ExecuteScalar().ToString();
-                connString.Close();
+                connection.Close();
 
                 if (oldLanguage == "1") language1 = "en-EN_";
                 else if (oldLanguage == "2") language1 = "es-ES_";
@@ -83,11 +83,11 @@ namespace Radio_program_clock
             }
             catch (System.Exception )
             { }
-            finally { connString.Close(); }
+            finally { connection.Close(); }
             return language1;
         }
 
-        public static string ReadLanguageMainDb(OleDbConnection connString)
+        public static string ReadLanguageMainDb(OleDbConnection connection)
         {
             string oldLanguage = "1"; // Default is English
             string language1 = "en-EN_";
@@ -97,10 +97,10 @@ namespace Radio_program_clock
                 string sql1;
                 sql1 = "SELECT Trial_Lock FROM Trial WHERE ID = 1";
                 OleDbCommand cmd1;
-                cmd1 = new OleDbCommand(sql1, connString);
-                connString.Open();
+                cmd1 = new OleDbCommand(sql1, connection);
+                connection.Open();
                 oldLanguage = cmd1.ExecuteScalar().ToString();
-                connString.Close();
+                connection.Close();
                 if (oldLanguage == "1") language1 = "en-EN_";
                 else if (oldLanguage == "2") language1 = "es-ES_";
                 else if (oldLanguage == "3") language1 = "fr-FR_";
@@ -112,7 +112,7 @@ namespace Radio_program_clock
             catch (System.Exception )
             { }
 
-            finally { connString.Close(); }
+            finally { connection.Close(); }
             return language1;
     }
         
