@@ -5,8 +5,8 @@ BEGIN TRANSACTION;
 
 -- ===================================================================== current clock (working set)
 
--- Segments of the clock being edited. ID is an autonumber (read back by the missing csQueries.SaveNewSegment).
--- Column order after ID is a proposal that mirrors SavedParts (only SELECT * would depend on it).
+-- Segments of the clock being edited. ID is an autonumber (read back by csQueries.SaveNewSegment).
+-- Column order after ID mirrors SavedParts (only SELECT * would depend on it).
 CREATE TABLE Parts (
     ID               INTEGER PRIMARY KEY AUTOINCREMENT,
     PartName         TEXT,
@@ -14,11 +14,11 @@ CREATE TABLE Parts (
     PartFont         TEXT,
     PartSize         INT,            -- font size; written as '" + Font.Size + "' (may be 8.25)
     Part_FontStyle   TEXT,           -- FontStyle.ToString(): 'Regular', 'Bold, Italic', ...
-    Part_DisplayName INT DEFAULT 1,  -- 0/1 (DisplayYN); DEFAULT is a proposal (new segment = Y)
+    Part_DisplayName INT DEFAULT 1,  -- 0/1 (DisplayYN); a new segment = Y
     TextColor        INT             -- ARGB
 );
 
--- Comments (time markers) of the clock being edited. ID autonumber (read back by missing csQueries.SaveNewComments).
+-- Comments (time markers) of the clock being edited. ID autonumber (read back by csQueries.SaveNewComments).
 CREATE TABLE Comments (
     ID                  INTEGER PRIMARY KEY AUTOINCREMENT,
     CommentName         TEXT,
@@ -28,8 +28,8 @@ CREATE TABLE Comments (
     CommentFont         TEXT,
     CommentSize         INT,            -- read with GetInt32; written as '8.25'-style strings
     CommentTextColor    INT,            -- ARGB
-    CommentLineLength   INT DEFAULT 30, -- DEFAULT is a proposal (new comment LineLength = 30)
-    Comment_DisplayTime INT DEFAULT 1,  -- 0 = N, else Y; DEFAULT is a proposal (new comment = Y)
+    CommentLineLength   INT DEFAULT 30, -- a new comment's LineLength = 30
+    Comment_DisplayTime INT DEFAULT 1,  -- 0 = N, else Y; a new comment = Y
     Comment_FontStyle   TEXT
 );
 
@@ -53,7 +53,7 @@ CREATE TABLE DefaultFont (
     DefaultFont_Size  INT,
     DefaultFont_ID    INT,
     Default_FontStyle TEXT,
-    TextColor         INT DEFAULT -16777216   -- proposal: csSetDefaultClock.UpdateDefaultFont never sets it
+    TextColor         INT DEFAULT -16777216   -- black: csSetDefaultClock.UpdateDefaultFont never sets it
 );
 
 -- Single row, Layout_ID = 1 (every UPDATE has WHERE Layout_ID = 1). 0/1 flags, RingSize, ARGB colours.
@@ -138,8 +138,8 @@ CREATE TABLE TextFont (
 
 -- ===================================================================== settings
 
--- Key/value settings. Type: 3..23 used by csLiveClock (see report), 16 = "tips already shown" flag.
--- intvalue is cast with (int), boolvalue with (bool), OLEValue holds serialised fonts (csFont, source missing).
+-- Key/value settings. Type: 3..23 used by csLiveClock, 16 = "tips already shown" flag.
+-- intvalue is cast with (int), boolvalue with (bool), OLEValue holds serialised fonts (csFont).
 CREATE TABLE config (
     Type      INT,
     intvalue  INT,
@@ -318,31 +318,31 @@ CREATE TABLE SavedTextFont (
 -- Values are those of csSetDefaultClock.cs (the program's own "new clock" defaults).
 -- Black = -16777216, White = -1, Red = -65536 (Color.X.ToArgb()).
 
--- language.cs:48,69,98 use WHERE ID = 1; Trial_Lock 1 = English (language.cs:64,76).
+-- language.cs uses WHERE ID = 1; Trial_Lock 1 = English.
 INSERT INTO Trial (ID, Trial_Lock) VALUES (1, 1);
 
--- frmSaveClock.cs:165-168 / csImportClock.cs:461-464 read it; frmOpenClock.cs:151 only opens clocks with Clock_ID > 0.
+-- frmSaveClock and csImportClock read it; frmOpenClock only opens clocks with Clock_ID > 0.
 INSERT INTO ClockIDcounter (Clock_ID) VALUES (1);
 
--- csSetDefaultClock.SetLayout (csSetDefaultClock.cs:54-79).
+-- csSetDefaultClock.SetLayout.
 INSERT INTO Layout (Layout_ID, Layout_Minutes, Layout_InnerLine, Layout_TwelveLine, Layout_SegmentSeparators,
                     Layout_OuterLine, Layout_WhiteSeparators, Layout_Linear1, Layout_Linear2, Layout_Ring,
                     Layout_RingSize, Layout_RingLine, RingColor, RingLineColor, MinutesAndHoursColor,
                     OuterLineColor, InnerLineColor, TwelveLineColor, SegmentSeparatorColor)
 VALUES (1, 0, 0, 1, 1, 1, 0, 0, 0, 0, 30, 0, -1, -16777216, -16777216, -16777216, -16777216, -16777216, -16777216);
 
--- csSetDefaultClock.SetPointer (csSetDefaultClock.cs:13-20).
+-- csSetDefaultClock.SetPointer.
 INSERT INTO Pointer (PointerColor, PointerFont, PointerSize, Pointer_FontStyle)
 VALUES (-16777216, 'Microsoft Sans Serif', 8, 'Regular');
 
--- csSetDefaultClock.UpdateDefaultFont (csSetDefaultClock.cs:175-180); TextColor = proposal (black).
+-- csSetDefaultClock.UpdateDefaultFont; TextColor black.
 INSERT INTO DefaultFont (DefaultFont_Name, DefaultFont_Size, DefaultFont_ID, Default_FontStyle, TextColor)
 VALUES ('Microsoft Sans Serif', 8, 1, 'Regular', -16777216);
 
--- csSetDefaultClock.UpdateCommentColor (csSetDefaultClock.cs:254-256).
+-- csSetDefaultClock.UpdateCommentColor.
 INSERT INTO DefaultCommentColors (DefaultCommLineColor, DefaultCommTextColor) VALUES (-16777216, -16777216);
 
--- csSetDefaultClock.SetImageSize (csSetDefaultClock.cs:103-116): NULL row first, then 1..13, size 4.
+-- csSetDefaultClock.SetImageSize: NULL row first, then 1..13, size 4.
 INSERT INTO ImageSize (ImageSize_Size, ImageSize_ID) VALUES (4, NULL);
 INSERT INTO ImageSize (ImageSize_Size, ImageSize_ID) VALUES (4, 1);
 INSERT INTO ImageSize (ImageSize_Size, ImageSize_ID) VALUES (4, 2);
@@ -358,7 +358,7 @@ INSERT INTO ImageSize (ImageSize_Size, ImageSize_ID) VALUES (4, 11);
 INSERT INTO ImageSize (ImageSize_Size, ImageSize_ID) VALUES (4, 12);
 INSERT INTO ImageSize (ImageSize_Size, ImageSize_ID) VALUES (4, 13);
 
--- csSetDefaultClock.SetTextSize (csSetDefaultClock.cs:134-147): NULL row first, then 1..14, size 4.
+-- csSetDefaultClock.SetTextSize: NULL row first, then 1..14, size 4.
 INSERT INTO TextSize (TextSize_Size, TextSize_ID) VALUES (4, NULL);
 INSERT INTO TextSize (TextSize_Size, TextSize_ID) VALUES (4, 1);
 INSERT INTO TextSize (TextSize_Size, TextSize_ID) VALUES (4, 2);
@@ -375,7 +375,7 @@ INSERT INTO TextSize (TextSize_Size, TextSize_ID) VALUES (4, 12);
 INSERT INTO TextSize (TextSize_Size, TextSize_ID) VALUES (4, 13);
 INSERT INTO TextSize (TextSize_Size, TextSize_ID) VALUES (4, 14);
 
--- csSetDefaultClock.UpdateTextFont (csSetDefaultClock.cs:213-226): ids 1..14.
+-- csSetDefaultClock.UpdateTextFont: ids 1..14.
 INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style, TextFont_ID) VALUES ('Microsoft Sans Serif', 8, -16777216, 1, 'Regular', 1);
 INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style, TextFont_ID) VALUES ('Microsoft Sans Serif', 8, -16777216, 1, 'Regular', 2);
 INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style, TextFont_ID) VALUES ('Microsoft Sans Serif', 8, -16777216, 1, 'Regular', 3);
@@ -391,8 +391,8 @@ INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Ali
 INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style, TextFont_ID) VALUES ('Microsoft Sans Serif', 8, -16777216, 1, 'Regular', 13);
 INSERT INTO TextFont (TextFont_Name, TextFont_Size, TextFont_Color, TextFont_Align, TextFont_Style, TextFont_ID) VALUES ('Microsoft Sans Serif', 8, -16777216, 1, 'Regular', 14);
 
--- csSetDefaultClock.SetDefaultLiveClock (csSetDefaultClock.cs:280-312). OPTIONAL: csLiveClock also works
--- with no config rows (null checks csLiveClock.cs:1022-1055, UPDATE-then-INSERT in every Save*),
+-- csSetDefaultClock.SetDefaultLiveClock. csLiveClock also works
+-- with no config rows (null checks in ReadSettings, UPDATE-then-INSERT in every Save*),
 -- but then it keeps its constructor defaults (Zoom 1, flashing colours Black) instead of these.
 -- Types 15/21/22 (fonts), 16 (tips flag) and 19/20 (flashing colours: 0 would draw the names
 -- transparent) are not seeded, so the constructor defaults hold.
