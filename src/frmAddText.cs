@@ -44,7 +44,7 @@ namespace Radio_program_clock
 
         private void updateUI()
         {
-            languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." +language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." +language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
 
             this.Text = languageLocal.GetString("frmAddText");
             fileToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");

@@ -223,7 +223,7 @@ namespace Radio_program_clock
         {
             //language
             languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" 
-                + Name + "." + language.ReadLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
+                + Name + "." + language.GetLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
             if( language.GetLanguageMainDb(main.cs_Connection) == "es-ES_"){
                  label27.Location = new Point( 23, 63 );
                  label5.Location = new Point(23, 91);        

@@ -301,7 +301,7 @@ namespace Radio_program_clock
         }
         private void updateUI()
         {
-            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
 
             this.Text = languageLocal.GetString("frmExportClock");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");

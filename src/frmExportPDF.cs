@@ -28,7 +28,7 @@ namespace Radio_program_clock
         }
         private void updateUI()
         {
-            String language_ = language.ReadLanguageMainDb(main.cs_Connection);
+            String language_ = language.GetLanguageMainDb(main.cs_Connection);
             languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." + language_, Assembly.GetExecutingAssembly());
             //frmExportPDF
             Text = languageLocal.GetString("frmExportPDF");

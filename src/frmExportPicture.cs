@@ -43,7 +43,7 @@ namespace Radio_program_clock
 
         private void updateUI()
         {
-            languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.ReadLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
+            languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.GetLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
 
             this.Text = languageLocal.GetString("frmExportPicture");
             closeToolStripMenuItem1.Text = languageLocal.GetString("closeToolStripMenuItem");

@@ -355,7 +355,7 @@ namespace Radio_program_clock
         private void updateUI()
         {
 
-            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + Name + "." + language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + Name + "." + language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
 
             label1.Text = languageLocal.GetString("label1");
             label3.Text = languageLocal.GetString("label3");

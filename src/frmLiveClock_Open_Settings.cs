@@ -208,7 +208,7 @@ namespace Radio_program_clock
         private void updateUI()
         {
             //localize form
-            languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
 
             colFrameless.HeaderText = languageLocal.GetString("colFrameless");
             colMinuteHand.HeaderText = languageLocal.GetString("colMinuteHand");

@@ -283,7 +283,7 @@ namespace Radio_program_clock
         private void updateUI()
         {
             languageLocal = new ResourceManager("Radio_program_clock" + ".res_" +
-                this.Name + "." + language.ReadLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
+                this.Name + "." + language.GetLanguageMainDb(main.cs_Connection), Assembly.GetExecutingAssembly());
             
             this.Text = languageLocal.GetString("frmLiveClock_Open_Settings");
             colFrameless.HeaderText = languageLocal.GetString("colFrameless");

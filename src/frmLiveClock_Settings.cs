@@ -637,7 +637,7 @@ namespace Radio_program_clock
 
         private void updateUI()
         {
-            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             this.Text = languageLocal.GetString("frmLiveClock_Settings");
             showClockToolStripMenuItem.Text = languageLocal.GetString("showClockToolStripMenuItem");
             closeToolStripMenuItem1.Text = languageLocal.GetString("closeToolStripMenuItem1");

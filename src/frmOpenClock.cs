@@ -75,7 +75,7 @@ namespace Radio_program_clock
         /// </summary>
         private void updateUI()
         {
-            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + Name + "." + language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + Name + "." + language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             if (deleteClock)
             {
                 Text = languageLocal.GetString("frmOpenClockDelete");

@@ -62,7 +62,7 @@ namespace Radio_program_clock
 
         private void updateUI()
         {
-            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.ReadLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());   //selecting the strings of the chosen language
+            languageLocal = new System.Resources.ResourceManager("Radio_program_clock.res_" + this.Name + "." + language.GetLanguageMainDb(main.cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());   //selecting the strings of the chosen language
             if (newClock)
             {
                 this.Text = languageLocal.GetString("frmSaveClockNew");

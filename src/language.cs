@@ -86,35 +86,6 @@ namespace Radio_program_clock
             finally { connection.Close(); }
             return language1;
         }
-
-        public static string ReadLanguageMainDb(OleDbConnection connection)
-        {
-            string oldLanguage = "1"; // Default is English
-            string language1 = "en-EN_";
-
-            try
-            {
-                string sql1;
-                sql1 = "SELECT Trial_Lock FROM Trial WHERE ID = 1";
-                OleDbCommand cmd1;
-                cmd1 = new OleDbCommand(sql1, connection);
-                connection.Open();
-                oldLanguage = cmd1.ExecuteScalar().ToString();
-                connection.Close();
-                if (oldLanguage == "1") language1 = "en-EN_";
-                else if (oldLanguage == "2") language1 = "es-ES_";
-                else if (oldLanguage == "3") language1 = "fr-FR_";
-                else if (oldLanguage == "4") language1 = "gr-GR_";
-                else if (oldLanguage == "5") language1 = "cz-CZ_";
-
-                return language1;
-            }
-            catch (System.Exception )
-            { }
-
-            finally { connection.Close(); }
-            return language1;
-    }
         
     
     

@@ -40,7 +40,7 @@ namespace Radio_program_clock
 
         private void updateUI()
         {
-            languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.ReadLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
+            languageLocal = new ResourceManager("Radio_program_clock.res_" + Name + "." + language.GetLanguageMainDb(cs_Connection), System.Reflection.Assembly.GetExecutingAssembly());
             fileToolStripMenuItem.Text = languageLocal.GetString("fileToolStripMenuItem");
             closeToolStripMenuItem.Text = languageLocal.GetString("closeToolStripMenuItem");
             newClockToolStripMenuItem.Text = languageLocal.GetString("newClockToolStripMenuItem");
