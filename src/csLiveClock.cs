@@ -1058,7 +1058,7 @@ namespace Radio_program_clock
                 if (temp != null)
                     ShowComments = (bool)temp;
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 //empty catch
             }
