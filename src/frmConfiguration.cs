@@ -411,7 +411,7 @@ namespace Radio_program_clock
 
         private void LoadSegmentToCombo()
         {
-            segItemsDataSet.Clear();
+            segItemsDataSet = new List<SegmentItems>();
             cboxPart.DataSource = null;
             try
             {
@@ -449,7 +449,7 @@ namespace Radio_program_clock
 
         private void LoadCommentsToCombo()
         {
-            commItemsDataSet.Clear();
+            commItemsDataSet = new List<CommentItems>();
             cboxComment.DataSource = null;
             try
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
@@ -124,10 +125,13 @@ namespace BroadcastClockCreator.Tests
         }
 
         //Clicks a button whose handler asks Yes/No first (and may then tell what it did): the test answers Yes
-        static void ClickAnsweringYes(object form, string control)
+        static List<string> ClickAnsweringYes(object form, string control)
         {
             using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+            {
                 Click(form, control);
+                return dialogs.Shown;
+            }
         }
 
         [Fact]
@@ -139,8 +143,10 @@ namespace BroadcastClockCreator.Tests
             AddSegment(form, "Music", Color.Green);
             AddSegment(form, "Sport", Color.Blue);
 
-            ClickAnsweringYes(form, "btnOldPartDelete");
-            Assert.Equal(2, main.segmentsSaved.Count);
+            Set<ComboBox>(form, "cboxPart", c => c.SelectedIndex = 2);    //News, the last of the list (newest first)
+            Assert.DoesNotContain(ClickAnsweringYes(form, "btnOldPartDelete"), m => m.Contains("Exception"));
+            Assert.DoesNotContain(main.segmentsSaved, s => s.Name == "News");
+            Assert.Equal("Sport", Get<ComboBox>(form, "cboxPart").Text);
             Assert.Equal(2, Db(main, "SELECT COUNT(*) FROM Parts"));
 
             ClickAnsweringYes(form, "btnDeleteAllSegments");
@@ -157,8 +163,10 @@ namespace BroadcastClockCreator.Tests
             AddComment(form, "News", 10, 0);
             AddComment(form, "Weather", 20, 0);
 
-            ClickAnsweringYes(form, "btnDeleteComment");
-            Assert.Equal(2, main.comments.Count);
+            Set<ComboBox>(form, "cboxComment", c => c.SelectedIndex = 2);    //Jingle, the last of the list (newest first)
+            Assert.DoesNotContain(ClickAnsweringYes(form, "btnDeleteComment"), m => m.Contains("Exception"));
+            Assert.DoesNotContain(main.comments, c => c.Name == "Jingle");
+            Assert.EndsWith("Weather", Get<ComboBox>(form, "cboxComment").Text);
             Assert.Equal(2, Db(main, "SELECT COUNT(*) FROM Comments"));
 
             ClickAnsweringYes(form, "btnDeleteAllComments");
