@@ -145,6 +145,7 @@ namespace BroadcastClockCreator.Tests
 
             Set<ComboBox>(form, "cboxPart", c => c.SelectedIndex = 2);    //News, the last of the list (newest first)
             Assert.DoesNotContain(ClickAnsweringYes(form, "btnOldPartDelete"), m => m.Contains("Exception"));
+            Assert.Equal(2, main.segmentsSaved.Count);
             Assert.DoesNotContain(main.segmentsSaved, s => s.Name == "News");
             Assert.Equal("Sport", Get<ComboBox>(form, "cboxPart").Text);
             Assert.Equal(2, Db(main, "SELECT COUNT(*) FROM Parts"));
@@ -165,6 +166,7 @@ namespace BroadcastClockCreator.Tests
 
             Set<ComboBox>(form, "cboxComment", c => c.SelectedIndex = 2);    //Jingle, the last of the list (newest first)
             Assert.DoesNotContain(ClickAnsweringYes(form, "btnDeleteComment"), m => m.Contains("Exception"));
+            Assert.Equal(2, main.comments.Count);
             Assert.DoesNotContain(main.comments, c => c.Name == "Jingle");
             Assert.EndsWith("Weather", Get<ComboBox>(form, "cboxComment").Text);
             Assert.Equal(2, Db(main, "SELECT COUNT(*) FROM Comments"));
